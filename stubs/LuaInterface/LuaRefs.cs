@@ -120,6 +120,23 @@ namespace LuaInterface
             return this[name] as LuaFunction;
         }
 
+        /// <summary>Every key and value of the table.</summary>
+        public Dictionary<object, object> ToDictTable()
+        {
+            Lua l = luaState.lua;
+            int top = l.GetTop();
+            Dictionary<object, object> dict = new Dictionary<object, object>();
+            Push();
+            l.PushNil();
+            while (l.Next(top + 1))
+            {
+                dict[ToLua.ToObject(luaState.L, -2)] = ToLua.ToObject(luaState.L, -1);
+                l.Pop(1);
+            }
+            l.SetTop(top);
+            return dict;
+        }
+
         public override string ToString() { return "table:" + reference; }
     }
 
@@ -136,6 +153,7 @@ namespace LuaInterface
         public void BeginPCall()
         {
             Lua l = luaState.lua;
+            luaState.FlushUnrefs();
             oldTops.Push(l.GetTop());
             luaState.PushTraceback(l);
             Push();

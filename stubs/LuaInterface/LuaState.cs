@@ -63,6 +63,8 @@ return {
         readonly Dictionary<int, LuaBaseRef> refObjects = new Dictionary<int, LuaBaseRef>();
         readonly Dictionary<(LuaBaseRef, LuaBaseRef), LuaDelegate> delegates = new Dictionary<(LuaBaseRef, LuaBaseRef), LuaDelegate>();
         readonly List<string> searchPaths = new List<string>();
+        readonly int ownerThread = Environment.CurrentManagedThreadId;
+        readonly List<LuaBaseRef> pendingUnrefs = new List<LuaBaseRef>();
         int lastRef;
         int moduleDepth;
 
@@ -316,8 +318,21 @@ return {
 
         // ---- references to Lua functions and tables ----
 
+        internal void FlushUnrefs()
+        {
+            if (pendingUnrefs.Count == 0) return;
+            LuaBaseRef[] released;
+            lock (pendingUnrefs)
+            {
+                released = pendingUnrefs.ToArray();
+                pendingUnrefs.Clear();
+            }
+            foreach (LuaBaseRef r in released) Unref(r);
+        }
+
         internal LuaBaseRef GetRef(Lua l, int idx, bool function)
         {
+            FlushUnrefs();
             idx = l.AbsIndex(idx);
             l.RawGetInteger(LuaRegistry.Index, revRef);
             l.PushCopy(idx);
@@ -350,8 +365,14 @@ return {
             l.Remove(-2);
         }
 
+        /// <summary>Frees a reference; one released on another thread (a finalizer) is freed at the next call.</summary>
         internal void Unref(LuaBaseRef r)
         {
+            if (Environment.CurrentManagedThreadId != ownerThread)
+            {
+                lock (pendingUnrefs) pendingUnrefs.Add(r);
+                return;
+            }
             if (lua.Handle == IntPtr.Zero) return;
             lua.RawGetInteger(LuaRegistry.Index, revRef);
             PushRef(lua, r.reference);
@@ -424,6 +445,7 @@ return {
 
         public void DoString(string chunk, string chunkName = "LuaState.DoString")
         {
+            FlushUnrefs();
             int top = lua.GetTop();
             PushRegistry(tracebackRef);
             if (lua.LoadString(chunk, chunkName) != LuaStatus.OK || lua.PCall(0, 0, top + 1) != LuaStatus.OK)

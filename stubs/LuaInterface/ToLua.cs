@@ -13,6 +13,9 @@ namespace LuaInterface
     {
         static LuaState State(IntPtr L) { return LuaState.Get(L); }
 
+        /// <summary>Makes a delegate of a type from a Lua function; the game's DelegateFactory installs it as it loads.</summary>
+        public static Func<Type, LuaFunction, Delegate> delegateFactory;
+
         public static void CheckArgsCount(IntPtr L, int count)
         {
             int top = LuaDLL.lua_gettop(L);
@@ -44,6 +47,7 @@ namespace LuaInterface
             if (type == LuaTypes.LUA_TNIL || type == LuaTypes.LUA_TNONE) return null;
             object o = ToObject(L, idx);
             if (o != null && t.IsInstanceOfType(o)) return o;
+            if (o is LuaFunction && delegateFactory != null && typeof(Delegate).IsAssignableFrom(t)) return delegateFactory(t, (LuaFunction)o);
             throw new LuaException(string.Format("bad argument #{0} ({1} expected, got {2})", idx, LuaMisc.GetTypeName(t),
                 o == null || type != LuaTypes.LUA_TUSERDATA ? LuaDLL.luaL_typename(L, idx) : LuaMisc.GetTypeName(o.GetType())));
         }
