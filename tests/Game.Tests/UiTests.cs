@@ -1,0 +1,362 @@
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+public class UiTests : SceneTest
+{
+    readonly GameObject canvas;
+
+    public UiTests()
+    {
+        canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas));
+        new GameObject("EventSystem", typeof(EventSystem));
+    }
+
+    /// <summary>An inactive UI object under the canvas: add its components, set their fields, then activate it.</summary>
+    GameObject Ui(string name, Transform parent = null)
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        go.AddComponent<RectTransform>();
+        go.transform.SetParent(parent ?? canvas.transform, false);
+        return go;
+    }
+
+    static PointerEventData Pointer(Vector2 position = default(Vector2), Vector2 delta = default(Vector2))
+    {
+        return new PointerEventData(EventSystem.current) { position = position, delta = delta };
+    }
+
+    static void Click(GameObject go) { ExecuteEvents.Execute(go, Pointer(), ExecuteEvents.pointerClickHandler); }
+
+    /// <summary>Runs a fixed number of frames, so a tween started in the first of them has run exactly that long.</summary>
+    static void Frames(float seconds, float dt = 0.05f)
+    {
+        for (int i = 0; i < Mathf.RoundToInt(seconds / dt); i++) Engine.Frame(dt);
+    }
+
+    static void Near(float expected, float actual, float tolerance = 0.02f)
+    {
+        Assert.InRange(actual, expected - tolerance, expected + tolerance);
+    }
+
+    [Fact]
+    public void AlphaTweenClickTogglesTheImageColourThereAndBack()
+    {
+        var go = Ui("btn");
+        var image = go.AddComponent<Image>();
+        go.AddComponent<Button>();
+        var tween = go.AddComponent<AlphaTween>();
+        tween.ControlTarget = image; tween.IsSelfTrigger = true; tween.endValue = new Color(1, 0, 0, 0); tween.Duration = 0.2f;
+        go.SetActive(true);
+
+        Engine.RunFor(0.3f);
+        Assert.Equal(Color.white, image.color);
+        Click(go);
+        Engine.RunFor(0.3f);
+        Assert.Equal(new Color(1, 0, 0, 0), image.color);
+        Click(go);
+        Engine.RunFor(0.1f);
+        Assert.InRange(image.color.a, 0.1f, 0.9f);
+        Engine.RunFor(0.2f);
+        Assert.Equal(Color.white, image.color);
+    }
+
+    [Fact]
+    public void ColorTweenFlashesTheImageOnClickAndFadesBack()
+    {
+        var go = Ui("btn");
+        var button = go.AddComponent<Button>();
+        var image = Ui("img", go.transform).AddComponent<Image>();
+        var tween = go.AddComponent<ColorTween>();
+        tween.UIButton = button; tween.ChangeImage = image; tween.EndValue = Color.black; tween.Duration = 0.1f;
+        image.gameObject.SetActive(true);
+        go.SetActive(true);
+
+        Click(go);
+        Engine.RunFor(0.1f);
+        Assert.Equal(Color.black, image.color);
+        Engine.RunFor(0.15f);
+        Assert.Equal(Color.white, image.color);
+    }
+
+    [Fact]
+    public void PositionTweenSlidesThePanelOutAndBack()
+    {
+        var panel = Ui("panel");
+        panel.transform.localPosition = new Vector3(5, 0, 0);
+        var go = Ui("ctrl");
+        var tween = go.AddComponent<PositionTween>();
+        tween.ControlTarget = (RectTransform)panel.transform; tween.endValue = new Vector3(200, 10, 0);
+        panel.SetActive(true); go.SetActive(true);
+
+        tween.OnClickPosition();
+        Engine.RunFor(0.25f);
+        Assert.Equal(new Vector3(200, 10, 0), panel.transform.localPosition);
+        tween.OnClickPosition();
+        Engine.RunFor(0.25f);
+        Assert.Equal(new Vector3(5, 0, 0), panel.transform.localPosition);
+    }
+
+    [Fact]
+    public void RotateTweenFlipsTheArrowAndBack()
+    {
+        var arrow = Ui("arrow");
+        var go = Ui("ctrl");
+        go.AddComponent<Button>();
+        var tween = go.AddComponent<RotateTween>();
+        tween.ControlTarget = (RectTransform)arrow.transform; tween.endValue = new Vector3(0, 0, 90); tween.IsSelfTrigger = true;
+        arrow.SetActive(true); go.SetActive(true);
+
+        Click(go);
+        Engine.RunFor(0.1f);
+        Assert.InRange(arrow.transform.eulerAngles.z, 10f, 80f);
+        Engine.RunFor(0.15f);
+        Near(90f, arrow.transform.eulerAngles.z, 0.01f);
+        Click(go);
+        Engine.RunFor(0.25f);
+        Near(0f, Mathf.DeltaAngle(0, arrow.transform.eulerAngles.z), 0.01f);
+    }
+
+    [Fact]
+    public void PlayDoTweenPlaysAndRewindsTheAuthoredTweensOfItsObjects()
+    {
+        var prefab = AssetReader.ReadPrefab(@"{""name"":""panel"",""components"":[{""type"":""PlayDoTween"",""fields"":{""m_gos"":[""@a"",""@b""]}}],
+            ""children"":[{""name"":""a"",""components"":[{""type"":""DG.Tweening.DOTweenAnimation"",""fields"":{""animationType"":""LocalMove"",""endValueV3"":[10,0,0],""duration"":0.5,""autoPlay"":false,""autoKill"":false}}]},
+                          {""name"":""b"",""components"":[{""type"":""DG.Tweening.DOTweenAnimation"",""fields"":{""animationType"":""Scale"",""endValueV3"":[2,2,2],""duration"":0.5,""autoPlay"":false,""autoKill"":false}}]}]}");
+        var panel = Object.Instantiate(prefab);
+        var play = panel.GetComponent<PlayDoTween>();
+        Transform a = panel.transform.Find("a"), b = panel.transform.Find("b");
+
+        Engine.RunFor(0.2f);
+        Assert.False(play.IsPlaying());
+        Assert.Equal(Vector3.zero, a.localPosition);
+        play.DOPlay();
+        Assert.True(play.IsPlaying());
+        Engine.RunFor(0.6f);
+        Assert.False(play.IsPlaying());
+        Assert.Equal(new Vector3(10, 0, 0), a.localPosition);
+        Assert.Equal(new Vector3(2, 2, 2), b.localScale);
+        play.DOPlayBackwards();
+        Engine.RunFor(0.6f);
+        Assert.Equal(Vector3.zero, a.localPosition);
+        play.DORestart(false);
+        Engine.RunFor(0.2f);
+        play.DORewind();
+        Assert.False(play.IsPlaying());
+        Assert.Equal(Vector3.one, b.localScale);
+    }
+
+    [Fact]
+    public void TweenDragObjectSpinsTheModelAgainstTheDrag()
+    {
+        var model = new GameObject("model");
+        var go = Ui("dragArea");
+        var drag = go.AddComponent<TweenDragObject>();
+        drag.target = model.transform; drag.speed = 10; drag.time = 0.5f;
+        go.SetActive(true);
+
+        ExecuteEvents.Execute(go, Pointer(delta: new Vector2(5, 0)), ExecuteEvents.dragHandler);
+        Engine.RunFor(0.6f);
+        Near(-10f, Mathf.DeltaAngle(0, model.transform.eulerAngles.y), 0.01f);
+        ExecuteEvents.Execute(go, Pointer(delta: new Vector2(-5, 0)), ExecuteEvents.dragHandler);
+        Engine.RunFor(0.6f);
+        Near(0f, Mathf.DeltaAngle(0, model.transform.eulerAngles.y), 0.01f);
+    }
+
+    [Fact]
+    public void AlphaPingPongPulsesTheImageAndItsTexts()
+    {
+        var go = Ui("hint");
+        var image = go.AddComponent<Image>();
+        var label = Ui("label", go.transform);
+        var text = label.AddComponent<Text>();
+        go.AddComponent<AlphaPingPong>();
+        label.SetActive(true); go.SetActive(true);
+
+        Frames(1f);
+        Near(0.2f, image.color.a);
+        Near(0.2f, text.color.a);
+        Frames(0.5f);
+        Near(0.6f, image.color.a);
+        Frames(0.5f);
+        Near(1f, image.color.a);
+    }
+
+    [Fact]
+    public void LeftAndRightAniSwaysBetweenItsOffsetAndItsPlace()
+    {
+        var go = Ui("arrow");
+        go.transform.localPosition = new Vector3(100, 0, 0);
+        go.AddComponent<LeftAndRightAni>();
+        go.SetActive(true);
+
+        Frames(0.4f);
+        Near(62.5f, go.transform.localPosition.x, 0.1f); // ease in: a quarter of the way at half the time
+        Frames(0.4f);
+        Near(100f, go.transform.localPosition.x, 0.1f);
+        Frames(0.8f);
+        Near(50f, go.transform.localPosition.x, 0.1f);
+    }
+
+    [Fact]
+    public void TextPrintTypesItsTextOutOverFrames()
+    {
+        var go = Ui("dialog");
+        var text = go.AddComponent<Text>();
+        var print = go.AddComponent<TextPrint>();
+        print.interval = 0.1f;
+        go.SetActive(true);
+
+        print.SetText("hey");
+        Assert.Equal("h", text.text);
+        Engine.Frame(0.06f);
+        Assert.Equal("h", text.text);
+        Engine.Frame(0.06f);
+        Assert.Equal("he", text.text);
+        print.SetText("ok");
+        Engine.RunFor(0.5f);
+        Assert.Equal("ok", text.text);
+    }
+
+    [Fact]
+    public void TextSpacingSpreadsTheGlyphsOfTheDrawnText()
+    {
+        var go = Ui("title");
+        var text = go.AddComponent<Text>();
+        text.text = "abc"; text.fontSize = 20;
+        go.AddComponent<TextSpacing>()._textSpacing = 10;
+        go.SetActive(true);
+
+        Engine.Frame();
+        var v = text.canvasRenderer.GetVertices();
+        Assert.Equal(12, v.Count);
+        // glyphs are 10 wide; glyph n moves n * 10 further, all four corners
+        Assert.Equal(20f, v[4].position.x - v[0].position.x);
+        Assert.Equal(40f, v[8].position.x - v[0].position.x);
+        Assert.Equal(40f, v[11].position.x - v[3].position.x);
+        Assert.Equal(40f, v[10].position.x - v[2].position.x);
+    }
+
+    [Fact]
+    public void PassEventForwardsTheClickToTheButtonBeneathButNotThroughIgnoredGraphics()
+    {
+        var under = Ui("under");
+        under.layer = 5;
+        under.AddComponent<Image>();
+        int clicks = 0;
+        under.AddComponent<Button>().onClick.AddListener(() => clicks++);
+        var over = Ui("over");
+        over.AddComponent<Image>();
+        over.AddComponent<PassEvent>();
+        var glass = Ui("glass");
+        glass.AddComponent<Image>();
+        glass.AddComponent<Assets.QuadeNo.Scripts.Core.UITweenToos.IgnoreRayCast>();
+        under.SetActive(true); over.SetActive(true); glass.SetActive(true);
+
+        var data = Pointer(new Vector2(10, 10));
+        var hits = new System.Collections.Generic.List<RaycastResult>();
+        EventSystem.current.RaycastAll(data, hits);
+        Assert.Equal(new[] { over, under }, hits.ConvertAll(h => h.gameObject));
+        data.pointerCurrentRaycast = hits[0];
+        ExecuteEvents.Execute(hits[0].gameObject, data, ExecuteEvents.pointerClickHandler);
+        Assert.Equal(2, clicks); // the click, then the submit
+    }
+
+    [Fact]
+    public void MainTopRightLaysOutElevenIconsInTwoRowsAndScalesThem()
+    {
+        var go = Ui("TopRight");
+        Ui("Button", go.transform).AddComponent<Button>();
+        var grid = Ui("Grid", go.transform);
+        var item = Ui("item", go.transform);
+        go.AddComponent<MainTopRight>().Prefab = item;
+        grid.SetActive(true); go.transform.Find("Button").gameObject.SetActive(true);
+        go.SetActive(true);
+
+        Assert.Equal(11, grid.transform.childCount);
+        Assert.Equal(new Vector3(-78 * 3, 0, 0), grid.transform.GetChild(3).localPosition);
+        Assert.Equal(new Vector3(-78, -78, 0), grid.transform.GetChild(5).localPosition);
+        Assert.True(grid.transform.GetChild(10).gameObject.activeSelf);
+        Engine.RunFor(0.2f);
+        Assert.Equal(new Vector3(0.8f, 0.8f, 0.8f), grid.transform.GetChild(7).localScale);
+    }
+
+    [Fact]
+    public void DragObjectMovesThePanelWithThePointer()
+    {
+        var go = Ui("window");
+        go.transform.localPosition = new Vector3(10, 10, 0);
+        go.AddComponent<Image>();
+        go.AddComponent<DragObject>();
+        go.SetActive(true);
+        Engine.Frame();
+
+        ExecuteEvents.Execute(go, Pointer(new Vector2(100, 100)), ExecuteEvents.beginDragHandler);
+        ExecuteEvents.Execute(go, Pointer(new Vector2(150, 120)), ExecuteEvents.dragHandler);
+        Assert.Equal(new Vector3(60, 30, 0), go.transform.localPosition);
+    }
+
+    [Fact]
+    public void FollowTargetKeepsTheCameraBehindTheTargetAndTweensItsHeightAndDistance()
+    {
+        var target = new GameObject("player");
+        target.transform.position = new Vector3(1, 0, 1);
+        var cam = new GameObject("camera");
+        var follow = cam.AddComponent<FollowTarget>();
+        follow.target = target.transform;
+
+        Engine.Frame();
+        Assert.Equal(new Vector3(1, 4, -7), cam.transform.position);
+        follow.TweenHeightDistance(2, 4, 0.5f);
+        Engine.RunFor(0.6f);
+        Assert.Equal(new Vector3(1, 2, -3), cam.transform.position);
+    }
+
+    [Fact]
+    public void DelayActiveShowsItsChildrenAfterItsDelayEachTimeItIsEnabled()
+    {
+        var go = new GameObject("panel");
+        var child = new GameObject("part");
+        child.transform.SetParent(go.transform);
+        var delay = go.AddComponent<DelayActive>();
+        delay.DelayTime = 0.5f;
+        delay.OnEnable();
+        Assert.False(child.activeSelf);
+        Engine.RunFor(0.6f);
+        Assert.True(child.activeSelf);
+        go.SetActive(false);
+        go.SetActive(true);
+        Assert.False(child.activeSelf);
+    }
+
+    [Fact]
+    public void ActionTriggerReportsTheEntriesAndExitsItsModeAsksFor()
+    {
+        var area = new GameObject("area");
+        var trigger = area.AddComponent<ActionTrigger>();
+        var seen = new System.Collections.Generic.List<Trigger.TriggerMode>();
+        trigger.action = m => seen.Add(m);
+        var other = new GameObject("player").AddComponent<Collider>();
+
+        Engine.Broadcast("OnTriggerEnter", other);
+        Engine.Broadcast("OnTriggerExit", other);
+        trigger.mode = Trigger.TriggerMode.EnterExit;
+        Engine.Broadcast("OnTriggerExit", other);
+        Assert.Equal(new[] { Trigger.TriggerMode.Enter, Trigger.TriggerMode.Exit }, seen);
+        Assert.Equal(2, trigger.triggerCount);
+    }
+
+    [Fact]
+    public void FollowTransformKeepsItsObjectOnTheTarget()
+    {
+        var target = new GameObject("target");
+        var follower = new GameObject("fx").AddComponent<FollowTransform>();
+        follower.m_Target = target.transform;
+        target.transform.position = new Vector3(3, 2, 1);
+        Engine.Frame();
+        Assert.Equal(new Vector3(3, 2, 1), follower.transform.position);
+    }
+}
