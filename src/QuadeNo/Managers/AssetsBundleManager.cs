@@ -204,9 +204,8 @@ namespace QuadeNo.Managers
                 {
                     if (m_LoadedAssetBundles.ContainsKey(name))
                     {
-                        // Each callback that receives a loaded bundle holds one reference. It is
-                        // released through UnloadAssetBundle.
-                        m_LoadedAssetBundles[name].refCount++;
+                        // Each callback that receives a loaded bundle holds one reference, taken by
+                        // LoadAssetBundleInternal above. It is released through UnloadAssetBundle.
                         func(m_LoadedAssetBundles[name].ab);
                     }
                     else if (m_LoadFromFileAsyncs.ContainsKey(name))

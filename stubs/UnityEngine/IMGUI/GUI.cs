@@ -46,6 +46,11 @@ namespace UnityEngine
         public GUIStyle window { get; set; } = new GUIStyle { name = "window" };
     }
 
+    public partial struct Rect
+    {
+        public void Set(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+    }
+
     public sealed class GUILayoutOption
     {
         internal readonly float value;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's web transfer layer under WWW and UnityWebRequest: real HTTP through
-// HttpClient, and file:// (also jar:file://) read from disk, done in the background; WWW and UnityWebRequest
+// HttpClient done in the background, and file:// (also jar:file://) read from disk at once; WWW and UnityWebRequest
 // poll it from the frame call. Engine.WebHost points every http address at this machine.
 using System;
 using System.Collections.Generic;
@@ -34,7 +34,10 @@ namespace UnityEngine
             var f = new WebFetch();
             string u = url.StartsWith("jar:") ? url.Substring(4) : url;
             if (u.StartsWith("file://"))
-                f.task = Task.Run(() => f.ReadFile(u.Substring(7)));
+            {
+                f.ReadFile(u.Substring(7));
+                f.task = Task.CompletedTask;
+            }
             else if (u.StartsWith("http://") || u.StartsWith("https://"))
                 f.task = f.Send(u, method, body, headers);
             else

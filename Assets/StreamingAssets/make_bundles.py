@@ -1,0 +1,72 @@
+#!/usr/bin/env python3
+"""Builds the asset bundles under Android/res/ in the engine stand-in's bundle form (a zip archive whose
+entries are the assets under their asset paths) and the manifest bundle res/manifest.png holding the asset
+GameAssetsManifest: for each bundle its hash (md5 of the file), CRC-32, dependencies and asset paths.
+A bundle is named after its first asset: the path in lower case with the extension .png.
+Run from anywhere: python3 Assets/StreamingAssets/make_bundles.py
+"""
+import hashlib, json, os, struct, zipfile, zlib, io
+
+OUT = os.path.join(os.path.dirname(os.path.abspath(__file__)), "Android", "res")
+
+
+def png(width, height):
+    """A blank white RGB picture."""
+    def chunk(kind, data):
+        return struct.pack(">I", len(data)) + kind + data + struct.pack(">I", zlib.crc32(kind + data))
+    rows = b"".join(b"\0" + b"\xff" * (3 * width) for _ in range(height))
+    return (b"\x89PNG\r\n\x1a\n" + chunk(b"IHDR", struct.pack(">IIBBBBB", width, height, 8, 2, 0, 0, 0))
+            + chunk(b"IDAT", zlib.compress(rows)) + chunk(b"IEND", b""))
+
+
+PROBE_PREFAB = {
+    "name": "AssetProbe",
+    "children": [{"name": "Icon"}],
+}
+
+# bundles by their first asset: asset path (as the game names it) -> content; dependencies by first asset
+BUNDLES = [
+    {"ArtAssets/Textures/probe_icon.png": png(8, 8)},
+    {"Prefabs/Test/AssetProbe.prefab": json.dumps(PROBE_PREFAB, indent=1).encode(),
+     "Prefabs/Test/AssetProbe2.prefab": json.dumps(dict(PROBE_PREFAB, name="AssetProbe2"), indent=1).encode()},
+]
+DEPENDS = {
+    "Prefabs/Test/AssetProbe.prefab": ["ArtAssets/Textures/probe_icon.png"],
+}
+
+
+def bundle_name(asset_path):
+    return os.path.splitext(asset_path)[0].lower() + ".png"
+
+
+def zip_bytes(entries):
+    buf = io.BytesIO()
+    with zipfile.ZipFile(buf, "w", zipfile.ZIP_DEFLATED) as z:
+        for name, data in entries:
+            info = zipfile.ZipInfo(name, date_time=(2020, 1, 1, 0, 0, 0))
+            info.compress_type = zipfile.ZIP_DEFLATED
+            z.writestr(info, data)
+    return buf.getvalue()
+
+
+def write(name, data):
+    path = os.path.join(OUT, name)
+    os.makedirs(os.path.dirname(path), exist_ok=True)
+    with open(path, "wb") as f:
+        f.write(data)
+
+
+bundles = []
+for assets in BUNDLES:
+    first = next(iter(assets))
+    name = bundle_name(first)
+    deps = [bundle_name(d) for d in DEPENDS.get(first, [])]
+    data = zip_bytes([("assets/" + a.lower(), content) for a, content in assets.items()])
+    write(name, data)
+    bundles.append({"name": name, "hash": hashlib.md5(data).hexdigest(), "crc": zlib.crc32(data),
+                    "dependencies": deps, "assets": list(assets)})
+
+manifest = {"type": "QuadeNo.Managers.GameAssetsManifest", "fields": {"bundles": bundles}}
+write("manifest.png", zip_bytes([("assets/gameassetsmanifest.asset", json.dumps(manifest, indent=1).encode())]))
+for b in bundles:
+    print("res/" + b["name"], b["hash"], b["crc"])
