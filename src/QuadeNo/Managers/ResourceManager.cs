@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Anima2D;
 using DG.Tweening;
-using GameData;
-using I2.Loc;
 using LuaInterface;
 using SkinnedMeshDecals;
 using Spine.Unity;
