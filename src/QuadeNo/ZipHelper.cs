@@ -18,6 +18,7 @@ namespace QuadeNo
             using (ZipOutputStream zipStream = new ZipOutputStream(File.Open(outFile, FileMode.Create)))
             {
                 ZipEntry entry = new ZipEntry(string.Empty);
+                zipStream.NameTransform = null; // keeps the empty name as it is: the default transform fails on it
                 zipStream.PutNextEntry(entry);
                 zipStream.SetLevel(6);   //压缩质量和压缩速度的平衡点
 
@@ -63,7 +64,7 @@ namespace QuadeNo
                     while ((readCount = ism.Read(buffer, 0, buffer.Length)) > 0)
                     {
                         writeStream.Write(buffer, 0, readCount);
-                        progress(ism.Position, ism.Length);
+                        progress(writeStream.Position, ism.Length);
                     }
 
                     writeStream.Flush();
