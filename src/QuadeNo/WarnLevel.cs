@@ -1,0 +1,13 @@
+namespace QuadeNo
+{
+    /// <summary>
+    /// How serious a reported fault is (UpdateController.warnReport).
+    /// </summary>
+    public enum WarnLevel
+    {
+        Low,
+        Middle,
+        High,
+        Highest,
+    }
+}
