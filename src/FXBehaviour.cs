@@ -6,6 +6,7 @@ using UnityEngine;
 public class FXBehaviour : MonoBehaviour
 {
     private Transform m_cacheTransform;
+    private Collider m_cacheCollider;
 
     public Transform CacheTransform
     {
@@ -16,6 +17,18 @@ public class FXBehaviour : MonoBehaviour
                 m_cacheTransform = transform;
             }
             return m_cacheTransform;
+        }
+    }
+
+    public Collider CacheCollider
+    {
+        get
+        {
+            if (m_cacheCollider == null)
+            {
+                m_cacheCollider = GetComponent<Collider>();
+            }
+            return m_cacheCollider;
         }
     }
 }

@@ -355,12 +355,12 @@ public class MMOCamera : MonoBehaviour {
     public static MMOCamera CreateCamera()
     {
         GameObject go = new GameObject("MMOCamera");
-        MMOCamera camera = go.AddComponent<MMOCamera>();
         Transform pivot = new GameObject("Pivot").transform;
         pivot.SetParent(go.transform);
-        // Names must match the Find paths in Awake; Awake runs during AddComponent, before these
-        // children exist, so m_Pivot and m_CamTransform stay null for a camera made here.
+        // Names must match the Find paths in Awake, which runs during AddComponent, so the
+        // children are made first.
         new GameObject("Camera", typeof(Camera)).transform.SetParent(pivot);
+        MMOCamera camera = go.AddComponent<MMOCamera>();
         return camera;
     }
 

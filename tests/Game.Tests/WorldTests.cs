@@ -32,4 +32,56 @@ public class WorldTests : SceneTest
         Assert.Empty(table.itemDic);
         Assert.Null(table.GetItem(1));
     }
+
+    [Fact]
+    public void MmoCameraFollowsItsTargetAndIsPulledInByAWall()
+    {
+        var target = new GameObject("LocalPlayer").transform;
+        target.position = new Vector3(10f, 0f, 5f);
+        var rig = MMOCamera.CreateCamera();
+        rig.Target = target;
+        rig.SetControllValues(0f, 30f, 6f);
+        var cam = rig.transform.Find("Pivot/Camera");
+        Engine.RunFor(2f);
+        Assert.Equal(target.position, rig.transform.position);
+        Assert.Equal(6f, Vector3.Distance(cam.position, target.position), 1);
+        Assert.True(cam.position.y > 2f);
+
+        target.position = new Vector3(-4f, 0f, 0f);
+        var wall = new GameObject("wall").AddComponent<BoxCollider>();
+        wall.size = new Vector3(10f, 10f, 0.5f);
+        wall.transform.position = new Vector3(-4f, 0f, -3f);
+        Engine.RunFor(2f);
+        Assert.Equal(target.position, rig.transform.position);
+        Assert.InRange(Vector3.Distance(cam.position, target.position), 1f, 3.5f);
+    }
+
+    [Fact]
+    public void CameraShakeFromSkillCfgCameraMovesTheCameraAndSettles()
+    {
+        var cfg = BaseReadXML<SkillCfgCamera>.Instance.GetItem(1);
+        var cam = new GameObject("Camera", typeof(Camera));
+        cam.transform.localPosition = new Vector3(0f, 5f, -8f);
+        var shake = cam.AddComponent<ShakeCamera>();
+        shake.mShakeOrient = cfg.mShakeOrient;
+        shake.mPeriod = cfg.mPeriod;
+        shake.mShakeTime = cfg.mShakeTime;
+        shake.mMaxWave = cfg.mMaxWave;
+        shake.mMinWave = cfg.mMinWave;
+        shake.mOffPeriod = cfg.mOffPeriod;
+        cam.AddComponent<ShakeCameraCall>();
+
+        Engine.RunFor(0.9f);
+        Assert.Equal(new Vector3(0f, 5f, -8f), cam.transform.localPosition);
+        float moved = 0f;
+        for (int i = 0; i < 10; i++)
+        {
+            Engine.Frame();
+            moved = Mathf.Max(moved, Mathf.Abs(cam.transform.localPosition.y - 5f));
+            Assert.Equal(0f, cam.transform.localPosition.x);
+        }
+        Assert.True(moved > 0.05f);
+        Engine.RunFor(0.5f);
+        Assert.Equal(new Vector3(0f, 5f, -8f), cam.transform.localPosition);
+    }
 }
