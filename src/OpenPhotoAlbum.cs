@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 using UnityEngine.Events;
-using fastJSON;
 
 /// <summary>
 /// Loads a photo picked in the Android gallery into mImage and hands the texture to the bound

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Text;
 using SRF;
-using SRF.UI;
 using UnityEngine.SceneManagement;
 using Component = UnityEngine.Component;
 using QuadeNo;

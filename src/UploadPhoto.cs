@@ -1,5 +1,4 @@
 using System;
-using fastJSON;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
