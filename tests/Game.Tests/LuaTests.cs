@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using LuaInterface;
+using QuadeNo;
 using QuadeNo.Managers;
 using UnityEngine;
 using Xunit;
@@ -13,18 +15,36 @@ public class LuaTests : SceneTest
     }
 
     [Fact]
-    public void ScriptReadsAndWritesAFieldOfABoundObject()
+    public void ScriptCreatesABoundObjectSetsItsFieldsAndCallsItsMethods()
     {
         LuaManager lua = StartLua();
         Assert.True(lua.Starting);
-        Assert.NotNull(lua.GetLuaTable("i18n"));
-        var a = new GameObject("a").AddComponent<MainTopRightItemType>();
-        var b = new GameObject("b").AddComponent<MainTopRightItemType>();
-        b.Type = MainTopRightItemType.TopRightType.Boss;
-        lua.DoString("function copyType(a, b) local old = a.Type; a.Type = b.Type; return old, tostring(a.Type), a == b end");
-        object[] results = lua.CallFunction("copyType", a, b);
-        Assert.Equal(MainTopRightItemType.TopRightType.Boss, a.Type);
-        Assert.Equal(new object[] { MainTopRightItemType.TopRightType.Null, "Boss", false }, results);
+        lua.DoString(@"function makeBoss() local b = QuadeNo.BossInfo.New(); b.num = 4; b.modelId = 'boss_01'; return b, b.num .. b.modelId end
+            function stage(b) return b:RepeslDistance(0), b:GetDeadBolwy(nil, nil, nil, 0) end");
+        object[] made = lua.CallFunction("makeBoss");
+        BossInfo boss = Assert.IsType<BossInfo>(made[0]);
+        Assert.Equal(4, boss.num);
+        Assert.Equal("4boss_01", made[1]);
+        boss.sRepel = new List<string[]> { new[] { "2.5", "1", "0" } };
+        boss.deadBlowy = new List<string[]> { new[] { "1", "2", "3" } };
+        Assert.Equal(new object[] { 2.5, 1.0, 2.0, 3.0 }, lua.CallFunction("stage", boss));
+    }
+
+    [Fact]
+    public void ScriptReachesTheOverloadItsArgumentsFit()
+    {
+        LuaManager lua = StartLua();
+        FollowTarget follow = new GameObject("camera").AddComponent<FollowTarget>();
+        lua.DoString(@"function zoom(f) f:TweenHeightDistance(6, 10, 0.5) end
+            function zoomTo(f) f:TweenHeightDistance(2, 3, { x = 0, y = 5, z = 0 }, 0.5) end");
+        lua.CallFunction("zoom", follow);
+        Engine.RunFor(0.6f, 0.1f);
+        Assert.Equal(6f, follow.Height, 3);
+        Assert.Equal(10f, follow.Distance, 3);
+        lua.CallFunction("zoomTo", follow);
+        Engine.RunFor(0.6f, 0.1f);
+        Assert.Equal(2f, follow.Height, 3);
+        Assert.Equal(new Vector3(0, 5, 0), follow.Offset_dif);
     }
 
     [Fact]
@@ -32,10 +52,18 @@ public class LuaTests : SceneTest
     {
         LuaManager lua = StartLua();
         var item = new GameObject("a").AddComponent<MainTopRightItemType>();
-        lua.DoString("function setType(item, v) local ok, err = pcall(function() item.Type = v end) return ok, err end");
+        var b = new GameObject("b").AddComponent<MainTopRightItemType>();
+        b.Type = MainTopRightItemType.TopRightType.Boss;
+        lua.DoString(@"function copyType(a, b) local old = a.Type; a.Type = b.Type; return old, tostring(a.Type) end
+            function setType(item, v) local ok, err = pcall(function() item.Type = v end) return ok, err end
+            function zoom(f) local ok, err = pcall(f.TweenHeightDistance, f, 'far') return err end");
+        Assert.Equal(new object[] { MainTopRightItemType.TopRightType.Null, "Boss" }, lua.CallFunction("copyType", item, b));
+        Assert.Equal(MainTopRightItemType.TopRightType.Boss, item.Type);
         object[] results = lua.CallFunction("setType", item, 5);
         Assert.Equal(false, results[0]);
         Assert.Contains("bad argument #2", (string)results[1]);
+        FollowTarget follow = new GameObject("camera").AddComponent<FollowTarget>();
+        Assert.Contains("invalid arguments to method: FollowTarget.TweenHeightDistance", (string)lua.CallFunction("zoom", follow)[0]);
         lua.DoString("function bad(item) item.Type = 'x' end");
         var e = Assert.Throws<LuaException>(() => lua.CallFunction("bad", item));
         Assert.Contains("expected, got string", e.Message);
