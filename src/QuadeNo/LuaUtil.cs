@@ -71,6 +71,12 @@ namespace QuadeNo
             return hash;
         }
 
+        /// <summary>Turns the game's log file (LoggerManager) on or off.</summary>
+        public static void SetLoggerEnabled(bool enabled)
+        {
+            LoggerManager.WriteFileModel = enabled;
+        }
+
         /// <summary>A full Lua garbage collection, once Lua runs.</summary>
         public static void GC()
         {
