@@ -59,6 +59,9 @@ public static class LuaBinder
         L.BeginModule("MMOCamera");
         MMOCamera_ControlWrap.Register(L);
         L.EndModule();
+        L.BeginModule("VoiceManagerYY");
+        VoiceManagerYY_VoiceItemWrap.Register(L);
+        L.EndModule();
         L.BeginModule("Trigger");
         Trigger_TriggerModeWrap.Register(L);
         L.EndModule();
