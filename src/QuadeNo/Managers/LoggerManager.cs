@@ -90,7 +90,7 @@ namespace QuadeNo.Managers
                 m_BufferStr.Append(Tag);
                 m_BufferStr.Append(" ");
 
-                Scene currentScene = SceneManager.GetActiveScene();
+                UnityEngine.SceneManagement.Scene currentScene = SceneManager.GetActiveScene();
                 for (int i = 0; i < message.Length; i++)
                 {
                     // A null message element throws here.
