@@ -184,6 +184,7 @@ namespace UnityEngine
 
     public partial class RectTransform : Transform
     {
+        public delegate void ReapplyDrivenProperties(RectTransform driven);
         public enum Edge { Left = 0, Right = 1, Top = 2, Bottom = 3 }
         public enum Axis { Horizontal = 0, Vertical = 1 }
 

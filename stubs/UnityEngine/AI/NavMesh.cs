@@ -55,6 +55,7 @@ namespace UnityEngine.AI
 
     public static partial class NavMesh
     {
+        public delegate void OnNavMeshPreUpdate();
         public const int AllAreas = -1;
         /// <summary>Area names by index: the engine's built-in areas, then the project's own.</summary>
         public static readonly List<string> areaNames = new List<string> { "Walkable", "Not Walkable", "Jump", "Water", "Roof" };
