@@ -15,6 +15,8 @@ public static class LuaBinder
         FollowTargetWrap.Register(L);
         FollowTransformWrap.Register(L);
         GestureRecognizerWrap.Register(L);
+        LuaDebugToolWrap.Register(L);
+        LuaValueInfoWrap.Register(L);
         MainTopRightItemTypeWrap.Register(L);
         SwipeGestureWrap.Register(L);
         SwipeRecognizerWrap.Register(L);

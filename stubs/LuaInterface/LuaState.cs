@@ -16,7 +16,7 @@ namespace LuaInterface
     public class LuaState : IDisposable
     {
         const string Bootstrap = @"
-local rawget, rawequal, getmetatable, error, tostring = rawget, rawequal, getmetatable, error, tostring
+local rawget, rawequal, getmetatable, error, tostring, type = rawget, rawequal, getmetatable, error, tostring, type
 local mark = {}
 local function check(s, ...)
   if rawequal(s, mark) then error((...), 2) end
@@ -42,7 +42,15 @@ end
 return {
   mark = mark,
   wrap = function(f) return function(...) return check(f(...)) end end,
-  index = function(o, k) return lookup(getmetatable(o), k, o) end,
+  index = function(o, k)
+    local cls = getmetatable(o)
+    if type(k) ~= 'number' then return lookup(cls, k, o) end
+    repeat
+      local f = rawget(cls, '.geti')
+      if f then return f(o, k) end
+      cls = rawget(cls, '.base')
+    until cls == nil
+  end,
   newindex = function(o, k, v) assign(getmetatable(o), k, o, v) end,
   smt = { __index = function(t, k) return lookup(t, k, t) end, __newindex = function(t, k, v) assign(t, k, t, v) end },
   traceback = function(msg) return debug.traceback(tostring(msg), 2) end,
@@ -88,9 +96,32 @@ return {
             RegFunction("__add", EventObject.op_Add);
             RegFunction("__sub", EventObject.op_Sub);
             EndClass();
+            BeginClass(typeof(Array), null);
+            RegVar("Length", Count, null);
+            RegFunction(".geti", GetItem);
+            EndClass();
+            BeginClass(typeof(List<>), null);
+            RegVar("Count", Count, null);
+            RegFunction(".geti", GetItem);
+            EndClass();
             BeginModule(null);
             RegFunction("print", Print);
             EndModule();
+        }
+
+        /// <summary>Length of an array, Count of a list.</summary>
+        static int Count(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, ((System.Collections.ICollection)ToLua.ToObject(L, 1)).Count);
+            return 1;
+        }
+
+        /// <summary>array[i] and list[i] from Lua, 0-based as in C#.</summary>
+        static int GetItem(IntPtr L)
+        {
+            System.Collections.IList list = (System.Collections.IList)ToLua.ToObject(L, 1);
+            ToLua.Push(L, list[(int)LuaDLL.luaL_checknumber(L, 2)]);
+            return 1;
         }
 
         public static LuaState Get(IntPtr L)
@@ -290,7 +321,7 @@ return {
         {
             int reference;
             for (Type x = t; x != null; x = x.BaseType)
-                if (classRefs.TryGetValue(x, out reference)) return reference;
+                if (classRefs.TryGetValue(x, out reference) || (x.IsGenericType && classRefs.TryGetValue(x.GetGenericTypeDefinition(), out reference))) return reference;
             return classRefs[typeof(object)];
         }
 

@@ -64,6 +64,19 @@ public class LuaTests : SceneTest
     }
 
     [Fact]
+    public void ScriptDebuggerListsTheFieldsOfAUserdata()
+    {
+        LuaManager lua = StartLua();
+        lua.DoString(@"function inspect()
+                local item = VoiceManagerYY.VoiceItem.New(); item.second = 2.5; item.content = 'hi'
+                local infos, out = LuaDebugTool.getUserDataInfo(item), {}
+                for i = 0, infos.Count - 1 do out[#out + 1] = infos[i].name .. '=' .. infos[i].valueStr end
+                return table.concat(out, ',')
+            end");
+        Assert.Equal("second=2.5,content=hi,fid=Null", lua.CallFunction("inspect")[0]);
+    }
+
+    [Fact]
     public void WrongArgumentsGiveALuaErrorThatScriptsCanCatch()
     {
         LuaManager lua = StartLua();
