@@ -1,12 +1,11 @@
 // Stand-in for the Unity engine's UI core in UnityEngine: Canvas (whose willRenderCanvases runs in the frame
 // call and rebuilds the meshes of changed graphics), CanvasGroup, CanvasRenderer (keeps the last vertices it was
-// given; nothing is drawn), RectTransformUtility, ICanvasRaycastFilter, UIVertex, Font and TextAnchor.
+// given; nothing is drawn), RectTransformUtility, ICanvasRaycastFilter, UIVertex and Font.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
-    public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
 
     public interface ICanvasRaycastFilter
     {
