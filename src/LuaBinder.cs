@@ -10,6 +10,15 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         MainTopRightItemTypeWrap.Register(L);
+        DelayActiveWrap.Register(L);
+        FollowTargetWrap.Register(L);
+        FollowTransformWrap.Register(L);
+        FT_GuidanceWrap.Register(L);
+        TextPrintWrap.Register(L);
+        TriggerWrap.Register(L);
+        L.BeginModule("Trigger");
+        Trigger_TriggerModeWrap.Register(L);
+        L.EndModule();
         L.EndModule();
     }
 }

@@ -20,6 +20,12 @@ namespace UnityEngine
         public bool legacy { get; set; }
     }
 
+    public sealed class AnimationEvent
+    {
+        public string functionName { get; set; }
+        public float time { get; set; }
+    }
+
     public class RuntimeAnimatorController : Object
     {
         public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];

@@ -39,6 +39,8 @@ namespace UnityEngine
         public int GetInt(string name) { return (int)GetFloat(name); }
         public void SetVector(string name, Vector4 value) { m_Props[name] = value; }
         public Vector4 GetVector(string name) { object v; return m_Props.TryGetValue(name, out v) && v is Vector4 ? (Vector4)v : default(Vector4); }
+        public void SetFloatArray(string name, float[] values) { m_Props[name] = (float[])values.Clone(); }
+        public float[] GetFloatArray(string name) { object v; return m_Props.TryGetValue(name, out v) ? v as float[] : null; }
         public void EnableKeyword(string keyword) { m_Props["keyword:" + keyword] = true; }
         public void DisableKeyword(string keyword) { m_Props.Remove("keyword:" + keyword); }
         public bool IsKeywordEnabled(string keyword) { return m_Props.ContainsKey("keyword:" + keyword); }

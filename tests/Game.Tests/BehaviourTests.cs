@@ -14,7 +14,7 @@ public class BehaviourTests : SceneTest
         Assert.False(go.activeSelf);
         Engine.RunFor(0.8f, 0.1f);
         Assert.False(go.activeSelf);
-        Engine.RunFor(0.2f, 0.1f);
+        Engine.RunFor(0.3f, 0.1f); // past the due time, not on it: game time is a float
         Assert.True(go.activeSelf);
     }
 

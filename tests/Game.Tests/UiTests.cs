@@ -1,4 +1,5 @@
 using DG.Tweening;
+using QuadeNo.Managers;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -22,6 +23,13 @@ public class UiTests : SceneTest
         go.AddComponent<RectTransform>();
         go.transform.SetParent(parent ?? canvas.transform, false);
         return go;
+    }
+
+    static LuaManager StartLua()
+    {
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        return lua;
     }
 
     static PointerEventData Pointer(Vector2 position = default(Vector2), Vector2 delta = default(Vector2))
@@ -210,13 +218,15 @@ public class UiTests : SceneTest
         print.interval = 0.1f;
         go.SetActive(true);
 
-        print.SetText("hey");
+        var lua = StartLua();
+        lua.DoString("function say(p, s) p:SetText(s) end");
+        lua.CallFunction("say", print, "hey");
         Assert.Equal("h", text.text);
         Engine.Frame(0.06f);
         Assert.Equal("h", text.text);
         Engine.Frame(0.06f);
         Assert.Equal("he", text.text);
-        print.SetText("ok");
+        lua.CallFunction("say", print, "ok");
         Engine.RunFor(0.5f);
         Assert.Equal("ok", text.text);
     }
@@ -310,7 +320,9 @@ public class UiTests : SceneTest
 
         Engine.Frame();
         Assert.Equal(new Vector3(1, 4, -7), cam.transform.position);
-        follow.TweenHeightDistance(2, 4, 0.5f);
+        var lua = StartLua();
+        lua.DoString("function zoom(f) f:TweenHeightDistance(2, 4, 0.5) end");
+        lua.CallFunction("zoom", follow);
         Engine.RunFor(0.6f);
         Assert.Equal(new Vector3(1, 2, -3), cam.transform.position);
     }
@@ -343,7 +355,9 @@ public class UiTests : SceneTest
 
         Engine.Broadcast("OnTriggerEnter", other);
         Engine.Broadcast("OnTriggerExit", other);
-        trigger.mode = Trigger.TriggerMode.EnterExit;
+        var lua = StartLua();
+        lua.DoString("function both(t) t.mode = Trigger.TriggerMode.EnterExit end");
+        lua.CallFunction("both", trigger);
         Engine.Broadcast("OnTriggerExit", other);
         Assert.Equal(new[] { Trigger.TriggerMode.Enter, Trigger.TriggerMode.Exit }, seen);
         Assert.Equal(2, trigger.triggerCount);
@@ -354,9 +368,102 @@ public class UiTests : SceneTest
     {
         var target = new GameObject("target");
         var follower = new GameObject("fx").AddComponent<FollowTransform>();
-        follower.m_Target = target.transform;
+        var lua = StartLua();
+        lua.DoString("function follow(f, t) f.m_Target = t end");
+        lua.CallFunction("follow", follower, target.transform);
         target.transform.position = new Vector3(3, 2, 1);
         Engine.Frame();
         Assert.Equal(new Vector3(3, 2, 1), follower.transform.position);
+    }
+
+    [Fact]
+    public void RoleSpinTurnsTheModelWithTheDragAndPlaysTheEffectThreeSeconds()
+    {
+        var model = new GameObject("model");
+        var effect = new GameObject("effect").AddComponent<ParticleSystem>();
+        var go = Ui("spinArea");
+        var spin = go.AddComponent<RoleSpin>();
+        go.SetActive(true);
+        spin.init(model.transform, effect.transform);
+
+        ExecuteEvents.Execute(go, Pointer(), ExecuteEvents.pointerDownHandler);
+        Assert.True(effect.isPlaying);
+        ExecuteEvents.Execute(go, Pointer(delta: new Vector2(40, 0)), ExecuteEvents.dragHandler);
+        Near(-20f, Mathf.DeltaAngle(0, model.transform.localEulerAngles.y), 0.01f);
+        Engine.RunFor(1f);
+        ExecuteEvents.Execute(go, Pointer(), ExecuteEvents.pointerUpHandler);
+        Engine.RunFor(1.8f);
+        Assert.True(effect.isPlaying);
+        Engine.RunFor(0.4f);
+        Assert.False(effect.isPlaying);
+    }
+
+    [Fact]
+    public void ParticleAndAnimationPlaysItsEffectsOnce()
+    {
+        var go = new GameObject("fx");
+        var hidden = new GameObject("sparks");
+        hidden.transform.SetParent(go.transform);
+        hidden.SetActive(false);
+        var sparks = hidden.AddComponent<ParticleSystem>();
+        var anim = go.AddComponent<Animation>();
+        anim.clip = new AnimationClip { name = "burst", length = 1f };
+        go.AddComponent<ParticleAndAnimation>();
+
+        Engine.Frame();
+        Assert.False(sparks.main.loop);
+        Assert.Equal(WrapMode.Once, anim.wrapMode);
+        Assert.True(anim.isPlaying);
+        Engine.RunFor(1.1f);
+        Assert.False(anim.isPlaying);
+    }
+
+    [Fact]
+    public void UIModelClipGivesTheModelMaterialThePanelRectangle()
+    {
+        var panel = Ui("modelPanel");
+        ((RectTransform)panel.transform).sizeDelta = new Vector2(200, 100);
+        panel.transform.localPosition = new Vector3(50, 20, 0);
+        var model = new GameObject("model");
+        model.transform.SetParent(panel.transform);
+        var material = new Material((Shader)null);
+        model.AddComponent<SkinnedMeshRenderer>().sharedMaterial = material;
+        panel.AddComponent<UIModelClip>();
+        panel.SetActive(true);
+
+        Engine.Frame();
+        Assert.Equal(new float[] { -50, 150, -30, 70 }, material.GetFloatArray("_UIMaskRect"));
+    }
+
+    [Fact]
+    public void RefiningAnimCallsBackWhenTheRefineClipHasPlayed()
+    {
+        var go = new GameObject("refine");
+        go.AddComponent<Animator>();
+        var refine = go.AddComponent<RefiningAnim>();
+        var controller = new RuntimeAnimatorController
+        {
+            animationClips = new[] { new AnimationClip { name = "idle", length = 0.2f }, new AnimationClip { name = "z_zs_xingchen_3_1", length = 1.5f } }
+        };
+        int done = 0;
+        refine.init(controller, () => done++);
+
+        Engine.RunFor(1.4f);
+        Assert.Equal(0, done);
+        Engine.RunFor(0.2f);
+        Assert.Equal(1, done);
+    }
+
+    [Fact]
+    public void UIi18nShowsTheScriptsTextForItsKey()
+    {
+        var lua = StartLua();
+        lua.DoString("i18n.login = 'Log in'");
+        var go = Ui("label");
+        var i18n = go.AddComponent<UIi18n>();
+        i18n.key = "login";
+        i18n.text = go.AddComponent<Text>();
+        go.SetActive(true);
+        Assert.Equal("Log in", i18n.text.text);
     }
 }

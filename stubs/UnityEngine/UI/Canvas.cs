@@ -76,10 +76,19 @@ namespace UnityEngine
 
     public static partial class RectTransformUtility
     {
-        /// <summary>Overlay canvases (no camera) map screen pixels to world units one to one.</summary>
+        /// <summary>Where the camera's ray through the screen point meets the rectangle's plane; overlay canvases (no
+        /// camera) map screen pixels to world units one to one.</summary>
         public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
         {
             worldPoint = new Vector3(screenPoint.x, screenPoint.y, rect.position.z);
+            if (cam == null) return true;
+            Ray ray = cam.ScreenPointToRay(screenPoint);
+            Vector3 normal = rect.rotation * Vector3.back;
+            float along = Vector3.Dot(ray.direction, normal);
+            if (Mathf.Abs(along) < 1e-6f) return false;
+            float distance = Vector3.Dot(rect.position - ray.origin, normal) / along;
+            if (distance < 0f) return false;
+            worldPoint = ray.GetPoint(distance);
             return true;
         }
         public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam)
