@@ -10,6 +10,7 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         DelayActiveWrap.Register(L);
+        FT_GuidanceWrap.Register(L);
         FingerEventDetectorWrap.Register(L);
         FingerEventDetector_FingerDownEventWrap.Register(L);
         FollowTargetWrap.Register(L);
