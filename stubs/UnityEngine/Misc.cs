@@ -19,15 +19,17 @@ namespace UnityEngine
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
+        static double s_Time, s_Unscaled; // summed in double so that a float clock keeps whole steps at large times
         internal static void Advance(float dt)
         {
             frameCount++;
             unscaledDeltaTime = dt;
             deltaTime = dt * timeScale;
             smoothDeltaTime = frameCount == 1 ? deltaTime : smoothDeltaTime * 0.8f + deltaTime * 0.2f;
-            time += deltaTime;
-            unscaledTime += dt;
-            realtimeSinceStartup += dt;
+            s_Time += deltaTime;
+            s_Unscaled += dt;
+            time = (float)s_Time;
+            unscaledTime = realtimeSinceStartup = (float)s_Unscaled;
         }
     }
 
