@@ -10,7 +10,7 @@
 Checklist lines: name|hash|size|resType|downloadLevel|order|md5_real|startDown (the PC list reads the first five).
 Run from anywhere: python3 Assets/make_update_data.py
 """
-import hashlib, io, os, zipfile
+import glob, hashlib, io, os, zipfile
 
 ROOT = os.path.dirname(os.path.abspath(__file__))
 
@@ -39,6 +39,12 @@ V1 = {
     "res/scene/near.png": (bundle("assets/scene/near.txt", "near"), 1, 1, 2, 0),
     "res/scene/far.png": (bundle("assets/scene/far.txt", "far"), 1, 2, 1, 0),
 }
+# the asset bundles and their manifest (made by StreamingAssets/make_bundles.py) ship with the package
+RES = os.path.join(ROOT, "StreamingAssets", "Android")
+for i, path in enumerate(sorted(glob.glob(os.path.join(RES, "res", "**", "*.png"), recursive=True))):
+    name = os.path.relpath(path, RES).replace(os.sep, "/")
+    if name not in V1:
+        V1[name] = (open(path, "rb").read(), 1, 0, 10 + i, 0)
 V2 = dict(V1)
 V2["lua/game/start.lua"] = (b'-- start script of version 1.0.1\nreturn "1.0.1"\n', 0, 0, 1, 0)
 V2["lua/game/news.lua"] = (b'-- added in version 1.0.1\nreturn "news"\n', 0, 0, 3, 0)
