@@ -52,6 +52,8 @@ public class WebServer : IDisposable
 {
     public readonly string Root;
     public readonly string Address;
+    /// <summary>The path of every request answered, in order.</summary>
+    public readonly List<string> Requests = new List<string>();
     readonly TcpListener listener;
 
     /// <summary>Starts serving root on 127.0.0.1:port (0 = any free port) on background threads.</summary>
@@ -124,6 +126,7 @@ public class WebServer : IDisposable
         int query = target.IndexOf('?');
         string path = Uri.UnescapeDataString(query < 0 ? target : target.Substring(0, query));
         while (path.Contains("//")) path = path.Replace("//", "/");
+        lock (Requests) Requests.Add(path);
         if (path.StartsWith("/game.php/Api") && decoded.Contains("get_version")) return Deflate(GetVersion(decoded));
 
         string file = Path.GetFullPath(Path.Combine(Root, path.TrimStart('/')));
