@@ -140,7 +140,7 @@ namespace QuadeNo.Managers
                     GameVersion.currentVersion.ServerVersion = GameVersion.installVersion.ServerVersion;
 
                     string installVersionUrl = Util.AppContentPath() + LuaConst.osDir + "/" + Util.AppUpdateFile;
-                    WWW www = new WWW(installVerPath);
+                    WWW www = new WWW(installVersionUrl);
                     while (!www.isDone)
                     {
                         yield return new WaitForEndOfFrame();
