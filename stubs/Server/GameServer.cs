@@ -26,7 +26,7 @@ public sealed class GameServer : IDisposable
     public int Links { get { lock (links) return links.Count; } }
 
     const byte Marker = 18, Reply = 0, Push = 1, StatusOk = 0, StatusException = 2;
-    const int ExceptionCode = 102;
+    const int ExceptionCode = 102; // the client's Protocal.Exception
     readonly TcpListener listener;
     readonly List<Socket> links = new List<Socket>();
     int pushes;

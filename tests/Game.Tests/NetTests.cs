@@ -129,6 +129,21 @@ public class NetTests : SceneTest
         Assert.Equal(new[] { "IRole.rename", "IShop.buy" }, server.Calls);
     }
 
+    [Fact]
+    public void AStringOfMoreThan254BytesGoesWholeBothWays()
+    {
+        server.Operations["IMail.send"] = args => args;
+        Connect(net.connectGate, server.Port);
+        Engine.Frame();
+        string text = new string('信', 1000);
+        var os = new Serializestream();
+        os.WriteString(text);
+        string got = null;
+        net.invokeAsync(os, "IMail", "send", new RMICallBack((data, index) => { got = data.ReadString(); return index; }, null));
+        Assert.True(Until(() => got != null));
+        Assert.Equal(text, got);
+    }
+
     public class NoticeMessage : IMessageBase
     {
         public static string text;
