@@ -185,7 +185,7 @@ public class NetTests : SceneTest
     }
 
     [Fact]
-    public void AClosedLinkEndsInOnDisconnectThenReconnectAndDisconnect()
+    public void AClosedLinkEndsInOnDisconnectThenReconnectDisconnectAndQuit()
     {
         Connect(net.connectLogin, server.Port);
         Engine.Frame();
@@ -208,6 +208,12 @@ public class NetTests : SceneTest
         Assert.False(net.loginConnection.IsConnected);
         Assert.Equal(ConnectStatus.DISCONNECTED, NetManager.connectStatus);
         Assert.Equal(1, lost);
+
+        net.ReConnectToServer();
+        Engine.Frame();
+        Assert.True(net.loginConnection.IsConnected);
+        Engine.Broadcast("OnApplicationQuit");
+        Assert.False(net.loginConnection.IsConnected);
     }
 
     [Fact]
