@@ -19,15 +19,19 @@ namespace UnityEngine
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
+        // Clocks are summed in double, as the engine keeps them, so that a long run does not drift.
+        static double s_Time, s_Unscaled;
         internal static void Advance(float dt)
         {
             frameCount++;
             unscaledDeltaTime = dt;
             deltaTime = dt * timeScale;
             smoothDeltaTime = frameCount == 1 ? deltaTime : smoothDeltaTime * 0.8f + deltaTime * 0.2f;
-            time += deltaTime;
-            unscaledTime += dt;
-            realtimeSinceStartup += dt;
+            s_Time += (double)dt * timeScale;
+            s_Unscaled += dt;
+            time = (float)s_Time;
+            unscaledTime = (float)s_Unscaled;
+            realtimeSinceStartup = (float)s_Unscaled;
         }
     }
 
