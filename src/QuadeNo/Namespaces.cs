@@ -1,4 +1,4 @@
-// Namespaces the game's files import (AvatarEntity.cs, WSADMoveAgent.cs) that hold none of the types
+// Namespaces the game's files import (AvatarEntity.cs, WSADMoveAgent.cs, QualityManager.cs) that hold none of the types
 // in this slice; each needs one type to exist.
 namespace QuadeNo.Resource
 {
@@ -11,6 +11,11 @@ namespace QuadeNo.UI
 }
 
 namespace QuadeNo.Net
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Msg
 {
     internal static class NamespaceMarker { }
 }

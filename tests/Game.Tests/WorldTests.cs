@@ -1,5 +1,6 @@
 using System.IO;
 using QuadeNo;
+using QuadeNo.Managers;
 using UnityEngine;
 using Xunit;
 
@@ -8,18 +9,23 @@ public class WorldTests : SceneTest
     [Fact]
     public void ConfigTableLoadsItsXmlWithConvertedValues()
     {
-        var table = new SkillCfgBeFly();
-        var row = table.GetItem(1001);
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        lua.DoString(@"function readCfg()
+            local t = QuadeNo.SkillCfgBeFly.New()
+            return t:GetItem(1001), t:GetItem(9), t:GetItem(1002), QuadeNo.BaseReadXML_QuadeNo_SkillCfgCamera.Instance:GetItem(1)
+        end");
+        object[] r = lua.CallFunction("readCfg");
+        var row = (SkillCfgInfo)r[0];
         Assert.Equal(20, row.speed);
         Assert.Equal(0.8f, row.friction, 3);
         Assert.Equal(9.8f, row.gravityY, 3);
         Assert.Equal(new[] { 100, 250 }, row.arriveHitTimes);
         Assert.Equal("fx_fly_fire", row.prfabName);
         Assert.Equal("SkillCfgBeFly.xml", row.configName);
-        Assert.Empty(table.GetItem(1002).arriveHitTimes);
-        Assert.Null(table.GetItem(9));
-
-        var shake = BaseReadXML<SkillCfgCamera>.Instance.GetItem(1);
+        Assert.Null(r[1]);
+        Assert.Empty(((SkillCfgInfo)r[2]).arriveHitTimes);
+        var shake = (SkillCameraConfig)r[3];
         Assert.Equal(0.3f, shake.mShakeTime, 3);
         Assert.Equal(1, shake.mShakeOrient);
     }
