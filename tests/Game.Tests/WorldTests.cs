@@ -1,6 +1,9 @@
 using System.IO;
 using QuadeNo;
 using QuadeNo.Managers;
+using QuadeNo.QualitySetting;
+using UnityStandardAssets.ImageEffects;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -89,5 +92,33 @@ public class WorldTests : SceneTest
         Assert.True(moved > 0.05f);
         Engine.RunFor(0.5f);
         Assert.Equal(new Vector3(0f, 5f, -8f), cam.transform.localPosition);
+    }
+
+    [Fact]
+    public void QualityChangeReachesEveryRegisteredSetting()
+    {
+        var quality = Manager<QualityManager>.Instance;
+        quality.QualityChange(GameQualityLevel.High, true);
+        var bloom = new GameObject("bloom").AddComponent<BloomQuality>();
+        bloom.High = true;
+        bloom.m_SuperHighParameter = new BloomQuality.BloomParameter { threshold = 1f };
+        bloom.m_highParameter = new BloomQuality.BloomParameter { threshold = 0.4f };
+        var far = new GameObject("far", typeof(Camera));
+        var farType = typeof(BaseQualitySetting).Assembly.GetType("QuadeNo.QualitySetting.CameraFarQuality");
+        var farSetting = far.AddComponent(farType);
+        farType.GetField("m_low", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(farSetting, 20f);
+        Engine.Frame();
+        var effect = bloom.GetComponent<BloomOptimized>();
+        Assert.True(effect.enabled);
+        Assert.Equal(0.4f, effect.threshold);
+
+        quality.QualityChange(GameQualityLevel.Low);
+        Assert.False(effect.enabled);
+        Assert.Equal(20f, far.GetComponent<Camera>().farClipPlane);
+
+        Object.Destroy(far);
+        Engine.Frame();
+        quality.QualityChange(GameQualityLevel.High);
+        Assert.True(effect.enabled);
     }
 }

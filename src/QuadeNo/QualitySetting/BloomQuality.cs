@@ -111,9 +111,7 @@ namespace QuadeNo.QualitySetting
                     break;
                 case GameQualityLevel.High:
                     m_bloom.enabled = m_high;
-                    // High uses the SuperHigh parameter set, while m_highParameter is never read
-                    // here.
-                    p = m_SuperHighParameter;
+                    p = m_highParameter;
                     break;
                 case GameQualityLevel.Middle:
                     m_bloom.enabled = m_middle;
