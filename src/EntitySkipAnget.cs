@@ -109,7 +109,7 @@ public class EntitySkipAnget : MonoBehaviour
         }
         else
         {
-            skillStr = jumpIdForward;
+            skillStr = jumpIdBack;
             fly = 2;
         }
         m_isJumpping = true;

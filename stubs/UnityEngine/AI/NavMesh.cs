@@ -183,15 +183,15 @@ namespace UnityEngine.AI
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
         public float baseOffset { get; set; }
-        public bool updatePosition { get; set; } = true;
+        bool m_UpdatePosition = true;
+        /// <summary>When cleared, the agent keeps its own position (nextPosition) apart from the transform.</summary>
+        public bool updatePosition { get { return m_UpdatePosition; } set { if (m_UpdatePosition && !value) m_NextPosition = transform.position; m_UpdatePosition = value; } }
         public bool updateRotation { get; set; } = true;
         public bool autoBraking { get; set; } = true;
         public bool isStopped { get; set; }
         public int areaMask { get; set; } = NavMesh.AllAreas;
         public ObstacleAvoidanceType obstacleAvoidanceType { get; set; } = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         public Vector3 velocity { get; set; }
-
-        void OnEnable() { m_NextPosition = transform.position; }
 
         public bool isOnNavMesh
         {
