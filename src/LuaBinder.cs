@@ -16,6 +16,7 @@ public static class LuaBinder
         FollowTargetWrap.Register(L);
         FollowTransformWrap.Register(L);
         GestureRecognizerWrap.Register(L);
+        MMOCameraRotateWrap.Register(L);
         MainTopRightItemTypeWrap.Register(L);
         SwipeGestureWrap.Register(L);
         SwipeRecognizerWrap.Register(L);
@@ -42,6 +43,15 @@ public static class LuaBinder
         QuadeNo_SkillCfgBeTimeWrap.Register(L);
         QuadeNo_SkillCfgBlowyWrap.Register(L);
         QuadeNo_SkillCfgCameraWrap.Register(L);
+        L.BeginModule("Fight");
+        QuadeNo_Fight_FightProgramWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("QualitySetting");
+        QuadeNo_QualitySetting_BaseQualitySettingWrap.Register(L);
+        L.BeginModule("BaseQualitySetting");
+        QuadeNo_QualitySetting_BaseQualitySetting_TagEnumWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
         L.EndModule();
         L.BeginModule("UnityEngine");
         UnityEngine_AnimatorCullingModeWrap.Register(L);

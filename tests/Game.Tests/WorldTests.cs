@@ -1,5 +1,9 @@
 using System.IO;
 using QuadeNo;
+using QuadeNo.Managers;
+using QuadeNo.QualitySetting;
+using UnityStandardAssets.ImageEffects;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -8,18 +12,23 @@ public class WorldTests : SceneTest
     [Fact]
     public void ConfigTableLoadsItsXmlWithConvertedValues()
     {
-        var table = new SkillCfgBeFly();
-        var row = table.GetItem(1001);
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        lua.DoString(@"function readCfg()
+            local t = QuadeNo.SkillCfgBeFly.New()
+            return t:GetItem(1001), t:GetItem(9), t:GetItem(1002), QuadeNo.BaseReadXML_QuadeNo_SkillCfgCamera.Instance:GetItem(1)
+        end");
+        object[] r = lua.CallFunction("readCfg");
+        var row = (SkillCfgInfo)r[0];
         Assert.Equal(20, row.speed);
         Assert.Equal(0.8f, row.friction, 3);
         Assert.Equal(9.8f, row.gravityY, 3);
         Assert.Equal(new[] { 100, 250 }, row.arriveHitTimes);
         Assert.Equal("fx_fly_fire", row.prfabName);
         Assert.Equal("SkillCfgBeFly.xml", row.configName);
-        Assert.Empty(table.GetItem(1002).arriveHitTimes);
-        Assert.Null(table.GetItem(9));
-
-        var shake = BaseReadXML<SkillCfgCamera>.Instance.GetItem(1);
+        Assert.Null(r[1]);
+        Assert.Empty(((SkillCfgInfo)r[2]).arriveHitTimes);
+        var shake = (SkillCameraConfig)r[3];
         Assert.Equal(0.3f, shake.mShakeTime, 3);
         Assert.Equal(1, shake.mShakeOrient);
     }
@@ -83,5 +92,33 @@ public class WorldTests : SceneTest
         Assert.True(moved > 0.05f);
         Engine.RunFor(0.5f);
         Assert.Equal(new Vector3(0f, 5f, -8f), cam.transform.localPosition);
+    }
+
+    [Fact]
+    public void QualityChangeReachesEveryRegisteredSetting()
+    {
+        var quality = Manager<QualityManager>.Instance;
+        quality.QualityChange(GameQualityLevel.High, true);
+        var bloom = new GameObject("bloom").AddComponent<BloomQuality>();
+        bloom.High = true;
+        bloom.m_SuperHighParameter = new BloomQuality.BloomParameter { threshold = 1f };
+        bloom.m_highParameter = new BloomQuality.BloomParameter { threshold = 0.4f };
+        var far = new GameObject("far", typeof(Camera));
+        var farType = typeof(BaseQualitySetting).Assembly.GetType("QuadeNo.QualitySetting.CameraFarQuality");
+        var farSetting = far.AddComponent(farType);
+        farType.GetField("m_low", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(farSetting, 20f);
+        Engine.Frame();
+        var effect = bloom.GetComponent<BloomOptimized>();
+        Assert.True(effect.enabled);
+        Assert.Equal(0.4f, effect.threshold);
+
+        quality.QualityChange(GameQualityLevel.Low);
+        Assert.False(effect.enabled);
+        Assert.Equal(20f, far.GetComponent<Camera>().farClipPlane);
+
+        Object.Destroy(far);
+        Engine.Frame();
+        quality.QualityChange(GameQualityLevel.High);
+        Assert.True(effect.enabled);
     }
 }
