@@ -1,5 +1,5 @@
 // Stand-in for the LeanTween library: the tweens the game starts (alpha of a UI element and its child images
-// and texts, local X move), with ease and ping-pong loops, run by the engine's frame call
+// and texts, local X move, a value handed to a callback), with ease and ping-pong loops and a completion call, run by the engine's frame call
 // (UnityEngine.Engine.Updaters) in scaled time; cancel stops an object's tweens, and a tween whose object was
 // destroyed ends.
 using System;
@@ -25,10 +25,12 @@ public class LTDescr
     internal LeanTweenType tweenType = LeanTweenType.linear;
     internal Func<float> getter;
     internal Action<float> setter;
+    internal Action onComplete;
     bool started;
 
     public LTDescr setLoopPingPong() { loopCount = -1; return this; }
     public LTDescr setEase(LeanTweenType easeType) { tweenType = easeType; return this; }
+    public LTDescr setOnComplete(Action onComplete) { this.onComplete = onComplete; return this; }
 
     /// <summary>Advances the tween; false once it has ended.</summary>
     internal bool Update(float dt)
@@ -70,7 +72,10 @@ public static class LeanTween
     static void Update()
     {
         foreach (var d in s_Tweens.ToArray())
-            if (d.trans == null || !d.Update(Time.deltaTime)) s_Tweens.Remove(d);
+        {
+            if (d.trans == null) s_Tweens.Remove(d);
+            else if (!d.Update(Time.deltaTime) && s_Tweens.Remove(d) && d.onComplete != null) d.onComplete();
+        }
     }
 
     static LTDescr Add(GameObject go, float to, float time, Func<float> getter, Action<float> setter)
@@ -98,6 +103,12 @@ public static class LeanTween
     {
         Transform t = gameObject.transform;
         return Add(gameObject, to, time, () => t.localPosition.x, x => { var p = t.localPosition; p.x = x; t.localPosition = p; });
+    }
+
+    /// <summary>Tweens a value from one number to another, handing each step to the callback.</summary>
+    public static LTDescr value(GameObject gameObject, Action<float> callOnUpdate, float from, float to, float time)
+    {
+        return Add(gameObject, to, time, () => from, callOnUpdate);
     }
 
     public static void cancel(GameObject gameObject)

@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-
     public class GUIStyleState
     {
         public Texture2D background { get; set; }
