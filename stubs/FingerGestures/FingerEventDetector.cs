@@ -17,9 +17,20 @@ public class FingerDownEvent : FingerEvent
 {
 }
 
-/// <summary>Picks the object that a screen position falls on.</summary>
+/// <summary>Picks the object whose collider a screen position falls on, through the cameras (the main one if none).</summary>
 public class ScreenRaycaster : MonoBehaviour
 {
+    public Camera[] Cameras;
+
+    public GameObject Pick(Vector2 screenPos)
+    {
+        foreach (var cam in Cameras != null && Cameras.Length > 0 ? Cameras : new[] { Camera.main })
+        {
+            RaycastHit hit;
+            if (cam && cam.isActiveAndEnabled && Physics.Raycast(cam.ScreenPointToRay(screenPos), out hit)) return hit.collider.gameObject;
+        }
+        return null;
+    }
 }
 
 public abstract class FingerEventDetector : MonoBehaviour
@@ -35,7 +46,7 @@ public abstract class FingerEventDetector : MonoBehaviour
 
     public GameObject PickObject(Vector2 screenPos)
     {
-        return null;
+        return Raycaster ? Raycaster.Pick(screenPos) : null;
     }
 
     protected void Raise(FingerEvent e)

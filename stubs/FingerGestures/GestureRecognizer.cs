@@ -171,7 +171,7 @@ public abstract class GestureRecognizerTS<T> : GestureRecognizer where T : Gestu
         gesture.State = GestureRecognitionState.Ready;
     }
 
-    GameObject Pick(Vector2 screenPos) { return null; }
+    GameObject Pick(Vector2 screenPos) { return Raycaster ? Raycaster.Pick(screenPos) : null; }
 
     protected void RaiseEvent(T gesture)
     {
