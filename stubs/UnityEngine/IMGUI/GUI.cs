@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
+
     public class GUIStyleState
     {
         public Texture2D background { get; set; }
