@@ -10,6 +10,10 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         MainTopRightItemTypeWrap.Register(L);
+        L.BeginModule("Lui");
+        Lui_LExpandListViewWrap.Register(L);
+        Lui_LListViewWrap.Register(L);
+        L.EndModule();
         L.EndModule();
     }
 }
