@@ -76,6 +76,10 @@ public static class LuaBinder
         L.BeginModule("Trigger");
         Trigger_TriggerModeWrap.Register(L);
         L.EndModule();
+        L.BeginModule("Lui");
+        Lui_LExpandListViewWrap.Register(L);
+        Lui_LListViewWrap.Register(L);
+        L.EndModule();
         L.EndModule();
     }
 }
