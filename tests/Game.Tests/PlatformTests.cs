@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using com.hml.sxj;
+using com.sdk.hml;
+using QuadeNo.Managers;
+using SRDebugger.UI.Controls;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using Xunit;
+
+public class PlatformTests : SceneTest
+{
+    public PlatformTests()
+    {
+        HMLMainActivity.Register();
+        PhotoManager.Register();
+    }
+
+    public override void Dispose()
+    {
+        for (GameObject go; (go = GameObject.Find("SDKGameObject")) != null;) UnityEngine.Object.DestroyImmediate(go);
+        base.Dispose();
+    }
+
+    [Fact]
+    public void SdkInitReportsTrueToItsEvent()
+    {
+        JunHaiSDKProxy.Initialize();
+        bool? inited = null;
+        UnityAction<bool> onInit = ok => inited = ok;
+        JunHaiSDKProxy.onInitSdkEvent += onInit;
+        try
+        {
+            JunHaiSDKProxy.ReqInitSDK();
+            Engine.Frame();
+            Assert.True(inited);
+            Assert.True(JunHaiSDKProxy.junHaiSDKInit);
+        }
+        finally { JunHaiSDKProxy.onInitSdkEvent -= onInit; }
+    }
+
+    [Fact]
+    public void SignInFillsTheLoginInfoAndAFailedOneKeepsIt()
+    {
+        JunHaiSDKProxy.Initialize();
+        string answer = null;
+        UnityAction<string> onLogin = s => answer = s;
+        JunHaiSDKProxy.onLoginEvent += onLogin;
+        try
+        {
+            HMLMainActivity.Account = "tester";
+            JunHaiSDKProxy.ReqLogin();
+            Engine.Frame();
+            Assert.Equal("tester", JunHaiSDKProxy.GetUserName());
+            Assert.False(string.IsNullOrEmpty(JunHaiSDKProxy.GetUID()));
+            string session = JunHaiSDKProxy.GetSessionID();
+            Assert.Equal(32, session.Length);
+
+            HMLMainActivity.Account = "";
+            JunHaiSDKProxy.ReqLogin();
+            Engine.Frame();
+            Assert.Equal("failed", answer);
+            Assert.Equal(session, JunHaiSDKProxy.GetSessionID());
+        }
+        finally { JunHaiSDKProxy.onLoginEvent -= onLogin; HMLMainActivity.Account = "player"; }
+    }
+
+    [Fact]
+    public void PurchaseIsReportedUnpaid()
+    {
+        JunHaiSDKProxy.Initialize();
+        string answer = null;
+        UnityAction<string> onBuy = s => answer = s;
+        JunHaiSDKProxy.onBuyEvent += onBuy;
+        try
+        {
+            JunHaiSDKProxy.ReqBy("order-1", "7", "hero", "1", "60 gems", "6", "[]", 1, 6, JunHaiSDKProxy.rechargeCallBackUrl);
+            Engine.Frame();
+            Assert.Equal("cp_order_id=order-1&product_id=6&status=unpaid", answer);
+        }
+        finally { JunHaiSDKProxy.onBuyEvent -= onBuy; }
+    }
+
+    [Fact]
+    public void GCloudVoiceRecordsUploadsThenDownloadsAndPlays()
+    {
+        VoiceManager voice = VoiceManager.GetInstance();
+        voice.loginSdk("p1", "app", "key");
+        VoiceManager.VoiceItem item = null;
+        bool played = false;
+        voice.SetHold(i => item = i);
+        voice.SetPlayComplete(() => played = true);
+        voice.StartRecord();
+        Engine.RunFor(2f, 0.1f);
+        voice.StopRecord(true);
+        Engine.Frame(0.1f);
+        Assert.InRange(item.second, 1.9f, 2.2f);
+        Assert.False(string.IsNullOrEmpty(item.fid));
+        voice.DownVoice(item.fid);
+        Engine.RunFor(1f, 0.1f);
+        Assert.False(played);
+        Engine.RunFor(1.2f, 0.1f);
+        Assert.True(played);
+    }
+
+    [Fact]
+    public void PhotoPickerHandsTheLoadedTextureToTheCallback()
+    {
+        string photo = Path.Combine(Application.temporaryCachePath, "photo.png");
+        byte[] png = new byte[33];
+        new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 0, 0, 0, 0, 0, 0, 0, 13, 0, 0, 0, 0, 0, 0, 0, 64, 0, 0, 0, 48 }.CopyTo(png, 0);
+        File.WriteAllBytes(photo, png);
+        PhotoManager.Picked = photo;
+        PhotoManager.Receiver = "photo";
+        var upload = new GameObject("photo").AddComponent<UploadPhoto>();
+        Texture2D picked = null;
+        upload.OpenPhoto(tex => picked = tex, null);
+        Engine.RunUntil(() => picked != null, 30);
+        Assert.Equal(64, picked.width);
+        Assert.Equal(48, picked.height);
+    }
+
+    [Fact]
+    public void LoggerWritesItsLinesToTheLogFile()
+    {
+        LoggerManager logger = Manager<LoggerManager>.Instance;
+        Engine.Frame();
+        logger.Log("Fight", "hit", 12);
+        Engine.RunFor(31f, 1f);
+        string file = Path.Combine(QuadeNo.AppConst.GetAppDownDir(), "fxlogger.log");
+        string text = "";
+        for (int i = 0; i < 100 && !text.Contains("Fight hit 12"); i++)
+        {
+            System.Threading.Thread.Sleep(20);
+            using (var s = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) text = new StreamReader(s).ReadToEnd();
+        }
+        Assert.Matches(@"^\[QuadeNo::DEBUG [^\]]* \] Fight hit 12 .*\r\n", text);
+    }
+
+    [Fact]
+    public void LuaMemoryReadoutShowsLuasCount()
+    {
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        var go = new GameObject("memory");
+        go.SetActive(false);
+        var block = go.AddComponent<ProfilerMemoryBlockLua>();
+        block.Slider = new GameObject("slider").AddComponent<Slider>();
+        block.CurrentUsedText = new GameObject("used").AddComponent<Text>();
+        block.TotalAllocatedText = new GameObject("total").AddComponent<Text>();
+        go.SetActive(true);
+        float count = Convert.ToSingle(lua.CallFunction("collectgarbage", "count")[0]);
+        Assert.Equal(count, block.Slider.value, 0);
+        Assert.Equal("<color=#FFFFFF>" + (block.Slider.value / 1024f).ToString("f2") + "</color>MB", block.CurrentUsedText.text);
+    }
+}
