@@ -10,7 +10,6 @@ namespace com.sdk.hml
 {
     public class HMLMainActivity
     {
-        public const string ClassName = "com.sdk.hml.HMLMainActivity";
         const string Receiver = "SDKGameObject";
 
         /// <summary>The account the player enters in the SDK's sign-in dialog.</summary>
@@ -22,12 +21,6 @@ namespace com.sdk.hml
         public static bool PaysPurchases;
 
         static string s_SessionId;
-
-        /// <summary>Makes this stand-in answer for the Java class.</summary>
-        public static void Register()
-        {
-            AndroidJava.Register(ClassName, new HMLMainActivity());
-        }
 
         static void Answer(string method, string message)
         {

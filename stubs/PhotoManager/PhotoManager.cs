@@ -3,23 +3,17 @@
 // Picked, and the plug-in answers as on a device, with the file's path sent by UnitySendMessage to the receiving
 // object's GetImagePath (no path when the player cancelled).
 using com.unity3d.player;
-using UnityEngine;
 
 namespace com.hml.sxj
 {
     public class PhotoManager
     {
-        public const string ClassName = "com.hml.sxj.PhotoManager";
-        static readonly PhotoManager s_Instance = new PhotoManager();
-
         /// <summary>The file the player picks; null when the player cancels.</summary>
         public static string Picked;
         /// <summary>The object whose GetImagePath receives the path.</summary>
         public static string Receiver = "UploadPhoto";
 
-        public static void Register() { AndroidJava.Register(ClassName, s_Instance); }
-
-        public PhotoManager GetInstance() { return s_Instance; }
+        public PhotoManager GetInstance() { return this; }
 
         public void OpenGallery(object activity) { Answer(); }
         public void OpenGalleryCull(object activity) { Answer(); }

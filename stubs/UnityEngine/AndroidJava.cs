@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's Android bridge (AndroidJavaClass, AndroidJavaObject, AndroidJavaException)
 // and the Java side's com.unity3d.player.UnityPlayer (currentActivity, UnitySendMessage). There is no Java
 // here: a Java class is a .NET object registered under the Java class name with AndroidJava.Register (not a
-// Unity API); CallStatic/Call/GetStatic/Get reach its public members of the same name, and its answers come
+// Unity API), by default one instance of the stand-in class of the same full name (as the classes installed
+// on the device); CallStatic/Call/GetStatic reach its public members of the same name, and its answers come
 // back as UnitySendMessage messages, delivered to the named object's method on the next frame.
 using System;
 using System.Collections.Generic;
@@ -17,7 +18,6 @@ namespace UnityEngine
 
         static AndroidJava()
         {
-            Register("com.unity3d.player.UnityPlayer", new com.unity3d.player.UnityPlayer());
             Engine.Updaters += DeliverMessages;
         }
 
@@ -29,10 +29,17 @@ namespace UnityEngine
 
         internal static object Find(string className)
         {
-            object target;
-            lock (s_Classes) s_Classes.TryGetValue(className, out target);
-            if (target == null) throw new AndroidJavaException("java.lang.ClassNotFoundException: " + className);
-            return target;
+            lock (s_Classes)
+            {
+                object target;
+                if (s_Classes.TryGetValue(className, out target)) return target;
+                foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    var type = assembly.GetType(className);
+                    if (type != null) return s_Classes[className] = Activator.CreateInstance(type);
+                }
+            }
+            throw new AndroidJavaException("java.lang.ClassNotFoundException: " + className);
         }
 
         /// <summary>UnitySendMessage: queued from any thread, delivered on the main thread by the next frame.</summary>

@@ -11,12 +11,6 @@ using Xunit;
 
 public class PlatformTests : SceneTest
 {
-    public PlatformTests()
-    {
-        HMLMainActivity.Register();
-        PhotoManager.Register();
-    }
-
     public override void Dispose()
     {
         for (GameObject go; (go = GameObject.Find("SDKGameObject")) != null;) UnityEngine.Object.DestroyImmediate(go);
