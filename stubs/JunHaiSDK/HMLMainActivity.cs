@@ -10,6 +10,7 @@ namespace com.sdk.hml
 {
     public class HMLMainActivity
     {
+        public const string ClassName = "com.sdk.hml.HMLMainActivity";
         const string Receiver = "SDKGameObject";
 
         /// <summary>The account the player enters in the SDK's sign-in dialog.</summary>
@@ -21,6 +22,12 @@ namespace com.sdk.hml
         public static bool PaysPurchases;
 
         static string s_SessionId;
+
+        /// <summary>Makes this stand-in answer for the Java class (the bridge also finds it by its name).</summary>
+        public static void Register()
+        {
+            AndroidJava.Register(ClassName, new HMLMainActivity());
+        }
 
         static void Answer(string method, string message)
         {

@@ -48,7 +48,7 @@ public static partial class Server
     }
 }
 
-public class WebServer : IDisposable
+public partial class WebServer : IDisposable
 {
     public readonly string Root;
     public readonly string Address;
@@ -92,11 +92,12 @@ public class WebServer : IDisposable
                 long length = 0;
                 for (string line = ReadLine(stream); !string.IsNullOrEmpty(line); line = ReadLine(stream))
                     if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = long.Parse(line.Substring(15).Trim());
-                for (; length > 0; length--) stream.ReadByte();
+                var posted = new byte[length];
+                for (int at = 0, n = 1; at < length && n > 0; at += n) n = stream.Read(posted, at, posted.Length - at);
                 string[] parts = (request ?? "").Split(' ');
                 if (parts.Length < 2) return;
                 int status;
-                byte[] body = Answer(parts[1], out status);
+                byte[] body = AnswerUploads(parts[1], posted, out status) ?? Answer(parts[1], out status);
                 string head = "HTTP/1.1 " + status + (status == 200 ? " OK" : " Not Found") + "\r\nContent-Length: " + body.Length +
                               "\r\nContent-Type: application/octet-stream\r\nConnection: close\r\n\r\n";
                 byte[] headBytes = Encoding.ASCII.GetBytes(head);
