@@ -23,7 +23,7 @@ namespace com.sdk.hml
 
         static string s_SessionId;
 
-        /// <summary>Makes this stand-in answer for the Java class.</summary>
+        /// <summary>Makes this stand-in answer for the Java class (the bridge also finds it by its name).</summary>
         public static void Register()
         {
             AndroidJava.Register(ClassName, new HMLMainActivity());
