@@ -10,6 +10,7 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         DelayActiveWrap.Register(L);
+        FT_GuidanceWrap.Register(L);
         FingerEventDetectorWrap.Register(L);
         FingerEventDetector_FingerDownEventWrap.Register(L);
         FollowTargetWrap.Register(L);
@@ -17,6 +18,7 @@ public static class LuaBinder
         GestureRecognizerWrap.Register(L);
         LuaDebugToolWrap.Register(L);
         LuaValueInfoWrap.Register(L);
+        MMOCameraRotateWrap.Register(L);
         MainTopRightItemTypeWrap.Register(L);
         SwipeGestureWrap.Register(L);
         SwipeRecognizerWrap.Register(L);
@@ -43,6 +45,15 @@ public static class LuaBinder
         QuadeNo_SkillCfgBeTimeWrap.Register(L);
         QuadeNo_SkillCfgBlowyWrap.Register(L);
         QuadeNo_SkillCfgCameraWrap.Register(L);
+        L.BeginModule("Fight");
+        QuadeNo_Fight_FightProgramWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("QualitySetting");
+        QuadeNo_QualitySetting_BaseQualitySettingWrap.Register(L);
+        L.BeginModule("BaseQualitySetting");
+        QuadeNo_QualitySetting_BaseQualitySetting_TagEnumWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
         L.EndModule();
         L.BeginModule("UnityEngine");
         UnityEngine_AnimatorCullingModeWrap.Register(L);
@@ -66,6 +77,10 @@ public static class LuaBinder
         L.EndModule();
         L.BeginModule("Trigger");
         Trigger_TriggerModeWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Lui");
+        Lui_LExpandListViewWrap.Register(L);
+        Lui_LListViewWrap.Register(L);
         L.EndModule();
         L.EndModule();
     }

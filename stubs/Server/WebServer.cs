@@ -48,10 +48,12 @@ public static partial class Server
     }
 }
 
-public class WebServer : IDisposable
+public partial class WebServer : IDisposable
 {
     public readonly string Root;
     public readonly string Address;
+    /// <summary>The path of every request answered, in order.</summary>
+    public readonly List<string> Requests = new List<string>();
     readonly TcpListener listener;
 
     /// <summary>Starts serving root on 127.0.0.1:port (0 = any free port) on background threads.</summary>
@@ -92,11 +94,12 @@ public class WebServer : IDisposable
                 long length = 0;
                 for (string line = ReadLine(stream); !string.IsNullOrEmpty(line); line = ReadLine(stream))
                     if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = long.Parse(line.Substring(15).Trim());
-                for (; length > 0; length--) stream.ReadByte();
+                var posted = new byte[length];
+                for (int at = 0, n = 1; at < length && n > 0; at += n) n = stream.Read(posted, at, posted.Length - at);
                 string[] parts = (request ?? "").Split(' ');
                 if (parts.Length < 2) return;
                 int status;
-                byte[] body = Answer(parts[1], out status);
+                byte[] body = AnswerUploads(parts[1], posted, out status) ?? Answer(parts[1], out status);
                 string head = "HTTP/1.1 " + status + (status == 200 ? " OK" : " Not Found") + "\r\nContent-Length: " + body.Length +
                               "\r\nContent-Type: application/octet-stream\r\nConnection: close\r\n\r\n";
                 byte[] headBytes = Encoding.ASCII.GetBytes(head);
@@ -124,6 +127,7 @@ public class WebServer : IDisposable
         int query = target.IndexOf('?');
         string path = Uri.UnescapeDataString(query < 0 ? target : target.Substring(0, query));
         while (path.Contains("//")) path = path.Replace("//", "/");
+        lock (Requests) Requests.Add(path);
         if (path.StartsWith("/game.php/Api") && decoded.Contains("get_version")) return Deflate(GetVersion(decoded));
 
         string file = Path.GetFullPath(Path.Combine(Root, path.TrimStart('/')));
