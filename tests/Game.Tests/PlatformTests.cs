@@ -98,8 +98,50 @@ public class PlatformTests : SceneTest
         Assert.True(played);
     }
 
+    /// <summary>Runs frames of the given length in real time, for work done by other threads.</summary>
+    static bool Until(Func<bool> condition, float dt = 0f)
+    {
+        for (var end = DateTime.Now.AddSeconds(5); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+        {
+            Engine.Frame(dt);
+            if (condition()) return true;
+        }
+        return false;
+    }
+
     [Fact]
-    public void PhotoPickerHandsTheLoadedTextureToTheCallback()
+    public void YouMeVoiceRecordsUploadsHoldsThenDownloadsAndPlays()
+    {
+        using (var server = new WebServer(Application.dataPath, 0))
+        {
+            Engine.WebHost = server.Address;
+            try
+            {
+                VoiceManagerYY voice = VoiceManagerYY.GetInstance();
+                voice.initSdk();
+                voice.loginSdk("p1", "app", "key");
+                VoiceManagerYY.VoiceItem item = null;
+                bool played = false;
+                voice.SetHold(i => item = i);
+                voice.SetPlayComplete(() => played = true);
+                voice.StartRecord();
+                Engine.RunFor(2f, 0.1f);
+                voice.StopRecord(true);
+                Assert.True(Until(() => item != null));
+                Assert.InRange(item.second, 1.9f, 2.2f);
+                voice.DownVoice(item.fid);
+                AudioSource source = voice.GetComponent<AudioSource>();
+                Assert.True(Until(() => source.isPlaying));
+                Assert.Equal(item.second, source.clip.length, 2);
+                Assert.False(played);
+                Assert.True(Until(() => played, 0.1f));
+            }
+            finally { Engine.WebHost = null; }
+        }
+    }
+
+    [Fact]
+    public void PhotoPickerHandsTheTextureToTheCallbackWhichUploadsIt()
     {
         string photo = Path.Combine(Application.temporaryCachePath, "photo.png");
         byte[] png = new byte[33];
@@ -107,12 +149,33 @@ public class PlatformTests : SceneTest
         File.WriteAllBytes(photo, png);
         PhotoManager.Picked = photo;
         PhotoManager.Receiver = "photo";
-        var upload = new GameObject("photo").AddComponent<UploadPhoto>();
-        Texture2D picked = null;
-        upload.OpenPhoto(tex => picked = tex, null);
-        Engine.RunUntil(() => picked != null, 30);
-        Assert.Equal(64, picked.width);
-        Assert.Equal(48, picked.height);
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        lua.DoString("photoParam = { uid = 'p1' }");
+        using (var server = new WebServer(Application.dataPath, 0))
+        {
+            Engine.WebHost = server.Address;
+            try
+            {
+                var upload = new GameObject("photo").AddComponent<UploadPhoto>();
+                Texture2D picked = null;
+                string answer = null;
+                upload.OpenPhoto(tex =>
+                {
+                    picked = tex;
+                    Manager<NetPhpManager>.Instance.SendImage(lua.GetLuaTable("photoParam"), text => answer = text, tex.EncodeToJPG());
+                }, null);
+                Assert.True(Until(() => answer != null));
+                Assert.Equal(64, picked.width);
+                Assert.Equal(48, picked.height);
+                lua.GetLuaTable("photoParam")["fid"] = ((System.Collections.Hashtable)QuadeNo.MiniJsonExtensions.hashtableFromJson(answer)["data"])["fid"];
+                byte[] stored = null;
+                Manager<NetPhpManager>.Instance.DownLoadImage(lua.GetLuaTable("photoParam"), (text, data) => stored = data);
+                Assert.True(Until(() => stored != null));
+                Assert.Equal(png, stored);
+            }
+            finally { Engine.WebHost = null; }
+        }
     }
 
     [Fact]
