@@ -77,6 +77,28 @@ public class PlatformTests : SceneTest
     }
 
     [Fact]
+    public void BackKeyAsksTheSdkToExitAndItsAnswerQuits()
+    {
+        JunHaiSDKProxy.Initialize();
+        string answer = null;
+        UnityAction<string> onExit = s => answer = s;
+        JunHaiSDKProxy.onExitEvent += onExit;
+        try
+        {
+            Input.SetKey(KeyCode.Escape, true);
+            Engine.Frame();
+            Assert.Equal("exit", answer);
+            Assert.True(Engine.QuitRequested);
+        }
+        finally
+        {
+            Input.SetKey(KeyCode.Escape, false);
+            JunHaiSDKProxy.onExitEvent -= onExit;
+            typeof(Engine).GetProperty("QuitRequested").SetValue(null, false);
+        }
+    }
+
+    [Fact]
     public void GCloudVoiceRecordsUploadsThenDownloadsAndPlays()
     {
         VoiceManager voice = VoiceManager.GetInstance();
