@@ -77,6 +77,29 @@ public class LuaTests : SceneTest
     }
 
     [Fact]
+    public void DebugPanelShowsTheMemoryLuaUses()
+    {
+        LuaManager lua = StartLua();
+        GameObject block = new GameObject("lua memory");
+        block.SetActive(false);
+        var readout = block.AddComponent<SRDebugger.UI.Controls.ProfilerMemoryBlockLua>();
+        readout.Slider = block.AddComponent<UnityEngine.UI.Slider>();
+        readout.CurrentUsedText = new GameObject("used").AddComponent<UnityEngine.UI.Text>();
+        readout.TotalAllocatedText = new GameObject("total").AddComponent<UnityEngine.UI.Text>();
+        block.SetActive(true);
+        Assert.Matches(@"^Reserved: <color=#FFFFFF>\d+\.\d\d</color>MB$", readout.TotalAllocatedText.text);
+        Assert.True(readout.Slider.value > 0 && readout.Slider.value <= readout.Slider.maxValue);
+        lua.DoString("garbage = {} for i = 1, 20000 do garbage[i] = { i } end");
+        readout.TriggerRefresh();
+        float peak = readout.Slider.maxValue;
+        lua.DoString("garbage = nil");
+        readout.TriggerCleanup();
+        Engine.Frame(0.1f);
+        Assert.Equal(peak, readout.Slider.maxValue);
+        Assert.True(readout.Slider.value < peak);
+    }
+
+    [Fact]
     public void WrongArgumentsGiveALuaErrorThatScriptsCanCatch()
     {
         LuaManager lua = StartLua();
