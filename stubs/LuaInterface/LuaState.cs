@@ -440,12 +440,12 @@ return {
 
         // ---- running code ----
 
-        /// <summary>Adds a folder that DoFile and require search.</summary>
+        /// <summary>Adds a folder that DoFile and require search before the folders added earlier.</summary>
         public void AddSearchPath(string fullPath)
         {
             fullPath = fullPath.Replace('\\', '/').TrimEnd('/');
             if (searchPaths.Contains(fullPath)) return;
-            searchPaths.Add(fullPath);
+            searchPaths.Insert(0, fullPath);
             lua.GetGlobal("package");
             lua.GetField(-1, "path");
             string path = lua.ToString(-1, false);

@@ -15,6 +15,18 @@ public class LuaTests : SceneTest
     }
 
     [Fact]
+    public void DownloadedScriptsComeBeforeTheBuiltInOnes()
+    {
+        string dir = System.IO.Path.Combine(Application.persistentDataPath, "lua-update");
+        System.IO.Directory.CreateDirectory(dir);
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Main.lua"), "i18n = { source = 'update' } function Main() started = true end");
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart(new[] { dir });
+        Assert.Equal("update", lua.GetLuaTable("i18n")["source"]);
+        Assert.Equal(true, lua.CallFunction("rawget", lua.GetLuaTable("_G"), "started")[0]);
+    }
+
+    [Fact]
     public void ScriptCreatesABoundObjectSetsItsFieldsAndCallsItsMethods()
     {
         LuaManager lua = StartLua();
