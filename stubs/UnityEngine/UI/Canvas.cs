@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's UI core in UnityEngine: Canvas (whose willRenderCanvases runs in the frame
 // call and rebuilds the meshes of changed graphics), CanvasGroup, CanvasRenderer (keeps the last vertices it was
-// given; nothing is drawn), RectTransformUtility, ICanvasRaycastFilter, UIVertex, Font and TextAnchor.
+// given; nothing is drawn), RectTransformUtility, ICanvasRaycastFilter, UIVertex, Font, TextGenerator and TextAnchor.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -73,6 +73,12 @@ namespace UnityEngine
     {
         public Font() { }
         public Font(string name) { this.name = name; }
+    }
+
+    /// <summary>The layout of a text; the stand-in's text is laid out when drawn, so there is no cached layout to drop.</summary>
+    public sealed class TextGenerator
+    {
+        public void Invalidate() { }
     }
 
     public static partial class RectTransformUtility

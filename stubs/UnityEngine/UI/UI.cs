@@ -65,6 +65,10 @@ namespace UnityEngine.UI
         public int fontSize { get { return m_FontSize; } set { if (m_FontSize == value) return; m_FontSize = value; SetVerticesDirty(); } }
         public TextAnchor alignment { get { return m_Alignment; } set { if (m_Alignment == value) return; m_Alignment = value; SetVerticesDirty(); } }
         public Font font { get; set; }
+        /// <summary>The width the text takes in one row: half the font size a character, as drawn below.</summary>
+        public float preferredWidth { get { return m_Text.Length * m_FontSize * 0.5f; } }
+        readonly TextGenerator m_LayoutGenerator = new TextGenerator();
+        public TextGenerator cachedTextGeneratorForLayout { get { return m_LayoutGenerator; } }
 
         /// <summary>A quad per character (half the font size wide), in one row placed by the alignment.</summary>
         protected override void OnPopulateMesh(VertexHelper vh)
