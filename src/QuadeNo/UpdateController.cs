@@ -106,7 +106,7 @@ namespace QuadeNo
             //开始更新初始化过程
             if (AppConst.SDKModel)
             {
-                TwInterfaceProxy.onInitSdkEvent += (bool result) =>
+                JunHaiSDKProxy.onInitSdkEvent += (bool result) =>
                 {
                     if (sdkFlag)
                     {
@@ -124,13 +124,13 @@ namespace QuadeNo
                     }
 
                 };
-                TwInterfaceProxy.ReqInitSDK();
+                JunHaiSDKProxy.ReqInitSDK();
             }
             else
             {
                 UpdateManager.Instance.startGame();
             }
-            Debug.Log("SDK status " + TwInterfaceProxy.isInit);
+            Debug.Log("SDK status " + JunHaiSDKProxy.junHaiSDKInit);
         }
 
         void onInitSDKFaild()
@@ -139,7 +139,7 @@ namespace QuadeNo
                     () =>
                     {
                         sdkFlag = false;
-                        TwInterfaceProxy.ReqInitSDK();
+                        JunHaiSDKProxy.ReqInitSDK();
                     });
 
         }
@@ -159,8 +159,8 @@ namespace QuadeNo
             json.Add("appVer", Application.version);
             json.Add("codeVer", "81203");
             json.Add("imgSub", "1");
-            json.Add("osCode", TwInterfaceProxy.GetOsCode());
-            json.Add("platform", TwInterfaceProxy.PLATFORM_NAME);
+            json.Add("osCode", JunHaiSDKProxy.GetOsCode());
+            json.Add("platform", JunHaiSDKProxy.PLATFORM_NAME);
 
             Manager<NetPhpManager>.Instance.SendPost(json, "client", "get_version",
                 (data) =>
@@ -175,8 +175,8 @@ namespace QuadeNo
                         {
                             Hashtable dataTab = (Hashtable) jsonTab["data"];
 
-                            TwInterfaceProxy.SetPlatform((string) dataTab["platform"]);
-                            TwInterfaceProxy.SetHtPlatform((string) dataTab["htPlatform"]);
+                            JunHaiSDKProxy.SetPlatform((string) dataTab["platform"]);
+                            JunHaiSDKProxy.SetHtPlatform((string) dataTab["htPlatform"]);
                             AppConst.VerifyApp = int.Parse(dataTab["verifyApp"].ToString()) == 1;
                             AppConst.forceUpdate = int.Parse(dataTab["force"].ToString()) == 1;
 
@@ -381,7 +381,7 @@ namespace QuadeNo
         private void OnInstallAlertTip()
         {
             Manager<ThreadManager>.Instance.QueueOnMainThread(()=> {
-                Util.restartApplication();
+                PhoneUtil.restartApplication();
                 Debug.Log("restartApplication");
             });
         }

@@ -119,7 +119,7 @@ namespace QuadeNo
                 Debug.Log("清理缓存" + Util.DataPath);
                 Directory.Delete(Util.DataPath, true);
                 //重启操作
-                Util.restartApplication();
+                PhoneUtil.restartApplication();
             }
             , delegate ()
             {
