@@ -19,6 +19,13 @@ def png(width, height):
             + chunk(b"IDAT", zlib.compress(rows)) + chunk(b"IEND", b""))
 
 
+def wav(seconds, rate=8000):
+    """A silent 16-bit mono sound."""
+    data = b"\0\0" * int(seconds * rate)
+    return (b"RIFF" + struct.pack("<I", 36 + len(data)) + b"WAVEfmt " + struct.pack("<IHHIIHH", 16, 1, 1, rate, rate * 2, 2, 16)
+            + b"data" + struct.pack("<I", len(data)) + data)
+
+
 PROBE_PREFAB = {
     "name": "AssetProbe",
     "children": [{"name": "Icon"}],
@@ -29,6 +36,7 @@ BUNDLES = [
     {"ArtAssets/Textures/probe_icon.png": png(8, 8)},
     {"Prefabs/Test/AssetProbe.prefab": json.dumps(PROBE_PREFAB, indent=1).encode(),
      "Prefabs/Test/AssetProbe2.prefab": json.dumps(dict(PROBE_PREFAB, name="AssetProbe2"), indent=1).encode()},
+    {"ArtAssets/Music/Fight/hit_01.wav": wav(0.5)},
 ]
 DEPENDS = {
     "Prefabs/Test/AssetProbe.prefab": ["ArtAssets/Textures/probe_icon.png"],
