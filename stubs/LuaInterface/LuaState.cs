@@ -206,10 +206,26 @@ return {
             BeginTable(reference, name ?? t.Name);
             if (baseType != null)
             {
+                int baseRef = BaseClassRef(baseType);
                 lua.PushString(".base");
-                PushRegistry(GetClassRef(baseType));
+                PushRegistry(baseRef);
                 lua.RawSet(-3);
             }
+            return reference;
+        }
+
+        /// <summary>The class of a base type. One that no wrap has registered yet takes its own C# base's class as
+        /// its base, so lookups pass over base types without a wrap (e.g. DiscreteGestureRecognizer&lt;T&gt;).</summary>
+        int BaseClassRef(Type t)
+        {
+            if (classRefs.ContainsKey(t) || t.BaseType == null) return GetClassRef(t);
+            int reference = GetClassRef(t);
+            int baseRef = BaseClassRef(t.BaseType);
+            PushRegistry(reference);
+            lua.PushString(".base");
+            PushRegistry(baseRef);
+            lua.RawSet(-3);
+            lua.Pop(1);
             return reference;
         }
 
