@@ -26,8 +26,10 @@ public class InputTests : SceneTest
         return go;
     }
 
+    /// <summary>A recognizer beside a fresh FingerGestures (the last test's one stays, being persistent).</summary>
     static T Recognizer<T>() where T : GestureRecognizer
     {
+        if (FingerGestures.Instance) Object.DestroyImmediate(FingerGestures.Instance.gameObject);
         var go = new GameObject("FingerGestures");
         go.AddComponent<FingerGestures>();
         return go.AddComponent<T>();
