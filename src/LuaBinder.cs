@@ -16,6 +16,8 @@ public static class LuaBinder
         FollowTargetWrap.Register(L);
         FollowTransformWrap.Register(L);
         GestureRecognizerWrap.Register(L);
+        LuaDebugToolWrap.Register(L);
+        LuaValueInfoWrap.Register(L);
         MMOCameraRotateWrap.Register(L);
         MainTopRightItemTypeWrap.Register(L);
         SwipeGestureWrap.Register(L);

@@ -48,6 +48,35 @@ public class LuaTests : SceneTest
     }
 
     [Fact]
+    public void LabelTakesItsTextFromTheScriptsI18nTable()
+    {
+        LuaManager lua = StartLua();
+        lua.DoString("i18n.start_game = 'Start'");
+        GameObject label = new GameObject("label");
+        label.SetActive(false);
+        UnityEngine.UI.Text text = label.AddComponent<UnityEngine.UI.Text>();
+        text.text = "?";
+        UIi18n i18n = label.AddComponent<UIi18n>();
+        i18n.key = "start_game";
+        i18n.text = text;
+        label.SetActive(true);
+        Assert.Equal("Start", text.text);
+    }
+
+    [Fact]
+    public void ScriptDebuggerListsTheFieldsOfAUserdata()
+    {
+        LuaManager lua = StartLua();
+        lua.DoString(@"function inspect()
+                local item = VoiceManagerYY.VoiceItem.New(); item.second = 2.5; item.content = 'hi'
+                local infos, out = LuaDebugTool.getUserDataInfo(item), {}
+                for i = 0, infos.Count - 1 do out[#out + 1] = infos[i].name .. '=' .. infos[i].valueStr end
+                return table.concat(out, ',')
+            end");
+        Assert.Equal("second=2.5,content=hi,fid=Null", lua.CallFunction("inspect")[0]);
+    }
+
+    [Fact]
     public void WrongArgumentsGiveALuaErrorThatScriptsCanCatch()
     {
         LuaManager lua = StartLua();
