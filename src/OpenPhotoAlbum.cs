@@ -120,6 +120,7 @@ public class OpenPhotoAlbum : MonoBehaviour
         // The pivot (0.5, 0.5) centres the sprite, and the rect covers the whole texture.
         sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
         mImage.sprite = sprite;
+        mImage.gameObject.SetActive(true);
         Debug.Log(" 转换结束");
         
         // The callback runs after the sprite is set, so the receiver sees mImage already updated.

@@ -162,15 +162,37 @@ public class PlatformTests : SceneTest
         }
     }
 
+    /// <summary>The player's pick: a 64x48 picture (its PNG header), sent to the named object.</summary>
+    static byte[] PickPhoto(string receiver)
+    {
+        byte[] png = new byte[33];
+        new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 0, 0, 0, 0, 0, 0, 0, 13, 0, 0, 0, 0, 0, 0, 0, 64, 0, 0, 0, 48 }.CopyTo(png, 0);
+        PhotoManager.Picked = Path.Combine(Application.temporaryCachePath, "photo.png");
+        File.WriteAllBytes(PhotoManager.Picked, png);
+        PhotoManager.Receiver = receiver;
+        return png;
+    }
+
+    [Fact]
+    public void AlbumShowsThePickedPhotoInItsImageAndHandsItOn()
+    {
+        PickPhoto("album");
+        var album = new GameObject("album").AddComponent<OpenPhotoAlbum>();
+        var image = new GameObject("image").AddComponent<Image>();
+        typeof(OpenPhotoAlbum).GetField("mImage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(album, image);
+        Texture2D picked = null;
+        album.BindCallBack(tex => picked = tex);
+        Assert.False(image.gameObject.activeSelf);
+        album.OpenPhoto();
+        Assert.True(Until(() => picked != null));
+        Assert.True(image.gameObject.activeSelf);
+        Assert.Same(picked, image.sprite.texture);
+    }
+
     [Fact]
     public void PhotoPickerHandsTheTextureToTheCallbackWhichUploadsIt()
     {
-        string photo = Path.Combine(Application.temporaryCachePath, "photo.png");
-        byte[] png = new byte[33];
-        new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 0, 0, 0, 0, 0, 0, 0, 13, 0, 0, 0, 0, 0, 0, 0, 64, 0, 0, 0, 48 }.CopyTo(png, 0);
-        File.WriteAllBytes(photo, png);
-        PhotoManager.Picked = photo;
-        PhotoManager.Receiver = "photo";
+        byte[] png = PickPhoto("photo");
         LuaManager lua = Manager<LuaManager>.Instance;
         lua.InitStart();
         lua.DoString("photoParam = { uid = 'p1' }");

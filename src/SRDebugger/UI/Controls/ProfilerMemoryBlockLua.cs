@@ -83,7 +83,7 @@ namespace SRDebugger.UI.Controls
         private IEnumerator CleanUp()
         {
             if (!LuaManager.Instance.Starting)
-                yield return 0;
+                yield break;
 
             LuaManager.Instance.LuaGC();
             this.TriggerRefresh();
