@@ -20,6 +20,7 @@ public static class LuaBinder
         LuaValueInfoWrap.Register(L);
         MMOCameraRotateWrap.Register(L);
         MainTopRightItemTypeWrap.Register(L);
+        SoundAgentWrap.Register(L);
         SwipeGestureWrap.Register(L);
         SwipeRecognizerWrap.Register(L);
         TapGestureWrap.Register(L);

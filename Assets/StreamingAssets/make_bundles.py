@@ -19,6 +19,18 @@ def png(width, height):
             + chunk(b"IDAT", zlib.compress(rows)) + chunk(b"IEND", b""))
 
 
+def wav(seconds, rate=8000):
+    """A blank clip of the given length: 8 kHz mono 8-bit silence (the game's .ogg/.mp3 names hold this form)."""
+    n = int(seconds * rate)
+    return (b"RIFF" + struct.pack("<I", 36 + n) + b"WAVEfmt " + struct.pack("<IHHIIHH", 16, 1, 1, rate, rate, 1, 8)
+            + b"data" + struct.pack("<I", n) + b"\x80" * n)
+
+
+# the UI sounds ButtonScaleTween and ToggleClip name (MusicManager.PlayUIMusic looks under ArtAssets/Music/ui/)
+UI_SOUNDS = ["ui_click0%d.ogg" % i for i in range(1, 7)] + [
+    "ui_+.ogg", "ui_close.mp3", "ui_login.mp3", "ui_enter.ogg", "ui_touzi.mp3", "ui_advanced.ogg", "ui_open.mp3"] + [
+    "ui_open0%d.ogg" % i for i in range(1, 8)] + ["ui_close02.ogg", "ui_xz01.mp3", "ui_xz02.mp3", "ui_fenye.ogg"]
+
 PROBE_PREFAB = {
     "name": "AssetProbe",
     "children": [{"name": "Icon"}],
@@ -29,6 +41,13 @@ BUNDLES = [
     {"ArtAssets/Textures/probe_icon.png": png(8, 8)},
     {"Prefabs/Test/AssetProbe.prefab": json.dumps(PROBE_PREFAB, indent=1).encode(),
      "Prefabs/Test/AssetProbe2.prefab": json.dumps(dict(PROBE_PREFAB, name="AssetProbe2"), indent=1).encode()},
+    {"ArtAssets/Music/ui/" + n: wav(0.3) for n in UI_SOUNDS},
+    # background playlist, skill/tip sound, guide voice, step narration, player voice, map sound
+    {"ArtAssets/Music/bg/bg_main.ogg": wav(3), "ArtAssets/Music/bg/bg_city.ogg": wav(2)},
+    {"ArtAssets/Music/skill/skill_hit.ogg": wav(1)},
+    {"ArtAssets/Music/guide/guide_01.ogg": wav(2), "ArtAssets/Music/guide/step_01.ogg": wav(1.5)},
+    {"ArtAssets/Music/voice/player_01.ogg": wav(1)},
+    {"ArtAssets/Music/map/map_water.ogg": wav(2)},
 ]
 DEPENDS = {
     "Prefabs/Test/AssetProbe.prefab": ["ArtAssets/Textures/probe_icon.png"],

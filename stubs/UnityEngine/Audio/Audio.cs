@@ -1,8 +1,10 @@
 // Stand-in for the Unity engine's audio (AudioClip, AudioSource, AudioListener): nothing is heard. A source's
 // time advances with the frame clock, and a clip that is not looped stops by itself when its length has passed.
-// Volumes and 3D settings are kept as set. A .wav asset is an AudioClip whose length is read from its header.
+// Volumes and 3D settings are kept as set. A .wav asset is an AudioClip whose length is read from its header;
+// the .ogg/.mp3 clips the game names are blank placeholders stored in the same WAVE form.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace UnityEngine
@@ -69,6 +71,13 @@ namespace UnityEngine
             }
             int frame = Math.Max(1, channels * bits / 8);
             return new AudioClip { name = name, channels = channels, frequency = rate, samples = dataSize / frame };
+        }
+
+        [ModuleInitializer]
+        internal static void RegisterReaders()
+        {
+            AssetReader.Readers[".ogg"] = (n, b, t) => FromWav(n, b);
+            AssetReader.Readers[".mp3"] = (n, b, t) => FromWav(n, b);
         }
     }
 
