@@ -4,6 +4,7 @@ i18n = {}                 -- UI texts by key (UIi18n)
 g_event_call_time = {}    -- event timings shown by DownLoaderProfiler
 
 function Main()
+    print("Lua: Main")
 end
 
 -- SROptions: connect the script debugger to the given address.
