@@ -36,6 +36,29 @@ PROBE_PREFAB = {
     "children": [{"name": "Icon"}],
 }
 
+# floating fight texts (Ft_ExpShow, Ft_HUDText): a text with its pooled-text component and a short show clip
+FIGHT_EXP_TXT = {
+    "name": "FightExpTxt", "layer": 5,
+    "components": [
+        {"type": "UnityEngine.RectTransform"},
+        {"type": "UnityEngine.UI.Text", "fields": {"text": "", "fontSize": 22, "color": [0.55, 1, 0.35, 1], "raycastTarget": False}},
+        {"type": "UnityEngine.CanvasGroup", "fields": {"blocksRaycasts": False}},
+        {"type": "UnityEngine.UI.ContentSizeFitter"},
+        {"type": "UnityEngine.Animation", "fields": {"clip": {"name": "FightExpTxt_show", "length": 0.2}}},
+        {"type": "Ft_ExpText"},
+    ],
+}
+FIGHT_HURT_TXT = {
+    "name": "FightHurtTxt", "layer": 5,
+    "components": [
+        {"type": "UnityEngine.RectTransform"},
+        {"type": "UnityEngine.UI.Text", "fields": {"text": "", "fontSize": 30, "color": [1, 1, 1, 1], "raycastTarget": False}},
+        {"type": "GradientEffect", "fields": {"m_TopColor": [1, 0.9, 0.2, 1], "m_BottomColor": [1, 0.25, 0.1, 1]}},
+        {"type": "UnityEngine.Animation", "fields": {"clip": {"name": "FightHurtTxt_pop", "length": 0.3}}},
+        {"type": "Ft_Text"},
+    ],
+}
+
 # bundles by their first asset: asset path (as the game names it) -> content; dependencies by first asset
 BUNDLES = [
     {"ArtAssets/Textures/probe_icon.png": png(8, 8)},
@@ -49,6 +72,8 @@ BUNDLES = [
     {"ArtAssets/Music/guide/guide_01.ogg": wav(2), "ArtAssets/Music/guide/step_01.ogg": wav(1.5)},
     {"ArtAssets/Music/voice/player_01.ogg": wav(1)},
     {"ArtAssets/Music/map/map_water.ogg": wav(2)},
+    {"Prefabs/UI/FightTexts/texts/FightExpTxt.prefab": json.dumps(FIGHT_EXP_TXT, indent=1).encode(),
+     "Prefabs/UI/FightTexts/texts/FightHurtTxt.prefab": json.dumps(FIGHT_HURT_TXT, indent=1).encode()},
 ]
 DEPENDS = {
     "Prefabs/Test/AssetProbe.prefab": ["ArtAssets/Textures/probe_icon.png"],
