@@ -46,6 +46,7 @@ public static class LuaBinder
         QuadeNo_SkillCfgBeTimeWrap.Register(L);
         QuadeNo_SkillCfgBlowyWrap.Register(L);
         QuadeNo_SkillCfgCameraWrap.Register(L);
+        QuadeNo_UpdateControllerWrap.Register(L);
         L.BeginModule("Fight");
         QuadeNo_Fight_FightProgramWrap.Register(L);
         L.EndModule();

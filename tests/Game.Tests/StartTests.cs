@@ -1,8 +1,14 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using QuadeNo;
+using QuadeNo.Controller;
+using QuadeNo.Managers;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class StartTests : SceneTest
@@ -43,5 +49,188 @@ public class StartTests : SceneTest
         Assert.Equal(data, File.ReadAllBytes(Path.Combine(dir, "out", "pack", "data.bytes")));
         Assert.Equal("print('hi')", File.ReadAllText(Path.Combine(dir, "out", "pack", "sub", "main.lua")));
         Assert.Equal(1f, last);
+    }
+
+    // ---- the start and the update flow, against the stand-in CDN and PHP service ----
+
+    WebServer server;
+    string workDir;
+
+    static readonly Type[] Managers = { typeof(UpdateManager), typeof(ThreadManager), typeof(LuaManager), typeof(NetPhpManager), typeof(TaskQueueManager), typeof(AssetsBundleManager) };
+
+    public StartTests()
+    {
+        NewLaunch();
+        if (Directory.Exists(Util.DataPath)) Directory.Delete(Util.DataPath, true);
+    }
+
+    /// <summary>A new launch of the game, as a new process: the last one's scene, managers, download records and
+    /// loaded bundles go; its data stays.</summary>
+    static void NewLaunch()
+    {
+        Engine.ClearScene();
+        var old = GameObject.Find("QuadeNo");
+        if (old) UnityEngine.Object.DestroyImmediate(old);
+        foreach (var t in Managers)
+            ((IDictionary)typeof(Manager<>).MakeGenericType(t).GetField("m_managers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        ((IDictionary)typeof(UpdateController).GetField("erroLog", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        var bundles = (IDictionary)typeof(AssetBundle).GetField("s_Files", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        foreach (AssetBundle b in bundles.Values.Cast<AssetBundle>().ToList()) b.Unload(false);
+    }
+
+    public override void Dispose()
+    {
+        NewLaunch();
+        base.Dispose();
+        if (server != null) server.Dispose();
+        if (workDir != null) Directory.SetCurrentDirectory(workDir);
+        Engine.WebHost = null;
+        AppConst.UpdateMode = AppConst.LuaBundleMode = AppConst.SDKModel = false;
+        AppConst.WebUrl = "http://cdn-fml.gameservice.example";
+        AppConst.ResourcePath = string.Empty;
+        Application.platform = RuntimePlatform.Android;
+    }
+
+    void Serve(string folder)
+    {
+        if (server != null) server.Dispose();
+        server = new WebServer(folder, 0);
+        Engine.WebHost = server.Address;
+    }
+
+    /// <summary>Runs frames (some ten times faster than real time, so that the game's waits meet real transfers) until done.</summary>
+    static bool Run(Func<bool> done, int maxFrames = 3000)
+    {
+        for (int i = 0; i < maxFrames && !done(); i++)
+        {
+            Engine.Frame();
+            Thread.Sleep(3);
+        }
+        return done();
+    }
+
+    static bool LuaStarted() { return Manager<LuaManager>.Instance.Starting; }
+
+    /// <summary>Opens the first scene as the host does, for a hot-update build, and returns its loading view.</summary>
+    static UpdateView Launch(bool sdk = false)
+    {
+        AppConst.UpdateMode = AppConst.LuaBundleMode = true;
+        AppConst.SDKModel = sdk;
+        new GameObject("Main").AddComponent<StartController>();
+        Engine.Frame();
+        return GameObject.Find("loading_go").GetComponent<UpdateView>();
+    }
+
+    static string Cdn { get { return Path.Combine(AssetsPath, "CDN"); } }
+    static string Installed { get { return Path.Combine(AssetsPath, "StreamingAssets", "Android"); } }
+
+    /// <summary>A CDN folder on the installed version: the install package's version bundle and files.</summary>
+    static string InstalledCdn()
+    {
+        string dir = NewDir("cdn-installed");
+        foreach (string f in Directory.GetFiles(Installed, "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(dir, Path.GetRelativePath(Installed, f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to);
+        }
+        return dir;
+    }
+
+    /// <summary>The state a first launch on the installed version leaves: then the next launch updates.</summary>
+    void LaunchedBefore()
+    {
+        Serve(InstalledCdn());
+        Launch();
+        Assert.True(Run(LuaStarted));
+        NewLaunch();
+        Serve(Cdn);
+    }
+
+    [Fact]
+    public void LaunchOnTheServersVersionGoesStraightToLua()
+    {
+        Serve(InstalledCdn());
+        Launch();
+        Assert.True(Run(LuaStarted));
+        Assert.Equal(new[] { "/update.png" }, server.Requests);
+        Assert.Equal(File.ReadAllBytes(Installed + "/update.png"), File.ReadAllBytes(Util.DataPath + "update.png"));
+    }
+
+    [Fact]
+    public void LaunchAgainstANewerVersionDownloadsTheChangedFilesThenStartsLua()
+    {
+        LaunchedBefore();
+        Launch();
+        Assert.True(Run(LuaStarted));
+        Assert.Equal(new[] { "/lua/game/news.lua", "/lua/game/start.lua", "/update.png" }, server.Requests.OrderBy(p => p, StringComparer.Ordinal));
+        Assert.Equal(File.ReadAllText(Cdn + "/lua/game/start.lua"), File.ReadAllText(Util.DataPath + "lua/game/start.lua"));
+        Assert.Equal(File.ReadAllText(Cdn + "/lua/game/news.lua"), File.ReadAllText(Util.DataPath + "lua/game/news.lua"));
+        Assert.Contains("LuaVersion=1.0.1", File.ReadAllText(Util.DataPath + "version.txt"));
+        Assert.Contains("lua/game/news.lua|", File.ReadAllText(Util.DataPath + "files.txt"));
+        Assert.Equal(File.ReadAllBytes(Cdn + "/update.png"), File.ReadAllBytes(Util.DataPath + "update.png"));
+    }
+
+    [Fact]
+    public void ADownloadThatKeepsFailingShowsTheRetryAlert()
+    {
+        Serve(NewDir("cdn-empty"));
+        Launch();
+        GameObject alert = null;
+        Assert.True(Run(() => (alert = GameObject.Find("AlertTip(Clone)")) != null && alert.activeSelf));
+        var sure = alert.GetComponent<LuaBehaviour>().GetGameObject("sure_btn").GetComponent<Button>();
+        Assert.Equal("重 試", sure.transform.Find("Text").GetComponent<Text>().text);
+        sure.onClick.Invoke();
+        Assert.False(alert.activeSelf);
+        Assert.True(Run(() => alert.activeSelf));
+        Assert.Equal(2, server.Requests.Count(p => p == "/update.png"));
+        Assert.False(LuaStarted());
+    }
+
+    [Fact]
+    public void LoadingViewFollowsTheDownload()
+    {
+        LaunchedBefore();
+        var view = Launch();
+        Assert.Equal("歡迎來到《焚情訣》，體驗最夢幻的仙俠世界", view.tipTxtTop.text);
+        Assert.True(Run(LuaStarted));
+        Assert.StartsWith("正在下載資源：(", view.tipTxtBom.text);
+        string[] sizes = view.tipTxtBom.text.Split('(', '/', ')');
+        Assert.Equal(sizes[1], sizes[2]);
+        Assert.True(Run(() => view.progressImg.fillAmount == 1f, 100));
+        Assert.Equal(GameVersion.targetVersion.GetVersionTxtEx(), view.versionTxt.text);
+    }
+
+    [Fact]
+    public void SdkStartAsksThePhpServiceForTheCdn()
+    {
+        com.sdk.hml.HMLMainActivity.Register();
+        AppConst.WebUrl = "http://cdn-fml.gameservice.example/not-asked";
+        Serve(Cdn);
+        Launch(true);
+        Assert.True(Run(LuaStarted));
+        Assert.StartsWith("/game.php/Api/client/get_version", server.Requests[0]);
+        Assert.Equal("http://" + server.Address, AppConst.WebUrl);
+        Assert.Equal("junhai", JunHaiSDKProxy.GetPlatform());
+    }
+
+    [Fact]
+    public void PcLauncherReadsGameConfigUpdatesAndStartsLuaWithItsPaths()
+    {
+        // the PC install: its resource path (game_config.xml: .run/pc/ below the working folder) holds its version and list
+        workDir = Directory.GetCurrentDirectory();
+        string game = NewDir("pc-game");
+        Directory.CreateDirectory(game + "/.run/pc");
+        File.Copy(Path.Combine(AssetsPath, "StreamingAssets", "Win", "version.txt"), game + "/.run/pc/version.txt");
+        File.Copy(Path.Combine(AssetsPath, "StreamingAssets", "Win", "files.txt"), game + "/.run/pc/files.txt");
+        Directory.SetCurrentDirectory(game);
+        Serve(Cdn);
+        Application.platform = RuntimePlatform.WindowsPlayer;
+        new GameObject("Launcher").AddComponent<UpdateInternalController>();
+        Assert.True(Run(LuaStarted));
+        Assert.Equal("Game 1.0.1", WinPCVersion.windowText);
+        Assert.Equal(File.ReadAllText(Cdn + "/Win/version.txt"), File.ReadAllText(game + "/.run/pc/version.txt"));
+        Assert.Equal(File.ReadAllText(Cdn + "/Win/files.txt"), File.ReadAllText(game + "/.run/pc/files.txt"));
+        Assert.Equal("1.0.1", Manager<LuaManager>.Instance.CallFunction("require", "game.start")[0]);
     }
 }
