@@ -56,8 +56,6 @@ public class StartTests : SceneTest
     WebServer server;
     string workDir;
 
-    static readonly Type[] Managers = { typeof(UpdateManager), typeof(ThreadManager), typeof(LuaManager), typeof(NetPhpManager), typeof(TaskQueueManager), typeof(AssetsBundleManager) };
-
     public StartTests()
     {
         NewLaunch();
@@ -71,8 +69,9 @@ public class StartTests : SceneTest
         Engine.ClearScene();
         var old = GameObject.Find("QuadeNo");
         if (old) UnityEngine.Object.DestroyImmediate(old);
-        foreach (var t in Managers)
-            ((IDictionary)typeof(Manager<>).MakeGenericType(t).GetField("m_managers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        foreach (var t in typeof(UpdateManager).Assembly.GetTypes())
+            if (t.BaseType != null && t.BaseType.IsGenericType && t.BaseType.GetGenericTypeDefinition() == typeof(Manager<>))
+                ((IDictionary)t.BaseType.GetField("m_managers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         ((IDictionary)typeof(UpdateController).GetField("erroLog", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         var bundles = (IDictionary)typeof(AssetBundle).GetField("s_Files", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         foreach (AssetBundle b in bundles.Values.Cast<AssetBundle>().ToList()) b.Unload(false);
