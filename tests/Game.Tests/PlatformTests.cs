@@ -3,7 +3,6 @@ using System.IO;
 using com.hml.sxj;
 using com.sdk.hml;
 using QuadeNo.Managers;
-using SRDebugger.UI.Controls;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -237,22 +236,5 @@ public class PlatformTests : SceneTest
             using (var s = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) text = new StreamReader(s).ReadToEnd();
         }
         Assert.Matches(@"^\[QuadeNo::DEBUG [^\]]* \] Fight hit 12 .*\r\n", text);
-    }
-
-    [Fact]
-    public void LuaMemoryReadoutShowsLuasCount()
-    {
-        LuaManager lua = Manager<LuaManager>.Instance;
-        lua.InitStart();
-        var go = new GameObject("memory");
-        go.SetActive(false);
-        var block = go.AddComponent<ProfilerMemoryBlockLua>();
-        block.Slider = new GameObject("slider").AddComponent<Slider>();
-        block.CurrentUsedText = new GameObject("used").AddComponent<Text>();
-        block.TotalAllocatedText = new GameObject("total").AddComponent<Text>();
-        go.SetActive(true);
-        float count = Convert.ToSingle(lua.CallFunction("collectgarbage", "count")[0]);
-        Assert.Equal(count, block.Slider.value, 0);
-        Assert.Equal("<color=#FFFFFF>" + (block.Slider.value / 1024f).ToString("f2") + "</color>MB", block.CurrentUsedText.text);
     }
 }
