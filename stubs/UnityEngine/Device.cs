@@ -6,32 +6,29 @@ namespace UnityEngine
 {
     public static class Microphone
     {
-        class Recording { public AudioClip clip; public bool loop; public float start; }
-        static readonly Dictionary<string, Recording> s_Recordings = new Dictionary<string, Recording>();
+        static readonly Dictionary<string, KeyValuePair<AudioClip, float>> s_Recordings = new Dictionary<string, KeyValuePair<AudioClip, float>>();
 
-        public static string[] devices { get { return new[] { "Microphone" }; } }
-
+        /// <summary>Starts recording into a blank clip of lengthSec (a looped recording is not needed here).</summary>
         public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
         {
             var clip = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
-            s_Recordings[deviceName ?? ""] = new Recording { clip = clip, loop = loop, start = Time.unscaledTime };
+            s_Recordings[deviceName ?? ""] = new KeyValuePair<AudioClip, float>(clip, Time.unscaledTime);
             return clip;
         }
         public static void End(string deviceName) { s_Recordings.Remove(deviceName ?? ""); }
+        /// <summary>True until End, or until the clip is full.</summary>
         public static bool IsRecording(string deviceName)
         {
-            Recording r;
-            return s_Recordings.TryGetValue(deviceName ?? "", out r) && (r.loop || Elapsed(r) < r.clip.samples);
+            KeyValuePair<AudioClip, float> r;
+            return s_Recordings.TryGetValue(deviceName ?? "", out r) && Elapsed(r) < r.Key.samples;
         }
         /// <summary>The sample the recording has reached (0 when not recording).</summary>
         public static int GetPosition(string deviceName)
         {
-            Recording r;
-            if (!s_Recordings.TryGetValue(deviceName ?? "", out r)) return 0;
-            int at = Elapsed(r);
-            return r.loop ? at % r.clip.samples : Mathf.Min(at, r.clip.samples);
+            KeyValuePair<AudioClip, float> r;
+            return s_Recordings.TryGetValue(deviceName ?? "", out r) ? Mathf.Min(Elapsed(r), r.Key.samples) : 0;
         }
-        static int Elapsed(Recording r) { return (int)((Time.unscaledTime - r.start) * r.clip.frequency); }
+        static int Elapsed(KeyValuePair<AudioClip, float> r) { return (int)((Time.unscaledTime - r.Value) * r.Key.frequency); }
     }
 
     public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
