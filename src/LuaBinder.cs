@@ -15,6 +15,8 @@ public static class LuaBinder
         FingerEventDetector_FingerDownEventWrap.Register(L);
         FollowTargetWrap.Register(L);
         FollowTransformWrap.Register(L);
+        Ft_ExpShowWrap.Register(L);
+        Ft_HUDTextWrap.Register(L);
         GestureRecognizerWrap.Register(L);
         LuaDebugToolWrap.Register(L);
         LuaValueInfoWrap.Register(L);

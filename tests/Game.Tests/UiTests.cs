@@ -1,4 +1,5 @@
 using DG.Tweening;
+using QuadeNo;
 using QuadeNo.Managers;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -8,6 +9,13 @@ using Xunit;
 public class UiTests : SceneTest
 {
     readonly GameObject canvas;
+    bool resourcePathSet;
+
+    public override void Dispose()
+    {
+        if (resourcePathSet) AppConst.ResourcePath = string.Empty;
+        base.Dispose();
+    }
 
     public UiTests()
     {
@@ -30,6 +38,17 @@ public class UiTests : SceneTest
         LuaManager lua = Manager<LuaManager>.Instance;
         lua.InitStart();
         return lua;
+    }
+
+    /// <summary>The asset managers as the start leaves them, created and started, with the bundles under StreamingAssets
+    /// as the update folder.</summary>
+    void StartAssetManagers()
+    {
+        AppConst.ResourcePath = Application.streamingAssetsPath + "/" + LuaConst.osDir;
+        resourcePathSet = true;
+        Assert.NotNull(Manager<AssetsBundleManager>.Instance);
+        Assert.NotNull(Manager<ResourceManager>.Instance);
+        Engine.Frame();
     }
 
     static PointerEventData Pointer(Vector2 position = default(Vector2), Vector2 delta = default(Vector2))
@@ -465,5 +484,66 @@ public class UiTests : SceneTest
         i18n.text = go.AddComponent<Text>();
         go.SetActive(true);
         Assert.Equal("Log in", i18n.text.text);
+    }
+
+    [Fact]
+    public void Ft_HUDTextShowsADamageNumberThatRisesFadesAndIsPooled()
+    {
+        var main = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+        main.transform.position = new Vector3(0, 0, -10);
+        var uiCam = new GameObject("UICamera", typeof(Camera)).GetComponent<Camera>();
+        uiCam.orthographic = true; uiCam.orthographicSize = Screen.height / 2f;
+        var hud = Ui("FightTexts").AddComponent<Ft_HUDText>();
+        hud.FadeDelayTime = 0.5f; hud.FadeSpeed = 100;
+        hud.gameObject.SetActive(true);
+        var monster = new GameObject("monster").transform;
+        StartAssetManagers();
+        var lua = StartLua();
+        lua.DoString("function hit(hud, who, n) hud:Create('FightHurtTxt.prefab', n, who, 40, 1, 0, FT_Guidance.Up, '', 1, 1) end");
+
+        lua.CallFunction("hit", hud, monster, "-128"); // the view loads now; this number is dropped
+        Assert.True(Engine.RunUntil(() => Manager<PoolManager>.Instance.GetObjectsCountByKey("Prefabs/UI/FightTexts/texts/FightHurtTxt.prefab") > 0, 100));
+        lua.CallFunction("hit", hud, monster, "-256");
+        var text = hud.GetComponentInChildren<Ft_Text>();
+        Assert.Equal("-256", text.m_Text.text);
+        Assert.Equal(20, text.m_Text.fontSize);
+        Engine.Frame();
+        float y0 = text.transform.localPosition.y;
+        Near(0f, text.transform.localPosition.x, 0.5f); // over the monster, at the screen's centre
+        Engine.RunFor(0.5f);
+        Assert.True(text.transform.localPosition.y > y0 + 1f);
+        Engine.RunFor(1f);
+        Assert.Equal(20000f, text.transform.position.y); // pooled: moved off screen
+        lua.CallFunction("hit", hud, monster, "-64");
+        Assert.Equal("-64", text.m_Text.text); // the pooled text is used again
+    }
+
+    [Fact]
+    public void Ft_ExpShowStacksExpLinesThatRiseApartAndArePooledAfterFading()
+    {
+        var show = Ui("ExpTexts").AddComponent<Ft_ExpShow>();
+        show.gameObject.SetActive(true);
+        StartAssetManagers();
+        var lua = StartLua();
+        lua.DoString("function gain(s, t) s:Create(t, 0, -100, 0.2) end");
+
+        string path = "Prefabs/UI/FightTexts/texts/FightExpTxt.prefab";
+        lua.CallFunction("gain", show, "+10 EXP"); // a miss loads a line into the pool and is dropped
+        Assert.True(Engine.RunUntil(() => Manager<PoolManager>.Instance.GetObjectsCountByKey(path) == 1, 100));
+        lua.CallFunction("gain", show, "+20 EXP");
+        lua.CallFunction("gain", show, "+25 EXP");
+        Assert.True(Engine.RunUntil(() => Manager<PoolManager>.Instance.GetObjectsCountByKey(path) == 1, 100));
+        lua.CallFunction("gain", show, "+30 EXP");
+        var lines = show.GetComponentsInChildren<Ft_ExpText>(true);
+        Assert.Equal(2, lines.Length);
+        Ft_ExpText first = lines[0], second = lines[1];
+        Assert.Equal("+30 EXP", second.m_Text.text);
+        Assert.Equal(20000f, second.transform.position.y); // waits its turn, hidden
+        Engine.RunFor(0.3f);
+        Assert.True(second.transform.localPosition.y > -100f);
+        Assert.True(first.transform.localPosition.y - second.transform.localPosition.y >= show.gap - 0.01f);
+        Engine.RunFor(1.5f);
+        Assert.Equal(20000f, first.transform.position.y);
+        Assert.Equal(20000f, second.transform.position.y);
     }
 }
