@@ -164,11 +164,11 @@ namespace UnityEngine
     }
 
     /// <summary>A load of assets finished on a later frame; reading asset earlier finishes it at once.</summary>
-    public class AssetBundleRequest : AsyncOperation
+    public class ResourceRequest : AsyncOperation
     {
         readonly Func<Object[]> m_Load;
         Object[] m_Assets;
-        internal AssetBundleRequest(Func<Object[]> load) { m_Load = load; Pending.Add(() => { Finish(); return true; }); }
+        internal ResourceRequest(Func<Object[]> load) { m_Load = load; Pending.Add(() => { Finish(); return true; }); }
         void Finish()
         {
             if (isDone) return;
@@ -177,29 +177,23 @@ namespace UnityEngine
             RaiseCompleted();
         }
         public Object asset { get { Finish(); return m_Assets.Length > 0 ? m_Assets[0] : null; } }
-        public Object[] allAssets { get { Finish(); return m_Assets; } }
+        internal Object[] assets { get { Finish(); return m_Assets; } }
     }
 
-    public class ResourceRequest : AsyncOperation
+    public class AssetBundleRequest : ResourceRequest
     {
-        readonly Func<Object> m_Load;
-        Object m_Asset;
-        internal ResourceRequest(Func<Object> load) { m_Load = load; Pending.Add(() => { Finish(); return true; }); }
-        void Finish()
-        {
-            if (isDone) return;
-            m_Asset = m_Load();
-            isDone = true;
-            RaiseCompleted();
-        }
-        public Object asset { get { Finish(); return m_Asset; } }
+        internal AssetBundleRequest(Func<Object[]> load) : base(load) { }
+        public Object[] allAssets { get { return assets; } }
     }
 
     public static partial class Resources
     {
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
         public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-        public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(() => Load(path, type)); }
+        public static ResourceRequest LoadAsync(string path, Type type)
+        {
+            return new ResourceRequest(() => { var o = Load(path, type); return o != null ? new[] { o } : new Object[0]; });
+        }
 
         /// <summary>Drops the loaded assets that nothing holds any more: later loads read them again.</summary>
         public static AsyncOperation UnloadUnusedAssets()
