@@ -103,16 +103,22 @@ public class AssetTests : SceneTest
     }
 
     [Fact]
-    public void TheWaitQueueFinishesOneLoadPerFrame()
+    public void TheWaitQueueFinishesOneLoadPerFrameFirstTheOneAskedFirst()
     {
         Res.Load<GameObject>(Probe);
-        int calls = 0;
-        for (int i = 0; i < 3; i++) Res.LoadAsyncQueue(Probe, typeof(GameObject), o => calls++, false);
+        var order = new List<int>();
+        for (int i = 1; i <= 2; i++)
+        {
+            int n = i;
+            Res.LoadAsyncQueue(Probe, typeof(GameObject), o => order.Add(n), false);
+        }
+        Res.LoadAsyncQueue(Probe, typeof(GameObject), o => order.Add(0), true);
         for (int frame = 1; frame <= 3; frame++)
         {
             Engine.Frame();
-            Assert.Equal(frame, calls);
+            Assert.Equal(frame, order.Count);
         }
+        Assert.Equal(new List<int> { 0, 1, 2 }, order);
         Assert.Equal(0, Res.m_WaitFrameQueue.GetCurrentCount());
     }
 
