@@ -187,7 +187,7 @@ public class UpdateInternalController : MonoBehaviour
 		try
 		{
 			m_ServerFiles = FilesVersionHandle(www.text);
-			Manager<UpdateManager>.Instance.LocalFilesMap = m_ServerFiles;
+			Manager<UpdateManager>.Instance.InstallFilesMap = Manager<UpdateManager>.Instance.LocalFilesMap = m_ServerFiles;
 			m_serverFileData = www.text;
 			www.Dispose();
 		}

@@ -231,5 +231,6 @@ public class StartTests : SceneTest
         Assert.Equal(File.ReadAllText(Cdn + "/Win/version.txt"), File.ReadAllText(game + "/.run/pc/version.txt"));
         Assert.Equal(File.ReadAllText(Cdn + "/Win/files.txt"), File.ReadAllText(game + "/.run/pc/files.txt"));
         Assert.Equal("1.0.1", Manager<LuaManager>.Instance.CallFunction("require", "game.start")[0]);
+        Assert.NotNull(Manager<ResourceManager>.Instance.Load<GameObject>("Prefabs/Test/AssetProbe.prefab"));
     }
 }
