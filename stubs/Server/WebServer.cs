@@ -1,10 +1,9 @@
 // Stand-in for the update CDN and the PHP service, on 127.0.0.1 only. Options: --web-port N (default 8090; the
 // game's setting Engine.WebHost, the host's --web-host, names 127.0.0.1:N), --cdn DIR (the folder served, by
-// default Assets/CDN), --seconds N (stop after N seconds). It serves every file of the folder over HTTP by its path, and answers the
-// PHP service's get_version call (/game.php/Api…get_version…) with zlib-deflated JSON computed from the folder:
-// code 1000, data {platform, htPlatform, verifyApp, force, md5 of the version bundle, domain list, resUrl = the
-// folder of the version bundle on this server}. Requests come as origin-form or, through the game's proxy
-// setting, as absolute-form with the code's own host; both are served the same way.
+// default Assets/CDN), --seconds N (stop after N seconds). It serves every file of the folder over HTTP by its
+// path ("//" read as "/"), and answers the PHP service's get_version call (/game.php/Api…get_version…) with
+// zlib-deflated JSON computed from the folder: code 1000, data {platform (the one asked for), htPlatform,
+// verifyApp, force, md5 of the version bundle, domain list, resUrl = the version bundle's folder on this server}.
 using System;
 using System.Collections.Generic;
 using System.IO;
