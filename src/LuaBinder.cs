@@ -28,6 +28,7 @@ public static class LuaBinder
         TextPrintWrap.Register(L);
         TriggerWrap.Register(L);
         L.BeginModule("QuadeNo");
+        QuadeNo_AvatarAgentWrap.Register(L);
         QuadeNo_BaseReadXML_QuadeNo_SkillCfgBeShootWrap.Register(L);
         QuadeNo_BaseReadXML_QuadeNo_SkillCfgBeTimeWrap.Register(L);
         QuadeNo_BaseReadXML_QuadeNo_SkillCfgBlowyWrap.Register(L);
@@ -35,6 +36,7 @@ public static class LuaBinder
         QuadeNo_BaseReadXML_QuadeNo_SoundsXMLConfigWrap.Register(L);
         QuadeNo_BossInfoWrap.Register(L);
         QuadeNo_EffectXMLConfigWrap.Register(L);
+        QuadeNo_EntityUtilWrap.Register(L);
         QuadeNo_ModeMotionXMLConfigWrap.Register(L);
         QuadeNo_SkillCfgBeAreaWrap.Register(L);
         QuadeNo_SkillCfgBeFightWrap.Register(L);

@@ -1,6 +1,9 @@
 using System.IO;
 using QuadeNo;
 using QuadeNo.Managers;
+using QuadeNo.Scene;
+using LuaInterface;
+using UnityEngine.AI;
 using QuadeNo.QualitySetting;
 using UnityStandardAssets.ImageEffects;
 using System.Reflection;
@@ -120,5 +123,126 @@ public class WorldTests : SceneTest
         Engine.Frame();
         quality.QualityChange(GameQualityLevel.High);
         Assert.True(effect.enabled);
+    }
+
+    /// <summary>A static floor (top at y=0) of 20 x 20, a roof area (top at y=2) beside it, and a wall on the Wall layer.</summary>
+    static void BuildScene()
+    {
+        Box("ground", new Vector3(0f, -0.5f, 0f), new Vector3(20f, 1f, 20f), "Floor", "Walkable");
+        Box("roof", new Vector3(15f, 1.5f, 0f), new Vector3(10f, 1f, 4f), "Floor", "Roof");
+        var wall = Box("wall", new Vector3(0f, 1f, 5f), new Vector3(20f, 2f, 0.5f), "Wall", null);
+        wall.gameObject.isStatic = false;
+    }
+
+    static BoxCollider Box(string name, Vector3 center, Vector3 size, string layer, string area)
+    {
+        var go = new GameObject(name);
+        go.transform.position = center;
+        go.layer = LayerMask.NameToLayer(layer);
+        go.isStatic = area != null;
+        if (area != null) UnityEditor.GameObjectUtility.SetNavMeshArea(go, NavMesh.GetAreaFromName(area));
+        var box = go.AddComponent<BoxCollider>();
+        box.size = size;
+        return box;
+    }
+
+    [Fact]
+    public void SceneUtilHeightAndNavQueriesAnswerFromTheSceneColliders()
+    {
+        BuildScene();
+        Assert.Equal(0f, SceneUtil.GetFloorHeight(3f, 10f, 3f));
+        Assert.Equal(2f, SceneUtil.GetPointHeight(15f, 0f, 50, "Floor"));
+        Assert.Equal(2f, SceneUtil.GetFloorHeight2(15f, 10f, 0f), 3);
+        Assert.Equal(0f, SceneUtil.GetPointHeight(40f, 0f, 50, "Floor"));
+        Assert.Equal(4.75f, SceneUtil.CrashWallTest(0f, 1f, 0f, 0f, 0f, 1f, 10f).z, 3);
+        Assert.Equal(Vector3.zero, SceneUtil.CrashWallTest(0f, 1f, 0f, 0f, 0f, -1f, 3f));
+
+        Assert.True(SceneUtil.NavMeshPosCheckBool(Vector3.zero, new Vector3(5f, 0f, -5f)));
+        Assert.Equal(0f, SceneUtil.NavMeshPosCheckDis(Vector3.zero, new Vector3(5f, 0f, -5f)));
+        Assert.Equal(5f, SceneUtil.NavMeshPosCheckDis(Vector3.zero, new Vector3(15f, 0f, 0f)), 1);
+        Assert.Equal(-1f, SceneUtil.NavMeshPosCheckDis(new Vector3(50f, 0f, 0f), Vector3.zero));
+        Assert.Equal(new Vector3(10f, 0f, 3f), SceneUtil.NavMeshSamplePosition(12f, 0f, 3f, 5f));
+        Assert.True(SceneUtil.NavMeshRaycast(0f, 0f, 0f, 30f, 0f, 0f).hit);
+        Assert.Equal("Roof", SceneUtil.GetPointNavAreaName(new Vector3(15f, 2f, 0f)));
+        Assert.Equal("Walkable", SceneUtil.GetPointNavAreaName(new Vector3(1f, 0f, 1f)));
+        Assert.Equal("none", SceneUtil.GetPointNavAreaName(new Vector3(60f, 0f, 0f)));
+    }
+
+    static LuaManager StartLua()
+    {
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        return lua;
+    }
+
+    [Fact]
+    public void MoveAgentWalksANavPathAndCallsLuaOnBeginAndEnd()
+    {
+        BuildScene();
+        LuaManager lua = StartLua();
+        lua.DoString(@"moves = {} function onBegin() table.insert(moves, 'begin') end function onEnd() table.insert(moves, 'end') end
+            function fns() return onBegin, onEnd end function log() return table.concat(moves, ',') end");
+        object[] fns = lua.CallFunction("fns");
+        var entity = new GameObject("Player_1").AddComponent<GameEntity>();
+        EntityMoveAgent move = entity.CacheMoveAgent;
+        move.CreatNavMeshAgent();
+        move.MoveSpeed = 6f;
+        move.OnBeginMove = (LuaFunction)fns[0];
+        move.OnEndMove = (LuaFunction)fns[1];
+
+        move.NavFindMove(8f, 0f, -6f);
+        Assert.True(move.IsMoveing);
+        Engine.Frame();
+        Assert.Equal("begin", lua.CallFunction("log")[0]);
+        Assert.True(Engine.RunUntil(() => !move.IsMoveing, 600));
+        Assert.Equal(0f, Vector3.Distance(entity.transform.position, new Vector3(8f, 0f, -6f)), 1);
+        Assert.Equal("begin,end", lua.CallFunction("log")[0]);
+    }
+
+    static SkipTriggerScript Pad(Vector3 at, Vector3 end, string forward, string back)
+    {
+        var go = new GameObject("pad");
+        go.tag = "SkipGate";
+        go.transform.position = at;
+        go.AddComponent<BoxCollider>().isTrigger = true;
+        var link = go.AddComponent<OffMeshLink>();
+        link.startTransform = go.transform;
+        link.endTransform = new GameObject("end").transform;
+        link.endTransform.position = end;
+        var pad = go.AddComponent<SkipTriggerScript>();
+        pad.offLink = link;
+        pad.jumpIdForward = forward;
+        pad.jumpIdBack = back;
+        return pad;
+    }
+
+    [Fact]
+    public void SkipGateTriggerStartsAJumpAndCallsLuaWithItsJumpId()
+    {
+        BuildScene();
+        LuaManager lua = StartLua();
+        lua.DoString("jumps = {} function onJump(id) table.insert(jumps, id) end function jumpFn() return onJump end function log() return table.concat(jumps, ',') end");
+        var go = new GameObject("LocalPlayer");
+        go.AddComponent<CapsuleCollider>();
+        var entity = go.AddComponent<GameEntity>();
+        entity.CacheMoveAgent.CreatNavMeshAgent();
+        entity.CacheMoveAgent.MoveSpeed = 6f;
+        var trigger = entity.CacheTriggerAnent;
+        EntitySkipAnget skip = entity.GetSkipAgent((LuaFunction)lua.CallFunction("jumpFn")[0]);
+        Pad(new Vector3(4f, 0.5f, 0f), new Vector3(8f, 2f, 0f), "101", "102");
+        Pad(new Vector3(-5f, 0.5f, 0f), new Vector3(6f, 0f, 0f), "201", "202");
+
+        entity.CacheMoveAgent.NavFindMove(8f, 0f, 0f);
+        Assert.True(Engine.RunUntil(() => (string)lua.CallFunction("log")[0] != "", 300));
+        Assert.Equal("101", lua.CallFunction("log")[0]);
+        Assert.False(entity.CacheMoveAgent.IsMoveing);
+        Assert.True(entity.CacheMoveAgent.LockMove);
+        Assert.Equal(0f, Vector3.Angle(go.transform.forward, Vector3.right), 1);
+
+        go.transform.position = new Vector3(-2f, 0f, 0f);
+        skip.StopJump();
+        entity.CacheMoveAgent.NavFindMove(-8f, 0f, 0f);
+        Assert.True(Engine.RunUntil(() => ((string)lua.CallFunction("log")[0]).Contains(","), 300));
+        Assert.Equal("101,202", lua.CallFunction("log")[0]);
     }
 }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using LuaInterface;
+using QuadeNo.Managers;
 using UnityEngine;
 
 namespace QuadeNo
@@ -41,6 +43,77 @@ namespace QuadeNo
                 TransformUtil.SetChildLayer(go.transform, gameObject.layer);
             }
             UpdateAllBone();
+        }
+
+        /// <summary>
+        /// Loads the part's prefab (from the pool unless NotUsePool) and sets it.
+        /// </summary>
+        public GameObject LoadPart(AvatarPartEnum part, string path)
+        {
+            GameObject go = NotUsePool
+                ? Manager<ResourceManager>.Instance.LoadInstantiate(path, typeof(GameObject))
+                : Manager<ResourceManager>.Instance.LoadFormPoolGobj(path, typeof(GameObject));
+            SetPart(part, go, path);
+            return go;
+        }
+
+        /// <summary>
+        /// A part whose prefab is named by its model id.
+        /// </summary>
+        public GameObject LoadPart(AvatarPartEnum part, int modelId)
+        {
+            return LoadPart(part, modelId.ToString());
+        }
+
+        /// <summary>
+        /// Loads the part's prefab in the avatar queue (the UI queue when UseUIQueue), sets it and
+        /// calls back with its object.
+        /// </summary>
+        public void LoadPartAsync(AvatarPartEnum part, string path, LuaFunction callBack)
+        {
+            Manager<ResourceManager>.Instance.LoadAsyncAvatar(path, typeof(GameObject), delegate (Object obj)
+            {
+                GameObject go = OnPartLoaded(part, obj, path);
+                if (callBack != null)
+                {
+                    Manager<LuaManager>.Instance.CallFunction(callBack, go);
+                }
+            }, UseUIQueue);
+        }
+
+        /// <summary>
+        /// Loads an animator controller, then the part, gives the part's Animator the controller and
+        /// calls back with the part's object.
+        /// </summary>
+        public void LoadAnimAndPartAsync(string animPath, string path, AvatarPartEnum part, string partName, LuaFunction callBack)
+        {
+            Manager<ResourceManager>.Instance.LoadAnimAsyncQueue(animPath, typeof(RuntimeAnimatorController), delegate (Object anim)
+            {
+                Manager<ResourceManager>.Instance.LoadAsyncAvatar(path, typeof(GameObject), delegate (Object obj)
+                {
+                    GameObject go = OnPartLoaded(part, obj, partName);
+                    Animator animator = go != null ? go.GetComponentInChildren<Animator>() : null;
+                    if (animator != null)
+                    {
+                        animator.runtimeAnimatorController = anim as RuntimeAnimatorController;
+                    }
+                    if (callBack != null)
+                    {
+                        Manager<LuaManager>.Instance.CallFunction(callBack, go);
+                    }
+                }, UseUIQueue);
+            });
+        }
+
+        private GameObject OnPartLoaded(AvatarPartEnum part, Object obj, string name)
+        {
+            if (this == null || obj == null)
+            {
+                return null;
+            }
+            GameObject go = (GameObject)Instantiate(obj);
+            SetPart(part, go, name);
+            return go;
         }
 
         public void RemovePart(AvatarPartEnum part)

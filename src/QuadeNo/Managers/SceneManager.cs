@@ -81,6 +81,26 @@ namespace QuadeNo.Managers
             }
         }
 
+        /// <summary>
+        /// Puts into result each scene's bundle file (res/scene/name.png) that is still waiting in the
+        /// update's background download list.
+        /// </summary>
+        public void getNeedDownLoadFiles(List<string> scenes, Dictionary<string, FileVersion> result)
+        {
+            List<FileVersion> waiting = Manager<UpdateManager>.Instance.NeedDownLoadFiles;
+            foreach (string scene in scenes)
+            {
+                string file = "res/scene/" + scene + ".png";
+                foreach (FileVersion fv in waiting)
+                {
+                    if (fv.name == file && !result.ContainsKey(fv.name))
+                    {
+                        result.Add(fv.name, fv);
+                    }
+                }
+            }
+        }
+
         public void UnLoadSceneAssets(string name)
         {
             UnityEngine.SceneManagement.SceneManager.UnloadSceneAsync(name);
