@@ -39,7 +39,7 @@ public class SROptions
             string ip = UnityEngine.PlayerPrefs.GetString("VSCodeDebugIP");
             if (string.IsNullOrEmpty(ip))
             {
-                UnityEngine.PlayerPrefs.SetString("VSCodeDebugIP", "localhost");
+                UnityEngine.PlayerPrefs.SetString("VSCodeDebugIP", ip = "localhost");
             }
             return ip;
         }
@@ -66,7 +66,7 @@ public class SROptions
             string ip = UnityEngine.PlayerPrefs.GetString("InjectIP");
             if (string.IsNullOrEmpty(ip))
             {
-                UnityEngine.PlayerPrefs.SetString("InjectIP", "localhost");
+                UnityEngine.PlayerPrefs.SetString("InjectIP", ip = "localhost");
             }
             return ip;
         }

@@ -237,4 +237,33 @@ public class PlatformTests : SceneTest
         }
         Assert.Matches(@"^\[QuadeNo::DEBUG [^\]]* \] Fight hit 12 .*\r\n", text);
     }
+
+    [Fact]
+    public void DebugOptionsScaleTimeOutsideSdkBuildsAndCleanTheCaches()
+    {
+        SROptions.Current.SetTimerScale = 3f;
+        Assert.Equal(3f, Time.timeScale);
+        QuadeNo.AppConst.SDKModel = true;
+        try
+        {
+            SROptions.Current.SetTimerScale = 5f;
+            Assert.Equal(3f, Time.timeScale);
+        }
+        finally { QuadeNo.AppConst.SDKModel = false; }
+
+        string cached = Path.Combine(Application.temporaryCachePath, "UnityCache", "bundle");
+        string filtered = QuadeNo.Util.DataPath + "res/prefabs/characters/npc/npc.png";
+        string kept = QuadeNo.Util.DataPath + "res/prefabs/ui/ui.png";
+        foreach (string file in new[] { cached, filtered, kept })
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "x");
+        }
+        Application.platform = RuntimePlatform.WindowsPlayer;
+        try { SROptions.Current.CleanCache(); }
+        finally { Application.platform = RuntimePlatform.Android; }
+        Assert.False(File.Exists(cached));
+        Assert.False(File.Exists(filtered));
+        Assert.True(File.Exists(kept));
+    }
 }

@@ -38,6 +38,7 @@ namespace UnityEngine
             layerNames[0] = "Default"; layerNames[1] = "TransparentFX"; layerNames[2] = "Ignore Raycast";
             layerNames[4] = "Water"; layerNames[5] = "UI";
             layerNames[8] = "Floor"; layerNames[9] = "Wall";
+            layerNames[10] = "UIHide";
         }
         int m_Mask;
         public int value { get { return m_Mask; } set { m_Mask = value; } }
