@@ -33,66 +33,60 @@ public class PlatformTests : SceneTest
         finally { JunHaiSDKProxy.onInitSdkEvent -= onInit; }
     }
 
-    [Fact]
-    public void SignInFillsTheLoginInfoAndAFailedOneKeepsIt()
+    /// <summary>Makes a request of the SDK; returns what its answer raised on the proxy's event.</summary>
+    static string Ask(ref UnityAction<string> sdkEvent, Action request)
     {
         JunHaiSDKProxy.Initialize();
         string answer = null;
-        UnityAction<string> onLogin = s => answer = s;
-        JunHaiSDKProxy.onLoginEvent += onLogin;
+        UnityAction<string> listener = s => answer = s;
+        sdkEvent += listener;
+        try
+        {
+            request();
+            Engine.Frame();
+        }
+        finally { sdkEvent -= listener; }
+        return answer;
+    }
+
+    [Fact]
+    public void SignInFillsTheLoginInfoAndAFailedOneKeepsIt()
+    {
         try
         {
             HMLMainActivity.Account = "tester";
-            JunHaiSDKProxy.ReqLogin();
-            Engine.Frame();
+            Ask(ref JunHaiSDKProxy.onLoginEvent, JunHaiSDKProxy.ReqLogin);
             Assert.Equal("tester", JunHaiSDKProxy.GetUserName());
             Assert.False(string.IsNullOrEmpty(JunHaiSDKProxy.GetUID()));
             string session = JunHaiSDKProxy.GetSessionID();
             Assert.Equal(32, session.Length);
 
             HMLMainActivity.Account = "";
-            JunHaiSDKProxy.ReqLogin();
-            Engine.Frame();
-            Assert.Equal("failed", answer);
+            Assert.Equal("failed", Ask(ref JunHaiSDKProxy.onLoginEvent, JunHaiSDKProxy.ReqLogin));
             Assert.Equal(session, JunHaiSDKProxy.GetSessionID());
         }
-        finally { JunHaiSDKProxy.onLoginEvent -= onLogin; HMLMainActivity.Account = "player"; }
+        finally { HMLMainActivity.Account = "player"; }
     }
 
     [Fact]
     public void PurchaseIsReportedUnpaid()
     {
-        JunHaiSDKProxy.Initialize();
-        string answer = null;
-        UnityAction<string> onBuy = s => answer = s;
-        JunHaiSDKProxy.onBuyEvent += onBuy;
-        try
-        {
-            JunHaiSDKProxy.ReqBy("order-1", "7", "hero", "1", "60 gems", "6", "[]", 1, 6, JunHaiSDKProxy.rechargeCallBackUrl);
-            Engine.Frame();
-            Assert.Equal("cp_order_id=order-1&product_id=6&status=unpaid", answer);
-        }
-        finally { JunHaiSDKProxy.onBuyEvent -= onBuy; }
+        string answer = Ask(ref JunHaiSDKProxy.onBuyEvent,
+            () => JunHaiSDKProxy.ReqBy("order-1", "7", "hero", "1", "60 gems", "6", "[]", 1, 6, JunHaiSDKProxy.rechargeCallBackUrl));
+        Assert.Equal("cp_order_id=order-1&product_id=6&status=unpaid", answer);
     }
 
     [Fact]
     public void BackKeyAsksTheSdkToExitAndItsAnswerQuits()
     {
-        JunHaiSDKProxy.Initialize();
-        string answer = null;
-        UnityAction<string> onExit = s => answer = s;
-        JunHaiSDKProxy.onExitEvent += onExit;
         try
         {
-            Input.SetKey(KeyCode.Escape, true);
-            Engine.Frame();
-            Assert.Equal("exit", answer);
+            Assert.Equal("exit", Ask(ref JunHaiSDKProxy.onExitEvent, () => Input.SetKey(KeyCode.Escape, true)));
             Assert.True(Engine.QuitRequested);
         }
         finally
         {
             Input.SetKey(KeyCode.Escape, false);
-            JunHaiSDKProxy.onExitEvent -= onExit;
             typeof(Engine).GetProperty("QuitRequested").SetValue(null, false);
         }
     }
