@@ -85,5 +85,11 @@ namespace QuadeNo
                 LuaManager.Instance.LuaGC();
             }
         }
+
+        /// <summary>Whether the asset path is known to the resource system: a bundle of the manifest holds it.</summary>
+        public static bool AssetContains(string assetPath)
+        {
+            return !string.IsNullOrEmpty(Manager<AssetsBundleManager>.Instance.GetAssetBundleNameAtPath(assetPath));
+        }
     }
 }
