@@ -101,6 +101,24 @@ public class MusicTests : SceneTest
     }
 
     [Fact]
+    public void TabToggleSoundsOnlyWhenItSwitchesOn()
+    {
+        StartMusic();
+        GameObject go = new GameObject("tab");
+        go.AddComponent<Toggle>();
+        go.AddComponent<ToggleClip>();
+        Engine.Frame();
+        PointerEventData click = new PointerEventData(EventSystem.current);
+        ExecuteEvents.Execute(go, click, ExecuteEvents.pointerClickHandler);
+        AudioSource tab = null;
+        Assert.True(Engine.RunUntil(() => (tab = Source("TipMusic", "ui/ui_fenye.ogg")) != null && tab.isPlaying));
+        Engine.RunFor(0.4f, 0.1f);
+        ExecuteEvents.Execute(go, click, ExecuteEvents.pointerClickHandler);
+        Engine.RunFor(0.2f, 0.1f);
+        Assert.False(tab.isPlaying);
+    }
+
+    [Fact]
     public void TipAndGuideSoundsPlayAndHandTheirSourceToTheCallback()
     {
         MusicManager music = StartMusic(effects: 100);
