@@ -9,15 +9,22 @@ public static class LuaBinder
     public static void Bind(LuaState L)
     {
         L.BeginModule(null);
+        ActionTriggerWrap.Register(L);
         DelayActiveWrap.Register(L);
         FT_GuidanceWrap.Register(L);
         FingerEventDetectorWrap.Register(L);
         FingerEventDetector_FingerDownEventWrap.Register(L);
+        FingerGesturesWrap.Register(L);
         FollowTargetWrap.Register(L);
         FollowTransformWrap.Register(L);
         Ft_ExpShowWrap.Register(L);
         Ft_HUDTextWrap.Register(L);
         GestureRecognizerWrap.Register(L);
+        GestureRecognizerTS_DragGestureWrap.Register(L);
+        GestureRecognizerTS_LongPressGestureWrap.Register(L);
+        GestureRecognizerTS_PinchGestureWrap.Register(L);
+        GestureRecognizerTS_SwipeGestureWrap.Register(L);
+        GestureRecognizerTS_TapGestureWrap.Register(L);
         LuaDebugToolWrap.Register(L);
         LuaValueInfoWrap.Register(L);
         MMOCameraRotateWrap.Register(L);
@@ -29,6 +36,8 @@ public static class LuaBinder
         TapRecognizerWrap.Register(L);
         TextPrintWrap.Register(L);
         TriggerWrap.Register(L);
+        UploadPhotoWrap.Register(L);
+        VoiceManagerYYWrap.Register(L);
         L.BeginModule("QuadeNo");
         QuadeNo_AvatarAgentWrap.Register(L);
         QuadeNo_BaseReadXML_QuadeNo_SkillCfgBeShootWrap.Register(L);
@@ -54,10 +63,21 @@ public static class LuaBinder
         L.BeginModule("Fight");
         QuadeNo_Fight_FightProgramWrap.Register(L);
         L.EndModule();
+        L.BeginModule("Managers");
+        QuadeNo_Managers_MusicManagerWrap.Register(L);
+        QuadeNo_Managers_TaskQueueManagerWrap.Register(L);
+        QuadeNo_Managers_UpdateManagerWrap.Register(L);
+        L.EndModule();
         L.BeginModule("QualitySetting");
         QuadeNo_QualitySetting_BaseQualitySettingWrap.Register(L);
         L.BeginModule("BaseQualitySetting");
         QuadeNo_QualitySetting_BaseQualitySetting_TagEnumWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
+        L.BeginModule("Scene");
+        QuadeNo_Scene_EntityTriggerAgentWrap.Register(L);
+        L.BeginModule("EntityTriggerAgent");
+        QuadeNo_Scene_EntityTriggerAgent_TriggerLuaInterfaceWrap.Register(L);
         L.EndModule();
         L.EndModule();
         L.EndModule();
@@ -85,8 +105,15 @@ public static class LuaBinder
         Trigger_TriggerModeWrap.Register(L);
         L.EndModule();
         L.BeginModule("Lui");
+        Lui_LButtonWrap.Register(L);
+        Lui_LDragViewWrap.Register(L);
         Lui_LExpandListViewWrap.Register(L);
+        Lui_LGridPageViewWrap.Register(L);
+        Lui_LGridViewWrap.Register(L);
         Lui_LListViewWrap.Register(L);
+        Lui_LProgressWrap.Register(L);
+        Lui_LRichTextWrap.Register(L);
+        Lui_LScrollViewWrap.Register(L);
         L.EndModule();
         L.EndModule();
     }

@@ -112,6 +112,36 @@ public class LuaTests : SceneTest
     }
 
     [Fact]
+    public void LuaFunctionsBecomeADelegateFieldAndAnEventHandler()
+    {
+        LuaManager lua = StartLua();
+        GameObject body = new GameObject("body");
+        body.AddComponent<BoxCollider>().isTrigger = true;
+        QuadeNo.Scene.EntityTriggerAgent agent = body.AddComponent<QuadeNo.Scene.EntityTriggerAgent>();
+        GameObject gate = new GameObject("gate") { tag = "SkipGate" };
+        gate.AddComponent<BoxCollider>();
+        GameObject wall = new GameObject("wall");
+        wall.AddComponent<BoxCollider>();
+        wall.transform.position = new Vector3(50, 0, 0);
+        lua.DoString(@"hits = {}
+            function onGate(c) hits[#hits + 1] = 'gate' end
+            function watch(agent)
+                agent.LuaInterface.OnTriggerEnter = function(c) hits[#hits + 1] = 'enter' end
+                agent.GetTriggerEnter = agent.GetTriggerEnter + onGate
+            end
+            function unwatch(agent) agent.GetTriggerEnter = agent.GetTriggerEnter - onGate end");
+        lua.CallFunction("watch", agent);
+        Engine.Frame(0.1f);
+        wall.transform.position = Vector3.zero;
+        gate.transform.position = new Vector3(50, 0, 0);
+        Engine.Frame(0.1f);
+        lua.CallFunction("unwatch", agent);
+        gate.transform.position = Vector3.zero;
+        Engine.Frame(0.1f);
+        Assert.Equal(new object[] { "gate", "enter" }, lua.GetLuaTable("hits").ToArray());
+    }
+
+    [Fact]
     public void WrongArgumentsGiveALuaErrorThatScriptsCanCatch()
     {
         LuaManager lua = StartLua();
