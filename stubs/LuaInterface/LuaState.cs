@@ -17,9 +17,14 @@ namespace LuaInterface
     {
         const string Bootstrap = @"
 local rawget, rawequal, getmetatable, error, tostring, type = rawget, rawequal, getmetatable, error, tostring, type
+local getinfo = debug.getinfo
 local mark = {}
 local function check(s, ...)
-  if rawequal(s, mark) then error((...), 2) end
+  if rawequal(s, mark) then
+    local level = 2
+    while getinfo(level, 'S') and getinfo(level, 'S').source == '=tolua' do level = level + 1 end
+    error((...), level)
+  end
   return s, ...
 end
 local function lookup(cls, k, obj)
@@ -37,7 +42,9 @@ local function assign(cls, k, obj, val)
     if f then f(obj, val) return end
     cls = rawget(cls, '.base')
   until cls == nil
-  error('field or property ' .. tostring(k) .. ' does not exist or is read-only', 3)
+  local level = 3
+  while getinfo(level, 'S') and getinfo(level, 'S').source == '=tolua' do level = level + 1 end
+  error('field or property ' .. tostring(k) .. ' does not exist or is read-only', level)
 end
 return {
   mark = mark,
@@ -82,7 +89,7 @@ return {
             L = lua.Handle;
             s_States[L] = this;
             lua.OpenLibs();
-            lua.LoadString(Bootstrap, "tolua");
+            lua.LoadString(Bootstrap, "=tolua");
             lua.PCall(0, 1, 0);
             markRef = FieldRef("mark"); wrapRef = FieldRef("wrap"); indexRef = FieldRef("index");
             newindexRef = FieldRef("newindex"); smtRef = FieldRef("smt"); tracebackRef = FieldRef("traceback");
