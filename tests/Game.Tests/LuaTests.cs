@@ -160,6 +160,6 @@ public class LuaTests : SceneTest
         Assert.Contains("invalid arguments to method: FollowTarget.TweenHeightDistance", (string)lua.CallFunction("zoom", follow)[0]);
         lua.DoString("function bad(item) item.Type = 'x' end");
         var e = Assert.Throws<LuaException>(() => lua.CallFunction("bad", item));
-        Assert.Contains("expected, got string", e.Message);
+        Assert.StartsWith("[string \"LuaState.DoString\"]:1: bad argument #2", e.Message);
     }
 }
