@@ -546,4 +546,31 @@ public class UiTests : SceneTest
         Assert.Equal(20000f, first.transform.position.y);
         Assert.Equal(20000f, second.transform.position.y);
     }
+
+    [Fact]
+    public void ButtonScaleTweenShrinksTheButtonWhilePressedAndNotWhenDisabled()
+    {
+        var go = Ui("btn");
+        go.transform.localScale = new Vector3(2, 2, 2);
+        var button = go.AddComponent<Button>();
+        var scale = go.AddComponent<ButtonScaleTween>();
+        go.SetActive(true);
+        int downs = 0, ups = 0;
+        scale.onPointerDown = () => downs++;
+        scale.onPointerUp = () => ups++;
+
+        ExecuteEvents.Execute(go, Pointer(), ExecuteEvents.pointerDownHandler);
+        Engine.RunFor(0.2f);
+        Assert.Equal(new Vector3(1.8f, 1.8f, 1.8f), go.transform.localScale);
+        ExecuteEvents.Execute(go, Pointer(), ExecuteEvents.pointerUpHandler);
+        ExecuteEvents.Execute(go, Pointer(), ExecuteEvents.pointerExitHandler);
+        Engine.RunFor(0.2f);
+        Assert.Equal(new Vector3(2, 2, 2), go.transform.localScale);
+        Assert.Equal(1, downs);
+        Assert.Equal(1, ups);
+        button.enabled = false;
+        ExecuteEvents.Execute(go, Pointer(), ExecuteEvents.pointerDownHandler);
+        Engine.RunFor(0.2f);
+        Assert.Equal(new Vector3(2, 2, 2), go.transform.localScale);
+    }
 }
