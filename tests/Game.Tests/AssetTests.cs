@@ -136,4 +136,26 @@ public class AssetTests : SceneTest
         Assert.Null(got);
         Assert.True(Bundles.m_DownloadingErrors.ContainsKey(ProbeBundle));
     }
+
+    class FinishedTask : TaskQueueManager.ITask
+    {
+        public override void Update() { }
+        public override bool IsDone() { return true; }
+        public override string ToString() { return "finished"; }
+    }
+
+    [Fact]
+    public void AQueueMadeFromLuaCallsItsLuaFunctionForEachFinishedTask()
+    {
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        lua.DoString(@"function makeQueue(manager, mode)
+            return manager:CreateQueue('lua_queue', mode, 1, 1, function(task) finished = tostring(task) end)
+        end");
+        var queues = Manager<TaskQueueManager>.Instance;
+        lua.CallFunction("makeQueue", queues, TaskQueueManager.TaskQueue.IntervalMode.FrameRete);
+        queues.GetQueue("lua_queue").AddTask(new FinishedTask());
+        Engine.Frame();
+        Assert.Equal("finished", lua.GetLuaTable("_G")["finished"]);
+    }
 }
