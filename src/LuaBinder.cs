@@ -19,12 +19,12 @@ public static class LuaBinder
         FollowTransformWrap.Register(L);
         Ft_ExpShowWrap.Register(L);
         Ft_HUDTextWrap.Register(L);
-        GestureRecognizerWrap.Register(L);
         GestureRecognizerTS_DragGestureWrap.Register(L);
         GestureRecognizerTS_LongPressGestureWrap.Register(L);
         GestureRecognizerTS_PinchGestureWrap.Register(L);
         GestureRecognizerTS_SwipeGestureWrap.Register(L);
         GestureRecognizerTS_TapGestureWrap.Register(L);
+        GestureRecognizerWrap.Register(L);
         LuaDebugToolWrap.Register(L);
         LuaValueInfoWrap.Register(L);
         MMOCameraRotateWrap.Register(L);
