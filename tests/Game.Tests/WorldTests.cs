@@ -2,6 +2,8 @@ using System.IO;
 using QuadeNo;
 using QuadeNo.Managers;
 using QuadeNo.Scene;
+using QuadeNo.Fight.Sound;
+using QuadeNo.Controller;
 using LuaInterface;
 using UnityEngine.AI;
 using QuadeNo.QualitySetting;
@@ -244,5 +246,29 @@ public class WorldTests : SceneTest
         entity.CacheMoveAgent.NavFindMove(-8f, 0f, 0f);
         Assert.True(Engine.RunUntil(() => ((string)lua.CallFunction("log")[0]).Contains(","), 300));
         Assert.Equal("101,202", lua.CallFunction("log")[0]);
+    }
+
+    [Fact]
+    public void FightSoundByIdLoadsItsClipAndPlaysIt()
+    {
+        // the sound's bundle as a download leaves it in the data folder, and the bundle manager as the update's end starts it
+        string bundle = "artassets/music/fight/hit_01.png";
+        Directory.CreateDirectory(Path.GetDirectoryName(Util.ResPath + bundle));
+        File.Copy(Path.Combine(AssetsPath, "StreamingAssets/Android/res", bundle), Util.ResPath + bundle, true);
+        new GameObject("Main").AddComponent<StartController>();
+        Assert.True(Engine.RunUntil(() => Manager<LuaManager>.Instance.Starting, 100));
+        Manager<AssetsBundleManager>.Instance.CheckVersionFile();
+        Engine.Frame();
+        var entity = new GameObject("Monster_1").AddComponent<GameEntity>();
+        FtSoundManager.PlayFightAudio(1, entity, 0.5f);
+        AudioSource source = null;
+        Assert.True(Engine.RunUntil(() => (source = entity.GetComponent<AudioSource>()) != null, 100));
+        Assert.True(source.isPlaying);
+        Assert.Equal("hit_01", source.clip.name);
+        Assert.Equal(0.4f, source.volume, 3);
+        Assert.Equal(5f, source.minDistance);
+        Assert.Equal(AudioRolloffMode.Linear, source.rolloffMode);
+        Engine.RunFor(1f);
+        Assert.False(source.isPlaying);
     }
 }
