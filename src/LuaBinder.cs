@@ -13,11 +13,17 @@ public static class LuaBinder
         FT_GuidanceWrap.Register(L);
         FingerEventDetectorWrap.Register(L);
         FingerEventDetector_FingerDownEventWrap.Register(L);
+        FingerGesturesWrap.Register(L);
         FollowTargetWrap.Register(L);
         FollowTransformWrap.Register(L);
         Ft_ExpShowWrap.Register(L);
         Ft_HUDTextWrap.Register(L);
         GestureRecognizerWrap.Register(L);
+        GestureRecognizerTS_DragGestureWrap.Register(L);
+        GestureRecognizerTS_LongPressGestureWrap.Register(L);
+        GestureRecognizerTS_PinchGestureWrap.Register(L);
+        GestureRecognizerTS_SwipeGestureWrap.Register(L);
+        GestureRecognizerTS_TapGestureWrap.Register(L);
         LuaDebugToolWrap.Register(L);
         LuaValueInfoWrap.Register(L);
         MMOCameraRotateWrap.Register(L);
@@ -85,8 +91,15 @@ public static class LuaBinder
         Trigger_TriggerModeWrap.Register(L);
         L.EndModule();
         L.BeginModule("Lui");
+        Lui_LButtonWrap.Register(L);
+        Lui_LDragViewWrap.Register(L);
         Lui_LExpandListViewWrap.Register(L);
+        Lui_LGridPageViewWrap.Register(L);
+        Lui_LGridViewWrap.Register(L);
         Lui_LListViewWrap.Register(L);
+        Lui_LProgressWrap.Register(L);
+        Lui_LRichTextWrap.Register(L);
+        Lui_LScrollViewWrap.Register(L);
         L.EndModule();
         L.EndModule();
     }

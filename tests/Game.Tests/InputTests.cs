@@ -35,25 +35,30 @@ public class InputTests : SceneTest
         return go.AddComponent<T>();
     }
 
-    // Until DelegateFactory is in the build, C# subscribes to the events and hands the gesture to the script.
     [Fact]
-    public void ScriptGetsTheTapWhenATouchGoesDownAndUp()
+    public void ScriptGetsTheTapPositionWhenATouchGoesDownAndUp()
     {
         LuaManager lua = StartLua();
         var tap = Recognizer<TapRecognizer>();
-        lua.DoString("function onTap(gesture) return gesture.Taps end function messageOf(recognizer) return recognizer.EventMessageName end");
+        lua.DoString(@"
+            function watchTaps(recognizer)
+                recognizer.OnGesture = recognizer.OnGesture + function(gesture)
+                    local position = FingerGestures.GetFinger(0).Position
+                    tapped = { position.x, position.y, gesture.Taps }
+                end
+                return recognizer.EventMessageName
+            end
+            function lastTap() return tapped end");
         // EventMessageName is GestureRecognizer's, reached past DiscreteGestureRecognizer<T>, which has no wrap.
-        Assert.Equal(new object[] { "OnTap" }, lua.CallFunction("messageOf", tap));
-        object[] taps = null;
-        tap.OnGesture += gesture => taps = lua.CallFunction("onTap", gesture);
+        Assert.Equal(new object[] { "OnTap" }, lua.CallFunction("watchTaps", tap));
         Engine.Frame();
         Input.SetTouch(0, new Vector2(120f, 340f));
         Engine.Frame();
-        Assert.Null(taps);
+        Assert.Equal(new object[] { null }, lua.CallFunction("lastTap"));
         Input.EndTouch(0);
         Engine.Frame();
-        Assert.Equal(new object[] { 1.0 }, taps);
-        Assert.Equal(new Vector2(120f, 340f), tap.Gestures[0].Position);
+        var tapped = (LuaInterface.LuaTable)lua.CallFunction("lastTap")[0];
+        Assert.Equal(new object[] { 120.0, 340.0, 1.0 }, tapped.ToArray());
     }
 
     [Fact]
@@ -61,9 +66,12 @@ public class InputTests : SceneTest
     {
         LuaManager lua = StartLua();
         var swipe = Recognizer<SwipeRecognizer>();
-        lua.DoString("function onSwipe(gesture) return gesture.Direction end");
-        object[] swiped = null;
-        swipe.OnGesture += gesture => swiped = lua.CallFunction("onSwipe", gesture);
+        lua.DoString(@"
+            function watchSwipes(recognizer)
+                recognizer.OnGesture = recognizer.OnGesture + function(gesture) swiped = gesture.Direction end
+            end
+            function lastSwipe() return swiped end");
+        lua.CallFunction("watchSwipes", swipe);
         Engine.Frame();
         foreach (float y in new[] { 400f, 340f, 280f, 220f })
         {
@@ -72,7 +80,7 @@ public class InputTests : SceneTest
         }
         Input.EndTouch(0);
         Engine.Frame();
-        Assert.Equal(new object[] { FingerGestures.SwipeDirection.Down }, swiped);
+        Assert.Equal(new object[] { FingerGestures.SwipeDirection.Down }, lua.CallFunction("lastSwipe"));
     }
 
     [Fact]
@@ -99,8 +107,11 @@ public class InputTests : SceneTest
     {
         LuaManager lua = StartLua();
         var button = UiObject("button", 100f, 40f).AddComponent<LButton>();
-        lua.DoString("clicks = 0 function onClick() clicks = clicks + 1 end function clickCount() return clicks end");
-        button.onSingleClick = () => lua.CallFunction("onClick");
+        lua.DoString(@"
+            clicks = 0
+            function hook(button) button.onSingleClick = function() clicks = clicks + 1 end end
+            function clickCount() return clicks end");
+        lua.CallFunction("hook", button);
         var data = new PointerEventData(EventSystem.current);
         ExecuteEvents.Execute(button.gameObject, data, ExecuteEvents.pointerDownHandler);
         Engine.Frame();
@@ -110,17 +121,21 @@ public class InputTests : SceneTest
     }
 
     [Fact]
-    public void LProgressReachesTheValueItWasSetTo()
+    public void LProgressReachesTheValueAScriptSetItTo()
     {
         LuaManager lua = StartLua();
         var progress = UiObject("bar", 200f, 20f).AddComponent<LProgress>();
         var mask = UiObject("mask", 200f, 20f);
         mask.transform.SetParent(progress.transform, false);
         progress.mask = mask.AddComponent<UnityEngine.UI.RectMask2D>();
-        lua.DoString("function onEnd(value) ended = value end function endValue() return ended end");
-        progress.onProgressEnd = () => lua.CallFunction("onEnd", progress.getValue());
-        progress.startProgress(10f, 75f);
-        Assert.Equal(10f, progress.getValue());
+        lua.DoString(@"
+            function run(bar)
+                bar.onProgressEnd = function() ended = bar:getValue() end
+                bar:startProgress(10, 75)
+                return bar:getValue()
+            end
+            function endValue() return ended end");
+        Assert.Equal(new object[] { 10.0 }, lua.CallFunction("run", progress));
         Engine.RunFor(0.3f);
         Assert.InRange(progress.getValue(), 11f, 74f);
         Engine.RunFor(0.5f);
