@@ -57,10 +57,11 @@ namespace UnityEngine
         public static void SetMousePosition(Vector3 position) { s_MousePosition = position; }
         public static void SetMouseButton(int button, bool down) { s_Buttons[button] = down; }
         public static void SetKey(KeyCode key, bool down) { if (down) s_Keys.Add(key); else s_Keys.Remove(key); }
-        /// <summary>Lifts every finger, button and key.</summary>
+        /// <summary>Lifts every finger, button and key, as if none had been down.</summary>
         public static void Reset()
         {
             s_Fingers.Clear(); s_Keys.Clear(); Array.Clear(s_Buttons, 0, s_Buttons.Length);
+            s_Touches = new Touch[0]; s_FrameKeys.Clear(); s_LastKeys.Clear();
         }
 
         /// <summary>Reads the fed state once per frame, as the device's frame would.</summary>
