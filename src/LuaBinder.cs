@@ -54,6 +54,9 @@ public static class LuaBinder
         L.BeginModule("Fight");
         QuadeNo_Fight_FightProgramWrap.Register(L);
         L.EndModule();
+        L.BeginModule("Managers");
+        QuadeNo_Managers_MusicManagerWrap.Register(L);
+        L.EndModule();
         L.BeginModule("QualitySetting");
         QuadeNo_QualitySetting_BaseQualitySettingWrap.Register(L);
         L.BeginModule("BaseQualitySetting");

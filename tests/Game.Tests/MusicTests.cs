@@ -119,13 +119,21 @@ public class MusicTests : SceneTest
     }
 
     [Fact]
-    public void TipAndGuideSoundsPlayAndHandTheirSourceToTheCallback()
+    public void TipAndGuideSoundsFromLuaPlayAndHandTheirSourceToTheCallback()
     {
         MusicManager music = StartMusic(effects: 100);
-        AudioSource tip = null, guide = null;
-        music.PlaySpeTipMusic("skill/skill_hit.ogg", false, 2, 1, s => tip = s);
-        music.PlayGuideMusic("guide/guide_01.ogg", s => guide = s);
-        Assert.True(Engine.RunUntil(() => tip != null && guide != null));
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        lua.DoString(@"heard = {}
+            function play(music)
+                music:PlaySpeTipMusic('skill/skill_hit.ogg', false, 2, 1, function(s) heard.tip = s end)
+                music:PlayGuideMusic('guide/guide_01.ogg', function(s) heard.guide = s end)
+            end
+            function got() return heard.tip ~= nil and heard.guide ~= nil, heard.tip, heard.guide end");
+        lua.CallFunction("play", music);
+        Assert.True(Engine.RunUntil(() => (bool)lua.CallFunction("got")[0]));
+        object[] got = lua.CallFunction("got");
+        AudioSource tip = Assert.IsType<AudioSource>(got[1]), guide = Assert.IsType<AudioSource>(got[2]);
         Assert.True(tip.isPlaying && guide.isPlaying);
         Assert.Equal("skill_hit", tip.clip.name);
         Assert.Equal(0.4f, tip.volume, 3);
