@@ -178,25 +178,31 @@ public class MusicTests : SceneTest
     }
 
     [Fact]
-    public void SoundAgentPlaysAnEntitysSoundWithItsDistanceSettingsFromLua()
+    public void EntitySoundsPlayOnItsSoundAgentWithTheConfiguredDistanceSettings()
     {
-        AudioClip clip = null;
-        StartMusic().GetAudioClip("skill/skill_hit.ogg", c => clip = c);
-        Assert.True(Engine.RunUntil(() => clip != null));
+        GameObject monster = new GameObject("monster");
+        QuadeNo.Fight.Sound.FtSoundManager.PlayEffectAudio2(1, monster.transform, 0.5f);
+        SoundAgent agent = null;
+        Assert.True(Engine.RunUntil(() => (agent = monster.GetComponent<SoundAgent>()) != null));
+        AudioSource effect = monster.GetComponent<AudioSource>();
+        Assert.True(effect.isPlaying);
+        Assert.Equal("hit_01", effect.clip.name);
+        Assert.Equal(5f, effect.minDistance);
+        Assert.Equal(10f, effect.maxDistance);
+        Assert.Equal(AudioRolloffMode.Linear, effect.rolloffMode);
+        Assert.Equal(0.4f, effect.volume, 3);
+
         LuaManager lua = Manager<LuaManager>.Instance;
         lua.InitStart();
-        lua.DoString("function hit(agent, clip, info) agent:PlayEffectSound(clip, info, 0.8) end");
-        SoundAgent agent = new GameObject("monster").AddComponent<SoundAgent>();
-        lua.CallFunction("hit", agent, clip, SoundsXMLConfig.Instance.GetItem(1));
-        AudioSource source = agent.GetComponent<AudioSource>();
-        Assert.True(source.isPlaying);
-        Assert.Equal(5f, source.minDistance);
-        Assert.Equal(10f, source.maxDistance);
-        Assert.Equal(AudioRolloffMode.Linear, source.rolloffMode);
-        Assert.Equal(0.8f, source.volume);
+        lua.DoString("function talk(agent, clip, info) agent:PlayTalk(clip, info, 0.8) end");
+        lua.CallFunction("talk", agent, effect.clip, SoundsXMLConfig.Instance.GetItem(1));
+        AudioSource[] sources = monster.GetComponents<AudioSource>();
+        Assert.Equal(2, sources.Length);
+        Assert.True(sources[0].isPlaying && sources[1].isPlaying);
+        Assert.Equal(0.8f, sources[1].volume);
         GameObject hidden = new GameObject("hidden");
         hidden.SetActive(false);
-        lua.CallFunction("hit", hidden.AddComponent<SoundAgent>(), clip, SoundsXMLConfig.Instance.GetItem(1));
+        lua.CallFunction("talk", hidden.AddComponent<SoundAgent>(), effect.clip, SoundsXMLConfig.Instance.GetItem(1));
         Assert.Null(hidden.GetComponent<AudioSource>());
     }
 
