@@ -25,11 +25,6 @@ public static class LuaBinder
         GestureRecognizerTS_SwipeGestureWrap.Register(L);
         GestureRecognizerTS_TapGestureWrap.Register(L);
         GestureRecognizerWrap.Register(L);
-        GestureRecognizerTS_DragGestureWrap.Register(L);
-        GestureRecognizerTS_LongPressGestureWrap.Register(L);
-        GestureRecognizerTS_PinchGestureWrap.Register(L);
-        GestureRecognizerTS_SwipeGestureWrap.Register(L);
-        GestureRecognizerTS_TapGestureWrap.Register(L);
         LuaDebugToolWrap.Register(L);
         LuaValueInfoWrap.Register(L);
         MMOCameraRotateWrap.Register(L);
