@@ -23,7 +23,7 @@ public class LuaTests : SceneTest
         LuaManager lua = Manager<LuaManager>.Instance;
         lua.InitStart(new[] { dir });
         Assert.Equal("update", lua.GetLuaTable("i18n")["source"]);
-        Assert.Equal(true, lua.CallFunction("rawget", lua.GetLuaTable("_G"), "started")[0]);
+        Assert.Equal(true, lua.GetLuaTable("_G")["started"]);
     }
 
     [Fact]
