@@ -364,22 +364,32 @@ public class UiTests : SceneTest
     }
 
     [Fact]
-    public void ActionTriggerReportsTheEntriesAndExitsItsModeAsksFor()
+    public void ActionTriggerHandsTheEntriesAndExitsItsModeAsksForToALuaFunction()
     {
         var area = new GameObject("area");
+        area.AddComponent<BoxCollider>().isTrigger = true;
         var trigger = area.AddComponent<ActionTrigger>();
-        var seen = new System.Collections.Generic.List<Trigger.TriggerMode>();
-        trigger.action = m => seen.Add(m);
-        var other = new GameObject("player").AddComponent<Collider>();
-
-        Engine.Broadcast("OnTriggerEnter", other);
-        Engine.Broadcast("OnTriggerExit", other);
+        var player = new GameObject("player");
+        player.AddComponent<BoxCollider>();
+        player.transform.position = new Vector3(10, 0, 0);
         var lua = StartLua();
-        lua.DoString("function both(t) t.mode = Trigger.TriggerMode.EnterExit end");
+        lua.DoString(@"seen = {}
+            function watch(t) t.action = function(m) seen[#seen + 1] = tostring(m) end end
+            function both(t) t.mode = Trigger.TriggerMode.EnterExit end");
+        lua.CallFunction("watch", trigger);
+        Engine.Frame();
+
+        player.transform.position = Vector3.zero;
+        Engine.Frame();
+        player.transform.position = new Vector3(10, 0, 0);
+        Engine.Frame();
         lua.CallFunction("both", trigger);
-        Engine.Broadcast("OnTriggerExit", other);
-        Assert.Equal(new[] { Trigger.TriggerMode.Enter, Trigger.TriggerMode.Exit }, seen);
-        Assert.Equal(2, trigger.triggerCount);
+        player.transform.position = Vector3.zero;
+        Engine.Frame();
+        player.transform.position = new Vector3(10, 0, 0);
+        Engine.Frame();
+        Assert.Equal(new object[] { "Enter", "Enter", "Exit" }, lua.GetLuaTable("seen").ToArray());
+        Assert.Equal(3, trigger.triggerCount);
     }
 
     [Fact]
