@@ -143,6 +143,30 @@ public class MusicTests : SceneTest
     }
 
     [Fact]
+    public void PlayerVoiceAndStepNarrationFromLuaCallBackOnlyWhenTheirClipLoaded()
+    {
+        MusicManager music = StartMusic(effects: 80);
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
+        lua.DoString(@"heard = {}
+            function play(music)
+                music:PlayPlayerMusicAsync('voice/player_01.ogg', function(s) heard.voice = s end)
+                music:PlayPlayerTipMusic('guide/step_01.ogg', function(s) heard.step = s end)
+                music:PlayPlayerMusicAsync('voice/none.ogg', function(s) heard.none = true end)
+            end
+            function got() return heard.voice ~= nil and heard.step ~= nil, heard.voice, heard.step, heard.none end");
+        lua.CallFunction("play", music);
+        Assert.True(Engine.RunUntil(() => (bool)lua.CallFunction("got")[0]));
+        Engine.RunFor(0.2f);
+        object[] got = lua.CallFunction("got");
+        AudioSource voice = Assert.IsType<AudioSource>(got[1]), step = Assert.IsType<AudioSource>(got[2]);
+        Assert.True(voice.isPlaying && step.isPlaying);
+        Assert.Equal(0.8f, voice.volume, 3);
+        Assert.Equal(0.8f * MusicManager.voiceRate[4], step.volume, 3);
+        Assert.True(got.Length < 4 || got[3] == null);
+    }
+
+    [Fact]
     public void PauseMutesEffectsAndMusicAndResumeRestoresThemFromSettings()
     {
         MusicManager music = StartMusic(music: 50, effects: 80);
