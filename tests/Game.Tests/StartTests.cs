@@ -214,6 +214,23 @@ public class StartTests : SceneTest
     }
 
     [Fact]
+    public void CheckInstallNeedDownFromLuaFetchesStartDownFilesThenSilentOnesInOrder()
+    {
+        LaunchedBefore();
+        Launch();
+        Assert.True(Run(LuaStarted));
+        server.Requests.Clear();
+        var lua = Manager<LuaManager>.Instance;
+        lua.DoString("installed = false\n" +
+                     "function CheckInstall(um) um:CheckInstallNeedDown(function() installed = true end, nil) end\n" +
+                     "function Installed() return installed end");
+        lua.CallFunction("CheckInstall", UpdateManager.Instance);
+        Assert.True(Run(() => (bool)lua.CallFunction("Installed")[0]));
+        Assert.True(Run(() => File.Exists(Util.DataPath + "res/scene/far.png") && UpdateManager.Instance.curdownLoadType == 0));
+        Assert.Equal(new[] { "/res/ui/extra.png", "/res/scene/near.png", "/res/scene/far.png" }, server.Requests);
+    }
+
+    [Fact]
     public void PcLauncherReadsGameConfigUpdatesAndStartsLuaWithItsPaths()
     {
         // the PC install: its resource path (game_config.xml: .run/pc/ below the working folder) holds its version and list
