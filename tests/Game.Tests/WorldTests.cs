@@ -271,4 +271,24 @@ public class WorldTests : SceneTest
         Engine.RunFor(1f);
         Assert.False(source.isPlaying);
     }
+
+    [Fact]
+    public void SceneLoadReportsProgressAndCompletionToLua()
+    {
+        LuaManager lua = StartLua();
+        lua.DoString(@"scenes = { 'near', 'far' } steps = {}
+            function onProgress(v) table.insert(steps, tostring(v)) end
+            function onComplete() table.insert(steps, 'done') end
+            function fns() return onProgress, onComplete end function log() return table.concat(steps, ',') end");
+        object[] fns = lua.CallFunction("fns");
+        SceneUtil.OnProgress((LuaFunction)fns[0]);
+        SceneUtil.OnComplete((LuaFunction)fns[1]);
+        var old = new GameObject("old scene object");
+        SceneUtil.LoadScene(lua.GetLuaTable("scenes"));
+        Assert.True(Manager<SceneManager>.Instance.Loading);
+        Assert.True(Engine.RunUntil(() => !Manager<SceneManager>.Instance.Loading, 30));
+        Assert.Equal("0.5,1.0,done", lua.CallFunction("log")[0]);
+        Assert.Equal("near", SceneManager.GetActiveScene().name);
+        Assert.True(old == null);
+    }
 }
