@@ -14,20 +14,15 @@ namespace QuadeNo.Managers
         public UnityAction<float> OnProgress;
         public UnityAction OnComplete;
 
-        private Camera m_mainCamera;
         private Transform m_entityNode;
         private bool m_loading;
 
         public bool Loading { get { return m_loading; } }
 
         /// <summary>
-        /// The camera set by the scene, else the engine's main camera.
+        /// The scene's main camera, as the scene's script sets it (SceneUtil.SetMainCamera).
         /// </summary>
-        public Camera MainCamera
-        {
-            get { return m_mainCamera != null ? m_mainCamera : Camera.main; }
-            set { m_mainCamera = value; }
-        }
+        public Camera MainCamera { get; set; }
 
         /// <summary>
         /// The scene's node for entities, made when first asked for.
