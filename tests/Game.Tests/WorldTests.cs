@@ -68,6 +68,14 @@ public class WorldTests : SceneTest
         Engine.RunFor(2f);
         Assert.Equal(target.position, rig.transform.position);
         Assert.InRange(Vector3.Distance(cam.position, target.position), 1f, 3.5f);
+
+        rig.gameObject.AddComponent<MMOCameraRotate>();
+        Input.SetTouch(0, new Vector2(100f, 300f));
+        Engine.Frame();
+        Input.SetTouch(0, new Vector2(100f + Screen.width / 4f, 300f));
+        Engine.RunFor(1f);
+        Input.EndTouch(0);
+        Assert.Equal(45f, rig.RotateAngles.y, 1);
     }
 
     [Fact]
