@@ -68,6 +68,14 @@ public class WorldTests : SceneTest
         Engine.RunFor(2f);
         Assert.Equal(target.position, rig.transform.position);
         Assert.InRange(Vector3.Distance(cam.position, target.position), 1f, 3.5f);
+
+        rig.gameObject.AddComponent<MMOCameraRotate>();
+        Input.SetTouch(0, new Vector2(100f, 300f));
+        Engine.Frame();
+        Input.SetTouch(0, new Vector2(100f + Screen.width / 4f, 300f));
+        Engine.RunFor(1f);
+        Input.EndTouch(0);
+        Assert.Equal(45f, rig.RotateAngles.y, 1);
     }
 
     [Fact]
@@ -270,5 +278,25 @@ public class WorldTests : SceneTest
         Assert.Equal(AudioRolloffMode.Linear, source.rolloffMode);
         Engine.RunFor(1f);
         Assert.False(source.isPlaying);
+    }
+
+    [Fact]
+    public void SceneLoadReportsProgressAndCompletionToLua()
+    {
+        LuaManager lua = StartLua();
+        lua.DoString(@"scenes = { 'near', 'far' } steps = {}
+            function onProgress(v) table.insert(steps, tostring(v)) end
+            function onComplete() table.insert(steps, 'done') end
+            function fns() return onProgress, onComplete end function log() return table.concat(steps, ',') end");
+        object[] fns = lua.CallFunction("fns");
+        SceneUtil.OnProgress((LuaFunction)fns[0]);
+        SceneUtil.OnComplete((LuaFunction)fns[1]);
+        var old = new GameObject("old scene object");
+        SceneUtil.LoadScene(lua.GetLuaTable("scenes"));
+        Assert.True(Manager<SceneManager>.Instance.Loading);
+        Assert.True(Engine.RunUntil(() => !Manager<SceneManager>.Instance.Loading, 30));
+        Assert.Equal("0.5,1.0,done", lua.CallFunction("log")[0]);
+        Assert.Equal("near", SceneManager.GetActiveScene().name);
+        Assert.True(old == null);
     }
 }
