@@ -127,29 +127,30 @@ public class PlatformTests : SceneTest
     [Fact]
     public void YouMeVoiceRecordsUploadsHoldsThenDownloadsAndPlays()
     {
+        LuaManager lua = Manager<LuaManager>.Instance;
+        lua.InitStart();
         using (var server = new WebServer(Application.dataPath, 0))
         {
             Engine.WebHost = server.Address;
             try
             {
-                VoiceManagerYY voice = VoiceManagerYY.GetInstance();
-                voice.initSdk();
-                voice.loginSdk("p1", "app", "key");
-                VoiceManagerYY.VoiceItem item = null;
-                bool played = false;
-                voice.SetHold(i => item = i);
-                voice.SetPlayComplete(() => played = true);
-                voice.StartRecord();
+                lua.DoString(@"voice = VoiceManagerYY.GetInstance()
+                    voice:initSdk()
+                    voice:loginSdk('p1', 'app', 'key')
+                    voice:SetHold(function(item) held = item end)
+                    voice:SetPlayComplete(function() played = true end)
+                    voice:StartRecord()");
                 Engine.RunFor(2f, 0.1f);
-                voice.StopRecord(true);
-                Assert.True(Until(() => item != null));
+                lua.DoString("voice:StopRecord(true)");
+                Assert.True(Until(() => lua.GetLuaTable("_G")["held"] != null));
+                var item = (VoiceManagerYY.VoiceItem)lua.GetLuaTable("_G")["held"];
                 Assert.InRange(item.second, 1.9f, 2.2f);
-                voice.DownVoice(item.fid);
-                AudioSource source = voice.GetComponent<AudioSource>();
+                lua.DoString("voice:DownVoice(held.fid)");
+                AudioSource source = VoiceManagerYY.GetInstance().GetComponent<AudioSource>();
                 Assert.True(Until(() => source.isPlaying));
                 Assert.Equal(item.second, source.clip.length, 2);
-                Assert.False(played);
-                Assert.True(Until(() => played, 0.1f));
+                Assert.Null(lua.GetLuaTable("_G")["played"]);
+                Assert.True(Until(() => lua.GetLuaTable("_G")["played"] != null, 0.1f));
             }
             finally { Engine.WebHost = null; }
         }
@@ -194,14 +195,12 @@ public class PlatformTests : SceneTest
             Engine.WebHost = server.Address;
             try
             {
-                var upload = new GameObject("photo").AddComponent<UploadPhoto>();
-                Texture2D picked = null;
+                lua.DoString("function pick(upload) upload:OpenPhoto(function(tex) picked = tex end, nil) end");
+                lua.CallFunction("pick", new GameObject("photo").AddComponent<UploadPhoto>());
+                Assert.True(Until(() => lua.GetLuaTable("_G")["picked"] != null));
+                var picked = (Texture2D)lua.GetLuaTable("_G")["picked"];
                 string answer = null;
-                upload.OpenPhoto(tex =>
-                {
-                    picked = tex;
-                    Manager<NetPhpManager>.Instance.SendImage(lua.GetLuaTable("photoParam"), text => answer = text, tex.EncodeToJPG());
-                }, null);
+                Manager<NetPhpManager>.Instance.SendImage(lua.GetLuaTable("photoParam"), text => answer = text, picked.EncodeToJPG());
                 Assert.True(Until(() => answer != null));
                 Assert.Equal(64, picked.width);
                 Assert.Equal(48, picked.height);
