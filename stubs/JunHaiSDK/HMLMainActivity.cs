@@ -3,6 +3,10 @@
 // by a UnitySendMessage to "SDKGameObject". Sign-in signs in the account it was given (Account); a purchase is
 // always answered as not paid, unless a test's own call set PaysPurchases.
 using System;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
 using UnityEngine;
 using com.unity3d.player;
 
@@ -34,7 +38,8 @@ namespace com.sdk.hml
             UnityPlayer.UnitySendMessage(Receiver, method, message);
         }
 
-        static string Uid { get { return ((uint)Account.GetHashCode()).ToString(); } }
+        /// <summary>The account's id: the same for the same account, on every run.</summary>
+        static string Uid { get { return BitConverter.ToUInt32(MD5.HashData(Encoding.UTF8.GetBytes(Account)), 0).ToString(); } }
 
         static string PlayerInfo()
         {
@@ -84,11 +89,31 @@ namespace com.sdk.hml
 
         public bool hasUserCenter() { return true; }
 
-        public string getLocalIpAddress() { return "127.0.0.1"; }
+        /// <summary>This machine's network card, as the device's.</summary>
+        static NetworkInterface Nic
+        {
+            get
+            {
+                foreach (var n in NetworkInterface.GetAllNetworkInterfaces())
+                    if (n.OperationalStatus == OperationalStatus.Up && n.NetworkInterfaceType != NetworkInterfaceType.Loopback) return n;
+                return null;
+            }
+        }
+
+        public string getLocalIpAddress()
+        {
+            if (Nic != null)
+                foreach (var a in Nic.GetIPProperties().UnicastAddresses)
+                    if (a.Address.AddressFamily == AddressFamily.InterNetwork) return a.Address.ToString();
+            return "127.0.0.1";
+        }
 
         public string getDeviceUUID() { return SystemInfo.deviceUniqueIdentifier; }
 
-        public string getMACAddress() { return "00:00:00:00:00:00"; }
+        public string getMACAddress()
+        {
+            return Nic == null ? "" : string.Join(":", Array.ConvertAll(Nic.GetPhysicalAddress().GetAddressBytes(), b => b.ToString("x2")));
+        }
 
         public string getChannelID() { return ChannelId; }
 
