@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's Texture2D and Sprite members the game calls. A texture holds no pixels:
 // its size is read from the PNG or JPEG header of the data it is given, and the data is kept as it came.
 using System;
-using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -65,13 +64,6 @@ namespace UnityEngine
             tex.LoadImage(data);
             if (type == typeof(Sprite)) return Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0.5f, 0.5f));
             return tex;
-        }
-
-        [ModuleInitializer]
-        internal static void RegisterReaders()
-        {
-            AssetReader.Readers[".png"] = ReadAsset;
-            AssetReader.Readers[".jpg"] = ReadAsset;
         }
     }
 

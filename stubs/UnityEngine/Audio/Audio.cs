@@ -4,7 +4,6 @@
 // the .ogg/.mp3 clips the game names are blank placeholders stored in the same WAVE form.
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace UnityEngine
@@ -71,13 +70,6 @@ namespace UnityEngine
             }
             int frame = Math.Max(1, channels * bits / 8);
             return new AudioClip { name = name, channels = channels, frequency = rate, samples = dataSize / frame };
-        }
-
-        [ModuleInitializer]
-        internal static void RegisterReaders()
-        {
-            AssetReader.Readers[".ogg"] = (n, b, t) => FromWav(n, b);
-            AssetReader.Readers[".mp3"] = (n, b, t) => FromWav(n, b);
         }
     }
 

@@ -15,11 +15,17 @@ namespace UnityEngine
         {
             public WebRequest Create(Uri uri)
             {
-                if (string.IsNullOrEmpty(WebHost) || uri.IsLoopback) return WebRequest.CreateHttp(uri);
-                var host = new Uri("http://" + WebHost);
-                return WebRequest.CreateHttp(new UriBuilder(uri) { Host = host.Host, Port = host.Port }.Uri);
+                return WebRequest.CreateHttp(uri.IsLoopback ? uri : PointAtWebHost(uri));
             }
         }
 #pragma warning restore SYSLIB0014
+
+        /// <summary>The URL with its host and port replaced by WebHost's; as it is while WebHost is unset.</summary>
+        internal static Uri PointAtWebHost(Uri uri)
+        {
+            if (string.IsNullOrEmpty(WebHost)) return uri;
+            var host = new Uri("http://" + WebHost);
+            return new UriBuilder(uri) { Host = host.Host, Port = host.Port }.Uri;
+        }
     }
 }

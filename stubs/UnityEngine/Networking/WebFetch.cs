@@ -60,14 +60,7 @@ namespace UnityEngine
 
         async Task Send(string url, string method, byte[] body, Dictionary<string, string> headers)
         {
-            var builder = new UriBuilder(url);
-            if (!string.IsNullOrEmpty(Engine.WebHost))
-            {
-                var host = new Uri("http://" + Engine.WebHost);
-                builder.Host = host.Host;
-                builder.Port = host.Port;
-            }
-            var request = new HttpRequestMessage(new HttpMethod(method), builder.Uri);
+            var request = new HttpRequestMessage(new HttpMethod(method), Engine.PointAtWebHost(new Uri(url)));
             if (body != null) request.Content = new ByteArrayContent(body);
             if (headers != null)
             {
