@@ -15,7 +15,7 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
-        static readonly Dictionary<string, MethodInfo> s_Methods = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, Type), MethodInfo> s_Methods = new Dictionary<(Type, string, Type), MethodInfo>();
         static readonly Dictionary<Coroutine, float> s_WaitUntil = new Dictionary<Coroutine, float>();
 
         /// <summary>Per-frame work of the stand-in libraries (tweens, web requests, audio), run after LateUpdate.</summary>
@@ -49,7 +49,7 @@ namespace UnityEngine
         // ---- lifecycle ----
         internal static MethodInfo FindMethod(Type type, string name, object arg)
         {
-            string key = type.FullName + ":" + name + ":" + (arg == null ? "" : arg.GetType().FullName);
+            var key = (type, name, arg == null ? null : arg.GetType());
             MethodInfo found;
             lock (s_Methods)
             {
