@@ -224,11 +224,13 @@ public class NetTests : SceneTest
         Connect(net.connectGate, server.Port);
         Engine.Frame();
         Field("lostTime").SetValue(net, 2);
-        Field("returnTime").SetValue(net, 30);
-        Field("quitTime").SetValue(net, 60);
+        Field("returnTime").SetValue(net, 6);
+        Field("quitTime").SetValue(net, 12);
 
         Engine.Broadcast("OnApplicationPause", true);
-        ((System.Timers.Timer)Field("lostTimer").GetValue(net)).Interval = 20;
+        // 100 ms ticks: the timer does not wait for a slow tick, so much shorter ones can overlap on a
+        // loaded machine, which the one-second ticks of the game never do.
+        ((System.Timers.Timer)Field("lostTimer").GetValue(net)).Interval = 100;
         Assert.True(Until(() => lost == 1));
         Assert.Equal(0, returned);
         Assert.False(Engine.QuitRequested);
