@@ -64,9 +64,17 @@ public static class LuaBinder
         QuadeNo_Fight_FightProgramWrap.Register(L);
         L.EndModule();
         L.BeginModule("Managers");
+        QuadeNo_Managers_Manager_QuadeNo_Managers_MusicManagerWrap.Register(L);
+        QuadeNo_Managers_Manager_QuadeNo_Managers_TaskQueueManagerWrap.Register(L);
+        QuadeNo_Managers_Manager_QuadeNo_Managers_UpdateManagerWrap.Register(L);
         QuadeNo_Managers_MusicManagerWrap.Register(L);
         QuadeNo_Managers_TaskQueueManagerWrap.Register(L);
         QuadeNo_Managers_UpdateManagerWrap.Register(L);
+        L.BeginModule("TaskQueueManager");
+        L.BeginModule("TaskQueue");
+        QuadeNo_Managers_TaskQueueManager_TaskQueue_IntervalModeWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
         L.EndModule();
         L.BeginModule("QualitySetting");
         QuadeNo_QualitySetting_BaseQualitySettingWrap.Register(L);

@@ -86,6 +86,7 @@ return {
         public LuaState()
         {
             lua = new Lua();
+            lua.Encoding = System.Text.Encoding.UTF8;
             L = lua.Handle;
             s_States[L] = this;
             lua.OpenLibs();

@@ -149,12 +149,10 @@ public class AssetTests : SceneTest
     {
         LuaManager lua = Manager<LuaManager>.Instance;
         lua.InitStart();
-        lua.DoString(@"function makeQueue(manager, mode)
-            return manager:CreateQueue('lua_queue', mode, 1, 1, function(task) finished = tostring(task) end)
-        end");
-        var queues = Manager<TaskQueueManager>.Instance;
-        lua.CallFunction("makeQueue", queues, TaskQueueManager.TaskQueue.IntervalMode.FrameRete);
-        queues.GetQueue("lua_queue").AddTask(new FinishedTask());
+        lua.DoString(@"local Managers = QuadeNo.Managers
+            Managers.TaskQueueManager.Instance:CreateQueue('lua_queue', Managers.TaskQueueManager.TaskQueue.IntervalMode.FrameRete,
+                1, 1, function(task) finished = tostring(task) end)");
+        Manager<TaskQueueManager>.Instance.GetQueue("lua_queue").AddTask(new FinishedTask());
         Engine.Frame();
         Assert.Equal("finished", lua.GetLuaTable("_G")["finished"]);
     }

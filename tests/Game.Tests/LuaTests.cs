@@ -60,22 +60,6 @@ public class LuaTests : SceneTest
     }
 
     [Fact]
-    public void LabelTakesItsTextFromTheScriptsI18nTable()
-    {
-        LuaManager lua = StartLua();
-        lua.DoString("i18n.start_game = 'Start'");
-        GameObject label = new GameObject("label");
-        label.SetActive(false);
-        UnityEngine.UI.Text text = label.AddComponent<UnityEngine.UI.Text>();
-        text.text = "?";
-        UIi18n i18n = label.AddComponent<UIi18n>();
-        i18n.key = "start_game";
-        i18n.text = text;
-        label.SetActive(true);
-        Assert.Equal("Start", text.text);
-    }
-
-    [Fact]
     public void ScriptDebuggerListsTheFieldsOfAUserdata()
     {
         LuaManager lua = StartLua();

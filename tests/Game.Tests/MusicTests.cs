@@ -121,16 +121,17 @@ public class MusicTests : SceneTest
     [Fact]
     public void TipAndGuideSoundsFromLuaPlayAndHandTheirSourceToTheCallback()
     {
-        MusicManager music = StartMusic(effects: 100);
+        StartMusic(effects: 100);
         LuaManager lua = Manager<LuaManager>.Instance;
         lua.InitStart();
         lua.DoString(@"heard = {}
-            function play(music)
+            function play()
+                local music = QuadeNo.Managers.MusicManager.Instance
                 music:PlaySpeTipMusic('skill/skill_hit.ogg', false, 2, 1, function(s) heard.tip = s end)
                 music:PlayGuideMusic('guide/guide_01.ogg', function(s) heard.guide = s end)
             end
             function got() return heard.tip ~= nil and heard.guide ~= nil, heard.tip, heard.guide end");
-        lua.CallFunction("play", music);
+        lua.CallFunction("play");
         Assert.True(Engine.RunUntil(() => (bool)lua.CallFunction("got")[0]));
         object[] got = lua.CallFunction("got");
         AudioSource tip = Assert.IsType<AudioSource>(got[1]), guide = Assert.IsType<AudioSource>(got[2]);
@@ -145,17 +146,18 @@ public class MusicTests : SceneTest
     [Fact]
     public void PlayerVoiceAndStepNarrationFromLuaCallBackOnlyWhenTheirClipLoaded()
     {
-        MusicManager music = StartMusic(effects: 80);
+        StartMusic(effects: 80);
         LuaManager lua = Manager<LuaManager>.Instance;
         lua.InitStart();
         lua.DoString(@"heard = {}
-            function play(music)
+            function play()
+                local music = QuadeNo.Managers.MusicManager.Instance
                 music:PlayPlayerMusicAsync('voice/player_01.ogg', function(s) heard.voice = s end)
                 music:PlayPlayerTipMusic('guide/step_01.ogg', function(s) heard.step = s end)
                 music:PlayPlayerMusicAsync('voice/none.ogg', function(s) heard.none = true end)
             end
             function got() return heard.voice ~= nil and heard.step ~= nil, heard.voice, heard.step, heard.none end");
-        lua.CallFunction("play", music);
+        lua.CallFunction("play");
         Assert.True(Engine.RunUntil(() => (bool)lua.CallFunction("got")[0]));
         Engine.RunFor(0.2f);
         object[] got = lua.CallFunction("got");

@@ -167,6 +167,7 @@ public class StartTests : SceneTest
         Assert.Equal(File.ReadAllText(Cdn + "/lua/game/news.lua"), File.ReadAllText(Util.DataPath + "lua/game/news.lua"));
         Assert.Contains("LuaVersion=1.0.1", File.ReadAllText(Util.DataPath + "version.txt"));
         Assert.Contains("lua/game/news.lua|", File.ReadAllText(Util.DataPath + "files.txt"));
+        Assert.Equal("1.0.1", Manager<LuaManager>.Instance.CallFunction("require", "game.start")[0]);
         Assert.Equal(File.ReadAllBytes(Cdn + "/update.png"), File.ReadAllBytes(Util.DataPath + "update.png"));
     }
 
@@ -222,9 +223,8 @@ public class StartTests : SceneTest
         server.Requests.Clear();
         var lua = Manager<LuaManager>.Instance;
         lua.DoString("installed = false\n" +
-                     "function CheckInstall(um) um:CheckInstallNeedDown(function() installed = true end, nil) end\n" +
+                     "QuadeNo.Managers.UpdateManager.Instance:CheckInstallNeedDown(function() installed = true end, nil)\n" +
                      "function Installed() return installed end");
-        lua.CallFunction("CheckInstall", UpdateManager.Instance);
         Assert.True(Run(() => (bool)lua.CallFunction("Installed")[0]));
         Assert.True(Run(() => File.Exists(Util.DataPath + "res/scene/far.png") && UpdateManager.Instance.curdownLoadType == 0));
         Assert.Equal(new[] { "/res/ui/extra.png", "/res/scene/near.png", "/res/scene/far.png" }, server.Requests);

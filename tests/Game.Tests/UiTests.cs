@@ -487,13 +487,13 @@ public class UiTests : SceneTest
     public void UIi18nShowsTheScriptsTextForItsKey()
     {
         var lua = StartLua();
-        lua.DoString("i18n.login = 'Log in'");
+        lua.DoString("i18n.shop = '商店'");
         var go = Ui("label");
         var i18n = go.AddComponent<UIi18n>();
-        i18n.key = "login";
+        i18n.key = "shop";
         i18n.text = go.AddComponent<Text>();
         go.SetActive(true);
-        Assert.Equal("Log in", i18n.text.text);
+        Assert.Equal("商店", i18n.text.text);
     }
 
     [Fact]

@@ -16,12 +16,15 @@ namespace QuadeNo.Managers
         /// <summary>True once the entry script has run.</summary>
         public bool Starting { get; private set; }
 
+        /// <summary>Starts Lua; a hot-update build searches the update's scripts first, then the install's.</summary>
         public void InitStart()
         {
-            InitStart(null);
+            InitStart(AppConst.UpdateMode || AppConst.LuaBundleMode
+                ? new[] { Util.STREAMING_ASSETPATH + LuaConst.osDir + "/lua", Util.DataPath + "lua" } : null);
         }
 
-        /// <summary>Starts Lua; the given folders (downloaded scripts) are searched before the built-in one.</summary>
+        /// <summary>Starts Lua; the given folders (downloaded scripts) are searched before the built-in one,
+        /// the last given first.</summary>
         public void InitStart(string[] luaPaths)
         {
             lua = new LuaState();
