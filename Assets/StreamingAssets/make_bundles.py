@@ -37,6 +37,7 @@ PROBE_PREFAB = {
 }
 
 # floating fight texts (Ft_ExpShow, Ft_HUDText): a text with its pooled-text component and a short show clip
+# (the EXP line's grows it from scale 0 to 1)
 FIGHT_EXP_TXT = {
     "name": "FightExpTxt", "layer": 5,
     "components": [
@@ -44,7 +45,9 @@ FIGHT_EXP_TXT = {
         {"type": "UnityEngine.UI.Text", "fields": {"text": "", "fontSize": 22, "color": [0.55, 1, 0.35, 1], "raycastTarget": False}},
         {"type": "UnityEngine.CanvasGroup", "fields": {"blocksRaycasts": False}},
         {"type": "UnityEngine.UI.ContentSizeFitter"},
-        {"type": "UnityEngine.Animation", "fields": {"clip": {"name": "FightExpTxt_show", "length": 0.2}}},
+        {"type": "UnityEngine.Animation", "fields": {"clip": {"name": "FightExpTxt_show", "length": 0.2, "curves": [
+            {"property": "localScale." + axis, "curve": {"keys": [{"time": 0, "value": 0}, {"time": 0.2, "value": 1}]}}
+            for axis in "xyz"]}}},
         {"type": "Ft_ExpText"},
     ],
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's animation: Animator (parameters kept as set, the state played, state
 // enter messages to the controller's behaviours), AnimatorStateInfo, RuntimeAnimatorController,
-// AnimationClip, legacy Animation and StateMachineBehaviour. Nothing is posed.
+// AnimationClip, legacy Animation and StateMachineBehaviour. Only a legacy Animation's clip curves on the
+// transform's scale are applied while it plays; nothing else is posed.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,6 +19,24 @@ namespace UnityEngine
         public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; }
+
+        /// <summary>The clip's curves as the asset holds them:
+        /// {"property":"localScale.x", "curve":{"keys":[{"time":0,"value":0}, …]}} (localScale.x/.y/.z).</summary>
+        [SerializeField] List<ClipCurve> curves = new List<ClipCurve>();
+        class ClipCurve { public string property; public AnimationCurve curve; }
+
+        /// <summary>Puts the object in the pose of the clip at the given time.</summary>
+        public void SampleAnimation(GameObject go, float time)
+        {
+            Vector3 s = go.transform.localScale;
+            foreach (var c in curves)
+            {
+                if (c.property == "localScale.x") s.x = c.curve.Evaluate(time);
+                else if (c.property == "localScale.y") s.y = c.curve.Evaluate(time);
+                else if (c.property == "localScale.z") s.z = c.curve.Evaluate(time);
+            }
+            if (curves.Count > 0) go.transform.localScale = s;
+        }
     }
 
     public sealed class AnimationEvent
@@ -118,9 +137,12 @@ namespace UnityEngine
         public float weight { get; set; }
     }
 
-    /// <summary>Legacy animation: clips by name; the played one runs with the frame clock until its length has passed.</summary>
+    /// <summary>Legacy animation: clips by name; the played one runs with the frame clock until its length has passed,
+    /// its clip sampled on each frame while the component is enabled (the last frame once its length has passed).</summary>
     public class Animation : Behaviour, IEnumerable
     {
+        static readonly List<Animation> s_Playing = new List<Animation>();
+        static Animation() { Engine.Updaters += SampleAll; }
         readonly List<AnimationState> m_States = new List<AnimationState>();
         AnimationState m_Playing;
         float m_Start;
@@ -149,6 +171,7 @@ namespace UnityEngine
             m_Playing = s;
             m_Start = Time.time;
             s.enabled = true;
+            if (!s_Playing.Contains(this)) s_Playing.Add(this);
             return true;
         }
         public bool Play(PlayMode mode) { return Play(); }
@@ -160,5 +183,16 @@ namespace UnityEngine
         public void Rewind() { m_Start = Time.time; }
         public void Sample() { }
         public IEnumerator GetEnumerator() { return m_States.GetEnumerator(); }
+
+        static void SampleAll()
+        {
+            foreach (var a in s_Playing.ToArray())
+            {
+                if (!a || a.m_Playing == null) { s_Playing.Remove(a); continue; }
+                if (!a.isActiveAndEnabled || a.m_Playing.clip == null) continue;
+                a.m_Playing.clip.SampleAnimation(a.gameObject, Mathf.Min((Time.time - a.m_Start) * a.m_Playing.speed, a.m_Playing.length));
+                if (!a.isPlaying) s_Playing.Remove(a);
+            }
+        }
     }
 }

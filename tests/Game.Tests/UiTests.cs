@@ -529,7 +529,7 @@ public class UiTests : SceneTest
     }
 
     [Fact]
-    public void Ft_ExpShowStacksExpLinesThatRiseApartAndArePooledAfterFading()
+    public void Ft_ExpShowStacksExpLinesThatGrowToFullSizeRiseApartAndArePooledAfterFading()
     {
         var show = Ui("ExpTexts").AddComponent<Ft_ExpShow>();
         show.gameObject.SetActive(true);
@@ -550,6 +550,8 @@ public class UiTests : SceneTest
         Assert.Equal("+30 EXP", second.m_Text.text);
         Assert.Equal(20000f, second.transform.position.y); // waits its turn, hidden
         Engine.RunFor(0.3f);
+        Assert.Equal(Vector3.one, first.transform.localScale); // grown by its show clip
+        Assert.Equal(Vector3.one, second.transform.localScale);
         Assert.True(second.transform.localPosition.y > -100f);
         Assert.True(first.transform.localPosition.y - second.transform.localPosition.y >= show.gap - 0.01f);
         Engine.RunFor(1.5f);
