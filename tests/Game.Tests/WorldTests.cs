@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using QuadeNo;
 using QuadeNo.Managers;
 using QuadeNo.Scene;
@@ -36,6 +37,19 @@ public class WorldTests : SceneTest
         var shake = (SkillCameraConfig)r[3];
         Assert.Equal(0.3f, shake.mShakeTime, 3);
         Assert.Equal(1, shake.mShakeOrient);
+    }
+
+    [Fact]
+    public void EveryConfigTableLoadsRowsFromAssetsConfig()
+    {
+        var tables = typeof(SkillCfgBeFly).Assembly.GetTypes().Where(t => t.BaseType != null && t.BaseType.IsGenericType
+            && t.BaseType.GetGenericTypeDefinition() == typeof(BaseReadXML<>)).ToList();
+        Assert.Equal(13, tables.Count);
+        foreach (var t in tables)
+        {
+            var rows = (System.Collections.ICollection)t.GetField("itemDic").GetValue(System.Activator.CreateInstance(t));
+            Assert.True(rows.Count > 0, t.Name + " has no rows");
+        }
     }
 
     [Fact]
