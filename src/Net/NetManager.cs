@@ -91,15 +91,21 @@ namespace Net{
 		}
 		private int oldIdx=0;
 		/// <summary>
-		/// Runs on a timer thread. A tick with no reply since the last one counts as lost unless
-		/// paused; the lost handling is queued to the main thread.
+		/// Runs on a timer thread and does nothing unless CONNECTED. A tick with no reply since the
+		/// last one counts as lost unless paused; the lost handling is queued to the main thread and
+		/// dropped there unless the link is still the one it was queued for.
 		/// </summary>
 		private void keepLoginActive(object sender,System.Timers.ElapsedEventArgs e){
+			if(connectStatus != ConnectStatus.CONNECTED)
+				return;
 			if(heartIdx > oldIdx||isPause){
 				oldIdx = heartIdx;
 				this.invokeAsync(activeOS,"IKeepActive","keepActive",new RMICallBack(liveResponse,null));
 			}else{
+				System.Net.Sockets.Socket link = currentConneciton.mySocket;
 				ThreadManager.Instance.QueueOnMainThread(()=>{
+					if(connectStatus != ConnectStatus.CONNECTED || currentConneciton.mySocket != link)
+						return;
 					UnityEngine.Debug.Log("心跳断开");
 					Manager<NetManager>.Instance.connectLostHandler();
 				});

@@ -167,7 +167,7 @@ public class NetTests : SceneTest
     }
 
     [Fact]
-    public void HeartbeatKeepsTheLinkAndASilentServerEndsInOnDisconnect()
+    public void HeartbeatKeepsTheLinkAndASilentServerEndsInOneOnDisconnect()
     {
         Connect(net.connectGate, server.Port);
         Engine.Frame();
@@ -182,6 +182,12 @@ public class NetTests : SceneTest
         server.Silent = true;
         Assert.True(Until(() => lost > 0));
         Assert.Equal(ConnectStatus.DISCONNECTED, NetManager.connectStatus);
+        // five more ticks: the lost link is not reported again, nor is a link closed by DisconnectServer
+        Assert.False(Until(() => lost > 1, 1000));
+        net.ReConnectToServer();
+        Engine.Frame();
+        net.DisconnectServer();
+        Assert.False(Until(() => lost > 1, 1000));
     }
 
     [Fact]
