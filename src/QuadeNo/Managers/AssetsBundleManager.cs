@@ -44,8 +44,9 @@ namespace QuadeNo.Managers
         /// OnTaskFinish is registered as the finish callback, and it hands each queued request its
         /// bundle or null.
         /// </summary>
-        public void Start()
+        public override void Awake()
         {
+            base.Awake();
             m_AssetBundleTaskQueue = Manager<TaskQueueManager>.Instance.CreateQueue("assetbundle_task_queue"
                                                     , TaskQueueManager.TaskQueue.IntervalMode.FrameRete
                                                     , -1
