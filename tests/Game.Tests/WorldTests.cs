@@ -257,6 +257,27 @@ public class WorldTests : SceneTest
     }
 
     [Fact]
+    public void ADismountKeepsTheBody()
+    {
+        AvatarAgent agent = new GameObject("Player_1").AddComponent<AvatarAgent>();
+        GameObject body = new GameObject("body"), mount = new GameObject("horse");
+        Transform seat = new GameObject("seat").transform;
+        seat.SetParent(mount.transform, false);
+        mount.AddComponent<AvatarBindBone>().rideBone = seat;
+        agent.SetPart(AvatarPartEnum.Body, body, "body");
+        agent.SetPart(AvatarPartEnum.Mount, mount, "horse");
+        Assert.Same(seat, body.transform.parent);
+
+        LuaManager lua = StartLua();
+        lua.DoString("function dismount(agent, part) agent:RemovePart(part) end");
+        lua.CallFunction("dismount", agent, AvatarPartEnum.Mount);
+        Engine.Frame();
+        Assert.True(mount == null);
+        Assert.Same(body, agent.GetPart(AvatarPartEnum.Body).gameObject);
+        Assert.Same(agent.transform, body.transform.parent);
+    }
+
+    [Fact]
     public void FightSoundByIdLoadsItsClipAndPlaysIt()
     {
         // the sound's bundle as a download leaves it in the data folder, and the bundle manager as the update's end starts it

@@ -124,6 +124,7 @@ namespace QuadeNo
                 return;
             }
             m_parts.Remove(part);
+            UpdateAllBone();
             if (avatarPart != null)
             {
                 avatarPart.transform.SetParent(null, true);
