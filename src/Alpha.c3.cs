@@ -5,9 +5,7 @@ public class AlphaPingPong : MonoBehaviour {
 	public float time = 1.0f;
 	// Use this for initialization
 	void Start () {
-		// The endValue and time fields are not read; the fade always runs to 0.2 alpha over 1 s,
-		// back and forth.
-		LeanTween.alpha(gameObject.GetComponent<RectTransform>(), 0.2f, 1.0f).setLoopPingPong();
+		LeanTween.alpha(gameObject.GetComponent<RectTransform>(), endValue, time).setLoopPingPong();
 	}
 
 }
