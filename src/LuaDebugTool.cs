@@ -55,8 +55,8 @@ public class LuaDebugTool
                 {
                     name = "[" + i + "]",
                     valueStr = valStr,
-                    valueType = valStr.GetType().ToString(),
-                    isValue = checkIsValue(valStr.GetType())
+                    valueType = o.GetType().ToString(),
+                    isValue = checkIsValue(o.GetType())
                 });
                 ++i;
             }
