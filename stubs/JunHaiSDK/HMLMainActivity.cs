@@ -26,6 +26,8 @@ namespace com.sdk.hml
         public static bool PaysPurchases;
 
         static string s_SessionId;
+        /// <summary>The account that signed in last: getPlayerInfo and the user centre answer for it.</summary>
+        static string s_SignedIn;
 
         /// <summary>Makes this stand-in answer for the Java class (the bridge also finds it by its name).</summary>
         public static void Register()
@@ -38,12 +40,12 @@ namespace com.sdk.hml
             UnityPlayer.UnitySendMessage(Receiver, method, message);
         }
 
-        /// <summary>The account's id: the same for the same account, on every run.</summary>
-        static string Uid { get { return BitConverter.ToUInt32(MD5.HashData(Encoding.UTF8.GetBytes(Account)), 0).ToString(); } }
+        /// <summary>The signed-in account's id: the same for the same account, on every run.</summary>
+        static string Uid { get { return BitConverter.ToUInt32(MD5.HashData(Encoding.UTF8.GetBytes(s_SignedIn)), 0).ToString(); } }
 
         static string PlayerInfo()
         {
-            return "uid=" + Uid + "&user_name=" + Account + "&session_id=" + s_SessionId + "&channel_id=" + ChannelId
+            return "uid=" + Uid + "&user_name=" + s_SignedIn + "&session_id=" + s_SessionId + "&channel_id=" + ChannelId
                 + "&game_channel_id=" + GameChannelId + "&game_id=" + GameId + "&others=";
         }
 
@@ -53,6 +55,7 @@ namespace com.sdk.hml
         {
             if (string.IsNullOrEmpty(Account)) { Answer("OnLogin", "failed"); return; }
             s_SessionId = Guid.NewGuid().ToString("N");
+            s_SignedIn = Account;
             Answer("OnLogin", PlayerInfo());
         }
 
