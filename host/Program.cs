@@ -1,5 +1,6 @@
 // The start: plays the engine's part. Points the engine stand-in at Assets/, opens the first scene by
-// creating the game's start object, and runs the frame call until the game quits or --frames N is reached.
+// creating the game's start object, and runs the frame call until the game quits or --frames N is reached,
+// then sends the scene OnApplicationQuit.
 // Frames follow the clock, as the player's do (Application.targetFrameRate), so that the game's waits meet
 // real transfers. --web-host 127.0.0.1:PORT points the addresses the game names at the stand-in server
 // (Engine.WebHost); --update and --sdk start a hot-update build (AppConst.UpdateMode and LuaBundleMode; --sdk
@@ -56,6 +57,7 @@ public static class Program
             int ahead = (int)((frame + 1) * 1000L / Application.targetFrameRate - clock.ElapsedMilliseconds);
             if (ahead > 0) Thread.Sleep(ahead);
         }
+        Engine.Broadcast("OnApplicationQuit");
         Debug.Log("host: stopped after " + Time.frameCount + " frames");
         return 0;
     }

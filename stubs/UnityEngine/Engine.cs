@@ -1,10 +1,11 @@
 // Stand-in for the Unity engine's player loop. Not a Unity API: the host (and the tests) call
 // Engine.Frame() once per frame; it advances Time, runs new Starts, Update, coroutines, Invoke, LateUpdate,
-// the registered per-frame updaters (tween libraries), end-of-frame coroutines and deferred destroys.
+// the cameras' OnPreRender/OnPostRender, the registered per-frame updaters (tween libraries), end-of-frame coroutines and deferred destroys.
 // Lifecycle methods are found by reflection on the concrete class, public or private, as Unity does.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -87,9 +88,9 @@ namespace UnityEngine
         internal static bool CallMessage(Component c, string name, object arg) { return CallLifecycle(c, name, arg); }
 
         /// <summary>Sends a message (e.g. OnApplicationPause, OnTriggerEnter) to every active behaviour of the scene or of one object.</summary>
-        public static void Broadcast(string name, object arg = null)
+        public static void Broadcast(string name, object arg = null, GameObject only = null)
         {
-            foreach (var go in SceneObjects())
+            foreach (var go in only != null ? new List<GameObject> { only } : SceneObjects())
                 if (go.activeInHierarchy)
                     foreach (var c in go.m_Components.ToArray())
                         if (c is MonoBehaviour && ((Behaviour)c).enabled && !c.m_Destroyed) CallLifecycle(c, name, arg);
@@ -289,6 +290,17 @@ namespace UnityEngine
             RunCoroutines(false);
             RunInvokes();
             foreach (var mb in ActiveBehaviours()) if (mb.m_Started) CallLifecycle(mb, "LateUpdate");
+            // Each enabled camera renders, in order of depth; the behaviours on its object hear of it.
+            var cameras = new List<Camera>();
+            foreach (var go in SceneObjects())
+                if (!go.m_Destroyed && go.activeInHierarchy)
+                    foreach (var c in go.m_Components.ToArray())
+                        if (c is Camera && ((Camera)c).enabled && !c.m_Destroyed) cameras.Add((Camera)c);
+            foreach (var cam in cameras.OrderBy(c => c.depth))
+            {
+                Broadcast("OnPreRender", null, cam.gameObject);
+                Broadcast("OnPostRender", null, cam.gameObject);
+            }
             var updaters = Updaters;
             if (updaters != null)
             {

@@ -97,6 +97,26 @@ public class BehaviourTests : SceneTest
     }
 
     [Fact]
+    public void UICameraFogTurnsFogOffOnlyWhileItsCameraRenders()
+    {
+        var go = new GameObject("uicam");
+        go.AddComponent<Camera>();
+        go.AddComponent<UICameraFog>();
+        var probe = go.AddComponent<FogProbe>();
+        RenderSettings.fog = true;
+        Engine.Frame();
+        Assert.False(probe.fogWhileRendering);
+        Assert.True(RenderSettings.fog);
+        RenderSettings.fog = false;
+    }
+
+    public class FogProbe : MonoBehaviour
+    {
+        public bool fogWhileRendering = true;
+        void OnPreRender() { fogWhileRendering = RenderSettings.fog; }
+    }
+
+    [Fact]
     public void AspectRatioScalesUpOnNarrowAndWideScreens()
     {
         Screen.width = 1024; Screen.height = 768;
