@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's player loop. Not a Unity API: the host (and the tests) call
 // Engine.Frame() once per frame; it advances Time, runs new Starts, Update, coroutines, Invoke, LateUpdate,
-// the cameras' OnPreRender/OnPostRender, the registered per-frame updaters (tween libraries), end-of-frame coroutines and deferred destroys.
+// the cameras' OnPreRender/OnPostRender, the registered per-frame updaters (tween libraries), end-of-frame
+// coroutines and deferred destroys.
 // Lifecycle methods are found by reflection on the concrete class, public or private, as Unity does.
 using System;
 using System.Collections;
