@@ -181,8 +181,7 @@ public class BgMusic : BaseMusic
     }
 
     /// <summary>
-    /// Same as PlayBgMusicAsync but with no completion callback. It does not reset hasSceneMusic or
-    /// set isLoading.
+    /// Same as PlayBgMusicAsync but with no completion callback. It does not reset hasSceneMusic.
     /// </summary>
     void PlayBgMusic(string name, float volume)
     {
@@ -206,9 +205,11 @@ public class BgMusic : BaseMusic
             }
 
             Debug.Log("开始加载背景音乐");
+            isLoading = true;
             LoadAllPathClipAsync(currentBgMusic[bgMusicIndex], (obj) =>
             {
                 Debug.Log("加载背景音乐回调");
+                isLoading = false;
                 AudioClip clip = (AudioClip)obj;
                 if (clip != null)
                 {
@@ -259,6 +260,11 @@ public class BgMusic : BaseMusic
 
         AudioSource source = GetBgMusic();
         musicPool.Remove(name);
+        if (co != null)
+        {
+            StopCoroutine(co);
+        }
+        currentBgMusic = null;
         source.Stop();
     }
 

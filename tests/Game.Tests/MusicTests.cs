@@ -63,6 +63,19 @@ public class MusicTests : SceneTest
     }
 
     [Fact]
+    public void APlaylistStartedWithoutACallbackWaitsForItsFirstClip()
+    {
+        MusicManager music = StartMusic();
+        music.PlayBgMusic("bg/bg_main.ogg,bg/bg_city.ogg", 0.35f);
+        AudioSource bg = Player("BgMusic").GetComponent<AudioSource>();
+        Assert.True(Engine.RunUntil(() => bg.isPlaying));
+        Assert.Equal("bg_main", bg.clip.name);
+        Engine.RunFor(5.5f, 0.1f);
+        Assert.False(bg.isPlaying);
+        Assert.Equal("bg_main", bg.clip.name);
+    }
+
+    [Fact]
     public void MusicAndBackgroundVolumeTweensFadeOverTime()
     {
         MusicManager music = StartMusic();
