@@ -14,7 +14,7 @@ public class DragObject : MonoBehaviour, IDragHandler,IBeginDragHandler
         {
             // Keep the gap between the panel and the pointer so the panel does not jump to the
             // pointer when the drag starts.
-            offset = imgRect.localPosition - globalMousePos;
+            offset = imgRect.position - globalMousePos;
         }
     }
 
@@ -35,7 +35,7 @@ public class DragObject : MonoBehaviour, IDragHandler,IBeginDragHandler
         // was.
         if (RectTransformUtility.ScreenPointToWorldPointInRectangle(imgRect, eventData.position, eventData.enterEventCamera, out globalMousePos))
         {
-            imgRect.anchoredPosition = offset + globalMousePos;
+            imgRect.position = offset + globalMousePos;
         }
     }
 }
