@@ -169,7 +169,7 @@ public class GestureRecognizerTS_SwipeGestureWrap
             else if (op.op == EventOp.Sub)
             {
                 GestureRecognizerTS<SwipeGesture>.GestureEventHandler ev = (GestureRecognizerTS<SwipeGesture>.GestureEventHandler)LuaInterface.LuaMisc.GetEventHandler(obj, typeof(GestureRecognizerTS<SwipeGesture>), "OnGesture");
-                Delegate[] ds = ev.GetInvocationList();
+                Delegate[] ds = ev != null ? ev.GetInvocationList() : new Delegate[0];
                 LuaState state = LuaState.Get(L);
 
                 // Only the first handler wrapping the same Lua function is removed, so a function
