@@ -166,7 +166,7 @@ public class GestureRecognizerTS_TapGestureWrap
             else if (op.op == EventOp.Sub)
             {
                 GestureRecognizerTS<TapGesture>.GestureEventHandler ev = (GestureRecognizerTS<TapGesture>.GestureEventHandler)LuaInterface.LuaMisc.GetEventHandler(obj, typeof(GestureRecognizerTS<TapGesture>), "OnGesture");
-                Delegate[] ds = ev.GetInvocationList();
+                Delegate[] ds = ev != null ? ev.GetInvocationList() : new Delegate[0];
                 LuaState state = LuaState.Get(L);
 
                 // The loop stops at the first delegate wrapping this Lua function, so duplicates

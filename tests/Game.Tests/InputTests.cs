@@ -42,6 +42,7 @@ public class InputTests : SceneTest
         var tap = Recognizer<TapRecognizer>();
         lua.DoString(@"
             function watchTaps(recognizer)
+                recognizer.OnGesture = recognizer.OnGesture - print
                 recognizer.OnGesture = recognizer.OnGesture + function(gesture)
                     local position = FingerGestures.GetFinger(0).Position
                     tapped = { position.x, position.y, gesture.Taps }
