@@ -15,7 +15,10 @@ public class ParticleAndAnimation : MonoBehaviour
         ParticleSystem[] childrenSystems = GetComponentsInChildren<ParticleSystem>(true);
         foreach (var sys in childrenSystems)
         {
-            // Each system keeps its current loop setting here.
+            // main is a module handle, so setting loop through this copy changes the system
+            // itself.
+            var psMainModule = sys.main;
+            psMainModule.loop = true;
             sys.Play();
         }
 
