@@ -73,8 +73,7 @@ namespace QuadeNo
         {
             if (!Directory.Exists(scrFolderPath))
             {
-                new Exception("Not Exists " + scrFolderPath);
-                return;
+                throw new Exception("Not Exists " + scrFolderPath);
             }
             long size;
             List<FDKFileInfo> fdkinfos;
@@ -152,8 +151,7 @@ namespace QuadeNo
         {
             if (!File.Exists(scrfdkPath))
             {
-                new Exception("FDK Not Exists path: " + scrfdkPath);
-                return;
+                throw new Exception("FDK Not Exists path: " + scrfdkPath);
             }
 
             // The stream overload closes the file, so the delete below runs on a closed file.
@@ -236,8 +234,13 @@ namespace QuadeNo
                         // header is not consumed. A zero-length entry reads 0 bytes and stops at
                         // once.
                         readSize = (int)(inStream.Position + buffer.Length > util ? util - inStream.Position : buffer.Length);
-                        inStream.Read(buffer, 0, readSize);
-                        fs.Write(buffer, 0, readSize);
+                        int got = inStream.Read(buffer, 0, readSize);
+                        if (got <= 0 && readSize > 0)
+                        {
+                            inStream.Close();
+                            throw new Exception("FDK archive truncated: " + fpath);
+                        }
+                        fs.Write(buffer, 0, got);
 
                         if (inStream.Position == util)
                             break;

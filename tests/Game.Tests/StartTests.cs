@@ -51,6 +51,14 @@ public class StartTests : SceneTest
         Assert.Equal(1f, last);
     }
 
+    [Fact]
+    public void FdkRefusesAMissingFolderOrArchive()
+    {
+        string dir = NewDir("fdk-missing");
+        Assert.Throws<Exception>(() => FDKPackage.FDKCompressFolder(dir + "/none", dir + "/none.fdk", new[] { ".bytes" }, (v, n) => { }));
+        Assert.Throws<Exception>(() => FDKPackage.FDKDecompressFolder(dir + "/none.fdk", dir + "/out", (v, n) => { }));
+    }
+
     // ---- the start and the update flow, against the stand-in CDN and PHP service ----
 
     WebServer server;
