@@ -54,6 +54,18 @@ public class BehaviourTests : SceneTest
     public class TestManager : Manager<TestManager> { }
 
     [Fact]
+    public void AManagerThatClosedWithItsSceneIsMadeAgain()
+    {
+        var inScene = new GameObject("scene").AddComponent<SceneManagerProbe>();
+        Assert.Same(inScene, Manager<SceneManagerProbe>.Instance);
+        Engine.ClearScene();
+        Assert.True(Manager<SceneManagerProbe>.Instance != null);
+        Assert.Equal("QuadeNo", Manager<SceneManagerProbe>.Instance.gameObject.name);
+    }
+
+    public class SceneManagerProbe : Manager<SceneManagerProbe> { }
+
+    [Fact]
     public void EffectRotateSpinsInUnscaledTime()
     {
         var go = new GameObject("spin");

@@ -21,7 +21,7 @@ namespace QuadeNo.Managers
             get
             {
                 var type = typeof(T);
-                if (!m_managers.ContainsKey(type))
+                if (!m_managers.ContainsKey(type) || null == m_managers[type])
                 {
                     // A component already in the scene takes priority; otherwise one is added to
                     // the persistent "QuadeNo" object.
@@ -35,14 +35,14 @@ namespace QuadeNo.Managers
                             DontDestroyOnLoad(parentObj);
                         }
                         
-                        // The first instance found or created is cached for good; a destroyed
-                        // manager stays in the cache as a destroyed object.
+                        // The instance found or created is cached; a destroyed manager is
+                        // replaced on the next lookup.
                         manager = parentObj.AddComponent(type) as Manager<T>;
                     }
 
-                    if (!m_managers.ContainsKey(type))
+                    if (!m_managers.ContainsKey(type) || null == m_managers[type])
                     {
-                        m_managers.Add(type, manager);
+                        m_managers[type] = manager;
                     }
                 }
 
