@@ -217,7 +217,8 @@ namespace QuadeNo.Managers
                 go = poolObj.gobj;
                 poolObj.gobj = null;
                 poolObj.obj = null;
-                go.SetActive(true);
+                if (go != null)
+                    go.SetActive(true);
                 PushPoolOBj(poolObj);
                 return go;
             }
