@@ -467,18 +467,15 @@ namespace QuadeNo.Managers
                         objDic.Remove(res);
                     }
                 }
-                else
+                loadAsyncId = LoadFtAsyncQueue(res, typeof(GameObject), (UnityEngine.Object ooob) =>
                 {
-                    loadAsyncId = LoadFtAsyncQueue(res, typeof(GameObject), (UnityEngine.Object ooob) =>
+                    if (OnComplete != null)
                     {
-                        if (OnComplete != null)
-                        {
-                            Manager<LuaManager>.Instance.CallFunction(OnComplete, ooob);
-                            OnComplete.Dispose();
-                        }
-                    });
-                    return null;
-                }
+                        Manager<LuaManager>.Instance.CallFunction(OnComplete, ooob);
+                        OnComplete.Dispose();
+                    }
+                });
+                return null;
             }
             return muben;
         }
