@@ -221,6 +221,8 @@ public class WorldTests : SceneTest
         Assert.True(Engine.RunUntil(() => !move.IsMoveing, 600));
         Assert.Equal(0f, Vector3.Distance(entity.transform.position, new Vector3(8f, 0f, -6f)), 1);
         Assert.Equal("begin,end", lua.CallFunction("log")[0]);
+        move.NavFindMove(new NavMeshPath());
+        Assert.False(move.IsMoveing);
     }
 
     static SkipTriggerScript Pad(Vector3 at, Vector3 end, string forward, string back)

@@ -187,7 +187,7 @@ namespace QuadeNo.Scene
                     // The player sync queue is cleared first, so the resumed move has a single
                     // point with its direction paired at index 0.
                     Clear();
-                    SyncPointMove(targetPos, lastDir, true);
+                    SyncPointMove(targetPos, lastDir, true, m_mode == MoveMode.SYNC_POINT_PLAYER_Final);
                     break;
                 case MoveMode.SYNC_POINT_Other:
                     OtherPointMove(targetPos.x, targetPos.y, targetPos.z);
@@ -275,7 +275,7 @@ namespace QuadeNo.Scene
               
             }
             
-            if (old == MoveMode.SYNC_LERP)
+            if (old == MoveMode.SYNC_LERP && target != MoveMode.SYNC_LERP)
             {
                 m_syncList.Clear();
             }
@@ -678,8 +678,8 @@ namespace QuadeNo.Scene
 
         public void SyncLerpMove(Vector3 pos)
         {
-            // Switching modes through the Mode setter clears a queue left over from another lerp
-            // run.
+            // Points queued while already in lerp mode are kept; leaving lerp mode through the
+            // Mode setter clears the queue.
             Mode = MoveMode.SYNC_LERP;
             m_syncList.Add(pos);
             StartMove();
@@ -935,8 +935,9 @@ namespace QuadeNo.Scene
             m_syncList.Clear();
             m_synDirList.Clear();
 
-            // If the path is still partial, the queues are left empty and false is returned.
-            if (path.status != NavMeshPathStatus.PathPartial)
+            // If the path is still partial or invalid, the queues are left empty and false is
+            // returned.
+            if (path.status == NavMeshPathStatus.PathComplete)
             {
                 Mode = MoveMode.FIND_NAV_FIGHT;
                 // corners[0] is the start position, so it is removed and only real waypoints are
@@ -1022,25 +1023,26 @@ namespace QuadeNo.Scene
             m_syncList.Clear();
             m_synDirList.Clear();
 
-            // Partial paths are ignored, and the queues stay empty.
-            if (path.status != NavMeshPathStatus.PathPartial)
+            // Partial and invalid paths are ignored, and the queues stay empty.
+            if (path.status == NavMeshPathStatus.PathComplete)
             {
                 Mode = MoveMode.FIND_NAV;
+                Vector3[] corners = path.corners;
 
                 //强制矫正，如果导航处于边界 则偏移
-                for (int i = 1; i < path.corners.Length - 2; i++)
+                for (int i = 1; i < corners.Length - 2; i++)
                 {
                     NavMeshHit hit;
-                    bool isSearch = NavMesh.FindClosestEdge(path.corners[i], out hit, -1);
+                    bool isSearch = NavMesh.FindClosestEdge(corners[i], out hit, -1);
                     if (isSearch && hit.distance < 1f)
                     {
-                        path.corners[i] = hit.position + hit.normal * 1f;
+                        corners[i] = hit.position + hit.normal * 1f;
                     }
                 }
 
 
-                targetPos = path.corners[path.corners.Length - 1];
-                m_syncList = new List<Vector3>(path.corners);
+                targetPos = corners[corners.Length - 1];
+                m_syncList = new List<Vector3>(corners);
 
                 if (m_syncList.Count > 0)
                 {
