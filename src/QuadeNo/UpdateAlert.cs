@@ -51,10 +51,9 @@ namespace QuadeNo
                 m_cancelText = m_cancelBtn.transform.Find("Text").GetComponent<Text>();
 
                 m_contentlTxt = lua.GetGameObject("content_txt").GetComponent<Text>();
-                // The callback runs before Close, so an alert opened from inside it is hidden
-                // straight away.
-                m_sureBtn.onClick.AddListener(()=> { if (okAct != null) { okAct(); }; Close(); });
-                m_cancelBtn.onClick.AddListener(() => { if (cancelAct != null) { cancelAct(); }; Close(); });
+                // Close runs before the callback, so an alert opened from inside it stays shown.
+                m_sureBtn.onClick.AddListener(()=> { UnityAction act = okAct; Close(); if (act != null) { act(); } });
+                m_cancelBtn.onClick.AddListener(() => { UnityAction act = cancelAct; Close(); if (act != null) { act(); } });
                 m_closeBtn.onClick.AddListener(Close);
             }
         }

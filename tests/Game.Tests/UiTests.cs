@@ -329,6 +329,16 @@ public class UiTests : SceneTest
     }
 
     [Fact]
+    public void AnAlertOpenedFromAnAlertsButtonStaysShown()
+    {
+        UpdateAlert.ShowAlert("first", "ok", () => UpdateAlert.ShowAlert("second", "ok", string.Empty));
+        var alert = GameObject.Find("AlertTip(Clone)").GetComponent<LuaBehaviour>();
+        alert.GetGameObject("sure_btn").GetComponent<Button>().onClick.Invoke();
+        Assert.True(alert.gameObject.activeSelf);
+        Assert.Equal("second", alert.GetGameObject("content_txt").GetComponent<Text>().text);
+    }
+
+    [Fact]
     public void FollowTargetKeepsTheCameraBehindTheTargetAndTweensItsHeightAndDistance()
     {
         var target = new GameObject("player");
