@@ -45,6 +45,7 @@ public class RefiningAnim : MonoBehaviour
         animator.runtimeAnimatorController = null;
         animator.runtimeAnimatorController = _anim;
         callBack = _callBack;
+        CancelInvoke("PlayCompleted");
         //获取动画状态机的动画片段
         AnimationClip[] clips = animator.runtimeAnimatorController.animationClips;
         AnimationEvent evt = new AnimationEvent();
