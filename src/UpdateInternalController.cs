@@ -195,6 +195,7 @@ public class UpdateInternalController : MonoBehaviour
 		{
 			ReDownClient("服务器文件列表解析失败！\n" + e.StackTrace);
 			Debug.LogError(e);
+			yield break;
 		}
 		//开始文件对比下载
 		yield return DownloadFiles();
@@ -241,11 +242,21 @@ public class UpdateInternalController : MonoBehaviour
 	{
 		UpdateDownLoadTask t = (UpdateDownLoadTask)task;
 		Debug.Log("下载完成：" + t.m_Url + " -> " + t.m_Path);
+		if (t.m_isFailed) m_downloadFailedFiles.Add(t.m_Url);
 		int n = m_needDownloadFiles.Count - m_DownLoadQueue.GetCurrentCount();
 		SetInfoText("正在下载更新：(" + n + "/" + m_needDownloadFiles.Count + ")");
 		m_view.SetProgress((float)n / (float)m_needDownloadFiles.Count);
 		if (m_DownLoadQueue.GetCurrentCount() <= 0)
 		{
+			if (m_downloadFailedFiles.Count > 0)
+			{
+				UpdateAlert.ShowAlert("文件下载失败！\n" + m_downloadFailedFiles[0], "重试", delegate ()
+				{
+					m_downloadFailedFiles.Clear();
+					StartCoroutine(DownloadFiles());
+				});
+				return;
+			}
 			Manager<AssetsBundleManager>.Instance.CheckVersionFile();
 			//下载完成，写出文件记录
 			WriteVersionFile();
@@ -522,6 +533,7 @@ class UpdateDownLoadTask : TaskQueueManager.ITask
 	public string m_Path;
 	private bool m_isLoading = false;
 	private bool m_isFinish = false;
+	public bool m_isFailed = false;
 	public UpdateDownLoadTask(string url, string path)
 	{
 		this.m_Url = url;
@@ -543,6 +555,7 @@ class UpdateDownLoadTask : TaskQueueManager.ITask
 					if (e.Error != null)
 					{
 						File.Delete(m_Path);
+						m_isFailed = true;
 					}
 					m_isFinish = true;
 				};

@@ -258,4 +258,33 @@ public class StartTests : SceneTest
         Assert.Equal("1.0.1", Manager<LuaManager>.Instance.CallFunction("require", "game.start")[0]);
         Assert.NotNull(Manager<ResourceManager>.Instance.Load<GameObject>("Prefabs/Test/AssetProbe.prefab"));
     }
+
+    [Fact]
+    public void PcLauncherAsksToRetryAFailedDownloadAndWritesTheNewVersionOnlyOnceAllArrived()
+    {
+        workDir = Directory.GetCurrentDirectory();
+        string game = NewDir("pc-game"), cdn = NewDir("cdn-pc"), install = Path.Combine(AssetsPath, "StreamingAssets", "Win");
+        Directory.CreateDirectory(game + "/.run/pc");
+        File.Copy(install + "/version.txt", game + "/.run/pc/version.txt");
+        File.Copy(install + "/files.txt", game + "/.run/pc/files.txt");
+        foreach (string f in Directory.GetFiles(Cdn + "/Win", "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(cdn, "Win", Path.GetRelativePath(Cdn + "/Win", f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            if (!f.EndsWith("start.lua")) File.Copy(f, to);
+        }
+        Directory.SetCurrentDirectory(game);
+        Serve(cdn);
+        Application.platform = RuntimePlatform.WindowsPlayer;
+        new GameObject("Launcher").AddComponent<UpdateInternalController>();
+        GameObject alert = null;
+        Assert.True(Run(() => (alert = GameObject.Find("AlertTip(Clone)")) != null && alert.activeSelf));
+        Assert.Equal(File.ReadAllText(install + "/version.txt"), File.ReadAllText(game + "/.run/pc/version.txt"));
+        Assert.False(LuaStarted());
+
+        File.Copy(Cdn + "/Win/lua/game/start.lua", cdn + "/Win/lua/game/start.lua");
+        alert.GetComponent<LuaBehaviour>().GetGameObject("sure_btn").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Run(LuaStarted));
+        Assert.Equal(File.ReadAllText(Cdn + "/Win/version.txt"), File.ReadAllText(game + "/.run/pc/version.txt"));
+    }
 }
