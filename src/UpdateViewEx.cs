@@ -23,6 +23,7 @@ public class UpdateViewEx : MonoBehaviour
 
     public float time = 11;
     private bool readySatrt;
+    private bool luaStarted;
 
     void Start()
     {
@@ -123,6 +124,11 @@ public class UpdateViewEx : MonoBehaviour
             }
             return;
         }
+        if (luaStarted)
+        {
+            return;
+        }
+        luaStarted = true;
         // Stops the pending timer so a skip does not start Lua a second time.
         CancelInvoke("DelayTime");
         Debug.Log("=================开始启动lua======================= " + Time.realtimeSinceStartup);
