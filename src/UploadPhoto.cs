@@ -170,14 +170,19 @@ public class UploadPhoto : MonoBehaviour
         if (www.error == null)
         {
             // Unlike OpenPhotoAlbum, Compress(true) uses the high-quality mode here.
-            www.texture.Compress(true);
-            byte[] ss = www.texture.EncodeToJPG();
+            Texture2D compressed = www.texture;
+            compressed.Compress(true);
+            Destroy(compressed);
+            Texture2D tex = www.texture;
+            byte[] ss = tex.EncodeToJPG();
             Debug.Log(ss.Length);
 
             // A failed load only logs the error; neither loadComplete nor the exception handler is
             // called.
             if (loadComplete != null)
-                loadComplete(www.texture);
+                loadComplete(tex);
+            else
+                Destroy(tex);
         }
         else
         {
