@@ -785,7 +785,7 @@ public class FingerGesturesWrap
 				// first entry whose LuaDelegate wraps the same Lua function. A function added
 				// twice therefore needs two -= calls to be fully unsubscribed.
 				Gesture.EventHandler value2 = (Gesture.EventHandler)LuaMisc.GetEventHandler(null, typeof(FingerGestures), "OnGestureEvent");
-				Delegate[] invocationList = value2.GetInvocationList();
+				Delegate[] invocationList = value2 != null ? value2.GetInvocationList() : new Delegate[0];
 				LuaState luaState = LuaState.Get(L);
 				for (int i = 0; i < invocationList.Length; i++)
 				{
@@ -840,7 +840,7 @@ public class FingerGesturesWrap
 			else if (eventObject.op == EventOp.Sub)
 			{
 				FingerEventDetector<FingerEvent>.FingerEventHandler value2 = (FingerEventDetector<FingerEvent>.FingerEventHandler)LuaMisc.GetEventHandler(null, typeof(FingerGestures), "OnFingerEvent");
-				Delegate[] invocationList = value2.GetInvocationList();
+				Delegate[] invocationList = value2 != null ? value2.GetInvocationList() : new Delegate[0];
 				LuaState luaState = LuaState.Get(L);
 				for (int i = 0; i < invocationList.Length; i++)
 				{
@@ -891,7 +891,7 @@ public class FingerGesturesWrap
 			else if (eventObject.op == EventOp.Sub)
 			{
 				FingerGestures.EventHandler value2 = (FingerGestures.EventHandler)LuaMisc.GetEventHandler(null, typeof(FingerGestures), "OnInputProviderChanged");
-				Delegate[] invocationList = value2.GetInvocationList();
+				Delegate[] invocationList = value2 != null ? value2.GetInvocationList() : new Delegate[0];
 				LuaState luaState = LuaState.Get(L);
 				for (int i = 0; i < invocationList.Length; i++)
 				{

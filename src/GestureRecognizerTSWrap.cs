@@ -166,7 +166,7 @@ public class GestureRecognizerTS_DragGestureWrap
 				// never equals the subscribed one. Instead the invocation list is searched for a
 				// LuaDelegate that wraps the same Lua function.
 				GestureRecognizerTS<DragGesture>.GestureEventHandler gestureEventHandler = (GestureRecognizerTS<DragGesture>.GestureEventHandler)LuaMisc.GetEventHandler(gestureRecognizerTS, typeof(GestureRecognizerTS<DragGesture>), "OnGesture");
-				Delegate[] invocationList = gestureEventHandler.GetInvocationList();
+				Delegate[] invocationList = gestureEventHandler != null ? gestureEventHandler.GetInvocationList() : new Delegate[0];
 				LuaState luaState = LuaState.Get(L);
 				for (int i = 0; i < invocationList.Length; i++)
 				{
@@ -372,7 +372,7 @@ public class GestureRecognizerTS_LongPressGestureWrap
 				// Matches the subscribed LuaDelegate by the wrapped Lua function, because the
 				// wrapper objects differ on every call.
 				GestureRecognizerTS<LongPressGesture>.GestureEventHandler gestureEventHandler = (GestureRecognizerTS<LongPressGesture>.GestureEventHandler)LuaMisc.GetEventHandler(gestureRecognizerTS, typeof(GestureRecognizerTS<LongPressGesture>), "OnGesture");
-				Delegate[] invocationList = gestureEventHandler.GetInvocationList();
+				Delegate[] invocationList = gestureEventHandler != null ? gestureEventHandler.GetInvocationList() : new Delegate[0];
 				LuaState luaState = LuaState.Get(L);
 				for (int i = 0; i < invocationList.Length; i++)
 				{
@@ -573,7 +573,7 @@ public class GestureRecognizerTS_PinchGestureWrap
 				// Removal matches by the wrapped Lua function, not by delegate identity, and stops
 				// at the first match.
 				GestureRecognizerTS<PinchGesture>.GestureEventHandler gestureEventHandler = (GestureRecognizerTS<PinchGesture>.GestureEventHandler)LuaMisc.GetEventHandler(gestureRecognizerTS, typeof(GestureRecognizerTS<PinchGesture>), "OnGesture");
-				Delegate[] invocationList = gestureEventHandler.GetInvocationList();
+				Delegate[] invocationList = gestureEventHandler != null ? gestureEventHandler.GetInvocationList() : new Delegate[0];
 				LuaState luaState = LuaState.Get(L);
 				for (int i = 0; i < invocationList.Length; i++)
 				{

@@ -249,10 +249,9 @@ public class QuadeNo_Scene_EntityTriggerAgentWrap
 			}
 			else if (eventObject.op == EventOp.Sub)
 			{
-				// GetEventHandler can return null when nothing is subscribed, and
-				// GetInvocationList on null then throws; the exception is caught below.
+				// GetEventHandler returns null when nothing is subscribed; the list is then empty.
 				QuadeNo.Scene.EntityTriggerAgent.TriggerEnter triggerEnter = (QuadeNo.Scene.EntityTriggerAgent.TriggerEnter)LuaMisc.GetEventHandler(entityTriggerAgent, typeof(QuadeNo.Scene.EntityTriggerAgent), "GetTriggerEnter");
-				Delegate[] invocationList = triggerEnter.GetInvocationList();
+				Delegate[] invocationList = triggerEnter != null ? triggerEnter.GetInvocationList() : new Delegate[0];
 				LuaState luaState = LuaState.Get(L);
 				for (int i = 0; i < invocationList.Length; i++)
 				{

@@ -120,6 +120,7 @@ public class LuaTests : SceneTest
         gate.transform.position = new Vector3(50, 0, 0);
         Engine.Frame(0.1f);
         lua.CallFunction("unwatch", agent);
+        lua.CallFunction("unwatch", agent);
         gate.transform.position = Vector3.zero;
         Engine.Frame(0.1f);
         Assert.Equal(new object[] { "gate", "enter" }, lua.GetLuaTable("hits").ToArray());
