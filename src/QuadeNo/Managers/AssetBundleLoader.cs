@@ -43,7 +43,7 @@ public class AssetBundleLoader : IDisposable
 
         string hash = Manager<AssetsBundleManager>.Instance.GetAssetBundleHash(assetBundleName);
         uint crc = Manager<AssetsBundleManager>.Instance.GetAssetBundleCrc(assetBundleName);
-        string httpFElseP = "res/" + assetBundleName;
+        string relativePath = "res/" + assetBundleName;
         // Once the load has been retried, the local and installed copies are skipped and the
         // bundle is fetched from the web.
         bool retry = m_ReLoadCount > 0;
@@ -62,20 +62,20 @@ public class AssetBundleLoader : IDisposable
                 m_AssetBundleCreateRequest = AssetBundle.LoadFromFileAsync(ResPath);
             }
         }
-        else if (Manager<AssetsBundleManager>.Instance.isFirstPackFile(httpFElseP) && !retry)
+        else if (Manager<AssetsBundleManager>.Instance.isFirstPackFile(relativePath) && !retry)
         {
             if (Util.GetVerNum() < 180 || Application.platform == RuntimePlatform.IPhonePlayer)
             {
                 if (Application.platform != RuntimePlatform.IPhonePlayer)
                 {
-                    ResPath = Util.WWW_STREAMING_ASSETPATH + LuaConst.osDir + "/" + httpFElseP;
+                    ResPath = Util.WWW_STREAMING_ASSETPATH + LuaConst.osDir + "/" + relativePath;
                 }
                 else
                 {
                     string md5filename;
                     // On iPhone the installed file may be stored under a renamed name listed in
                     // filemd5_Dict.
-                    if (Manager<UpdateManager>.Instance.filemd5_Dict.TryGetValue(httpFElseP, out md5filename))
+                    if (Manager<UpdateManager>.Instance.filemd5_Dict.TryGetValue(relativePath, out md5filename))
                     {
                         ResPath = Util.WWW_STREAMING_ASSETPATH + LuaConst.osDir + "/" + md5filename;
                         Debug.Log("加载路径：-----------》" + (ResPath));
@@ -89,7 +89,7 @@ public class AssetBundleLoader : IDisposable
             }
             else
             {
-                ResPath = Util.STREAMING_ASSETPATH + LuaConst.osDir + "/" + httpFElseP;
+                ResPath = Util.STREAMING_ASSETPATH + LuaConst.osDir + "/" + relativePath;
                 m_AssetBundleCreateRequest = AssetBundle.LoadFromFileAsync(ResPath);
             }
         }
@@ -99,11 +99,11 @@ public class AssetBundleLoader : IDisposable
             // Mobile URLs leave out the platform folder, and desktop URLs include it.
             if (Application.isMobilePlatform)
             {
-                ResPath = AppConst.WebUrl + "/" + httpFElseP;
+                ResPath = AppConst.WebUrl + "/" + relativePath;
             }
             else
             {
-                ResPath = AppConst.WebUrl + LuaConst.osDir + "/" + httpFElseP;
+                ResPath = AppConst.WebUrl + LuaConst.osDir + "/" + relativePath;
             }
             // With no hash, version 0 is passed to the cache.
             if (!string.IsNullOrEmpty(hash))
