@@ -262,20 +262,20 @@ public class AssetBundleLoader : IDisposable
     {
         // Loaders are reused from the pool. Dispose resets their state before returning them to
         // it.
-        AssetBundleLoader m_AbLoader = null;
+        AssetBundleLoader loader = null;
 
         if (m_Pool.Count > 0)
         {
-            m_AbLoader = m_Pool[0];
+            loader = m_Pool[0];
             m_Pool.RemoveAt(0);
         }
         else
         {
-            m_AbLoader = new AssetBundleLoader();
+            loader = new AssetBundleLoader();
         }
 
-        m_AbLoader.Load(assetBundleName);
-        return m_AbLoader;
+        loader.Load(assetBundleName);
+        return loader;
     }
 
 
