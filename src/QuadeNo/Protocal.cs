@@ -23,13 +23,13 @@ namespace QuadeNo{
 		public static Serializestream makeMessageHead(int len){
 			// The head comes from the same pool as bodies, so it must be pushed back after
 			// sending.
-			Serializestream lookaside = GetMessageBody();
-			lookaside.Reset(MSG_HEAD_SIZE);
+			Serializestream head = GetMessageBody();
+			head.Reset(MSG_HEAD_SIZE);
 			byte marker = (byte)18;
 			int dataSize = len;
-			lookaside.WriteByte(marker);
-			lookaside.WriteInt(dataSize);
-			return lookaside;
+			head.WriteByte(marker);
+			head.WriteInt(dataSize);
+			return head;
 		}
 		/// <summary>
 		/// Reuses a cleared stream from the pool, or makes a new one when the pool is empty.
