@@ -60,7 +60,7 @@ namespace QuadeNo{
 
 			int messageId = RMIConnection.messageId;
 			byte input = (byte)1;
-			int timestamp = (int)0;
+			int timestamp = 0;
 			byte user = (byte)0;
 			so.WriteByte(marker1);
 			so.WriteInt(messageId);
