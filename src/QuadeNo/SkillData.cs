@@ -42,8 +42,7 @@ namespace QuadeNo
                 {
                     CfgBlowyInfo info = new CfgBlowyInfo();
                     
-                    int un32ID = ParseInt(item1, "un32ID");
-                    info.id =System.Convert.ToInt32(un32ID);
+                    info.id = ParseInt(item1, "un32ID");
                     // Values come from child elements, not attributes. Unknown child tags are
                     // ignored, and missing ones leave the field at 0.
                     foreach (System.Security.SecurityElement item2 in item1.Children)
