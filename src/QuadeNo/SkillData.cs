@@ -35,49 +35,49 @@ namespace QuadeNo
         protected override void OnAnalysis(System.Security.SecurityElement xmlDoc)
         {
             itemDic = new Dictionary<int, CfgBlowyInfo>();
-            foreach (System.Security.SecurityElement item1 in xmlDoc.Children)
+            foreach (System.Security.SecurityElement node in xmlDoc.Children)
             {
                 // Only "info" elements become records, and any other top-level tag is skipped.
-                if (item1.Tag == "info")
+                if (node.Tag == "info")
                 {
                     CfgBlowyInfo info = new CfgBlowyInfo();
                     
-                    info.id = ParseInt(item1, "un32ID");
+                    info.id = ParseInt(node, "un32ID");
                     // Values come from child elements, not attributes. Unknown child tags are
                     // ignored, and missing ones leave the field at 0.
-                    foreach (System.Security.SecurityElement item2 in item1.Children)
+                    foreach (System.Security.SecurityElement child in node.Children)
                     {
-                        switch (item2.Tag)
+                        switch (child.Tag)
                         {
                             case "fllowAttack":
                                 // Convert.ToInt32 throws FormatException on non-numeric text, and
                                 // the exception leaves OnAnalysis.
-                                info.fllowAttack = System.Convert.ToInt32(item2.Text);
+                                info.fllowAttack = System.Convert.ToInt32(child.Text);
                                 break;
                             case "hitPlayer":
-                                info.hitPlayer = System.Convert.ToInt32(item2.Text);
+                                info.hitPlayer = System.Convert.ToInt32(child.Text);
                                 break;
                             case "floatTime":
                                 // Milliseconds become seconds, so 1200 becomes 1.2.
-                                info.floatTime =System.Convert.ToInt32(item2.Text)/1000f;
+                                info.floatTime =System.Convert.ToInt32(child.Text)/1000f;
                                 break;
                             case "upSpeed":
                                 // Stored in hundredths, so 350 becomes 3.5. gravity and downSpeed
                                 // use the same scale.
-                                info.upSpeed = System.Convert.ToInt32(item2.Text)/100f;
+                                info.upSpeed = System.Convert.ToInt32(child.Text)/100f;
                                 break;
                             case "angle":
                                 // Angle is stored as a whole number with no scaling.
-                                info.angle = System.Convert.ToInt32(item2.Text) ;
+                                info.angle = System.Convert.ToInt32(child.Text) ;
                                 break;
                             case "gravity":
-                                info.gravity = System.Convert.ToInt32(item2.Text) / 100f;
+                                info.gravity = System.Convert.ToInt32(child.Text) / 100f;
                                 break;
                             case "downSpeed":
-                                info.downSpeed = System.Convert.ToInt32(item2.Text) / 100f;
+                                info.downSpeed = System.Convert.ToInt32(child.Text) / 100f;
                                 break;
                             case "canRecover":
-                                info.canRecover = System.Convert.ToInt32(item2.Text);
+                                info.canRecover = System.Convert.ToInt32(child.Text);
                                 break;
                         }
                     }
