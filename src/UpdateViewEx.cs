@@ -48,8 +48,8 @@ public class UpdateViewEx : MonoBehaviour
         // After time seconds (11 by default) the clip counts as ended.
         Invoke("DelayTime", time);
 
-        var rawObj = m_CGAssetBundle.GetAllAssetNames();
-        var objName = rawObj[0];
+        var assetNames = m_CGAssetBundle.GetAllAssetNames();
+        var objName = assetNames[0];
 
         var prefab = m_CGAssetBundle.LoadAsset<GameObject>(objName);
         if (prefab != null)
