@@ -339,13 +339,13 @@ public class MMOCamera : MonoBehaviour {
             m_Transform.localRotation = Quaternion.Euler(new Vector3(0, y, 0));
             m_Pivot.localRotation = Quaternion.Euler(new Vector3(x, 0, 0));
         }
-        float dparam = m_ZoomTime;
+        float smoothTime = m_ZoomTime;
         if (m_WallCollisionSmoothingFlag)
         {
             // Pulling in uses m_WallCollisionTime, easing back out uses m_WallCollisionReturnTime.
-            dparam = m_CurrentDist > m_TargetDist ? m_WallCollisionTime : m_WallCollisionReturnTime;
+            smoothTime = m_CurrentDist > m_TargetDist ? m_WallCollisionTime : m_WallCollisionReturnTime;
         }
-        m_CurrentDist = Mathf.SmoothDamp(m_CurrentDist, m_TargetDist, ref currentVelocity, dparam);
+        m_CurrentDist = Mathf.SmoothDamp(m_CurrentDist, m_TargetDist, ref currentVelocity, smoothTime);
         // Clamped after smoothing, so a wall closer than m_ZoomRangeMin still leaves the camera at
         // least that far out.
         m_CurrentDist = Mathf.Clamp(m_CurrentDist, m_ZoomRangeMin, m_ZoomRangeMax);
