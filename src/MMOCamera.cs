@@ -360,8 +360,7 @@ public class MMOCamera : MonoBehaviour {
         // Names must match the Find paths in Awake, which runs during AddComponent, so the
         // children are made first.
         new GameObject("Camera", typeof(Camera)).transform.SetParent(pivot);
-        MMOCamera camera = go.AddComponent<MMOCamera>();
-        return camera;
+        return go.AddComponent<MMOCamera>();
     }
 
     void OnDrawGizmos()
