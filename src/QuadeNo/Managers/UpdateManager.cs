@@ -511,7 +511,7 @@ namespace QuadeNo.Managers
                     }
                     else
                     {
-                        m_curdownloadBytes += Convert.ToInt32(fv.size);
+                        m_curdownloadBytes += fv.size;
                     }
                     m_downloadFailedFiles.Remove(fv.localName);
                     if (OnDownLoadProgress != null)
@@ -977,7 +977,7 @@ namespace QuadeNo.Managers
 						m_needDownLoadFiles.Add(fv);
 						Debug.Log("未下载成功" + fv.localName);
 					} else {
-                        m_curdownloadBytes += Convert.ToInt32(fv.size);
+                        m_curdownloadBytes += fv.size;
 					}
 					m_downloadFailedFiles.Remove(fv.localName);
 
@@ -1163,7 +1163,7 @@ namespace QuadeNo.Managers
 						Debug.Log("未下载成功" + fileUrl);
 					} else {
 						Debug.Log("安装下载 "+ fileUrl);
-						m_curdownloadBytes += Convert.ToInt32(fv.size);
+						m_curdownloadBytes += fv.size;
 					}
 					m_downloadFailedFiles.Remove(fv.localName);
 					if (OnDownLoadProgress != null)
