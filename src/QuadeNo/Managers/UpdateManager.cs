@@ -218,7 +218,7 @@ namespace QuadeNo.Managers
 
             string resPath = Util.WWW_STREAMING_ASSETPATH + LuaConst.osDir + "/";
             string infile = string.Empty;
-            List<WWW> moveDict = new List<WWW>();
+            List<WWW> moveList = new List<WWW>();
             int loadedCount = 0;
             Debug.Log("包名：" + Application.identifier);
             Debug.Log("输出路径：" + Util.DataPath);
@@ -236,16 +236,16 @@ namespace QuadeNo.Managers
                 if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
                 {
                     WWW www = new WWW(infile);
-                    moveDict.Add(www);
+                    moveList.Add(www);
                 }
 
-                if (moveDict.Count >= frameMaxNum || i == len - 1)
+                if (moveList.Count >= frameMaxNum || i == len - 1)
                 {
                     {
                         WWW cwww = null;
-                        while (moveDict.Count > 0)
+                        while (moveList.Count > 0)
                         {
-                            cwww = moveDict[0];
+                            cwww = moveList[0];
                             if (cwww.isDone)
                             {
                                 yield return new WaitForEndOfFrame();
@@ -254,7 +254,7 @@ namespace QuadeNo.Managers
                                 string name = Util.DataPath + cwww.url.Replace(resPath, string.Empty);
                                 byte[] data = Encry(cwww.bytes, cwww.bytes.Length, Application.identifier);
                                 File.WriteAllBytes(name, data);
-                                moveDict.RemoveAt(0);
+                                moveList.RemoveAt(0);
                                 cwww.Dispose();
 
                                 if (OnMoveResourceProgress != null)
