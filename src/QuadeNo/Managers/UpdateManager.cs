@@ -790,7 +790,7 @@ namespace QuadeNo.Managers
 		Dictionary<string, FileVersion> FilesVersionHandle(string fileData){
 			Dictionary<string, FileVersion> files = new Dictionary<string, FileVersion>();
 			string[] dat = fileData.Split('\n');
-			string webUrl = Util.STREAMING_ASSETPATH+LuaConst.osDir+"/";
+			string streamingDir = Util.STREAMING_ASSETPATH+LuaConst.osDir+"/";
 			for (int i=0; i<dat.Length; i++) {
 				if(string.IsNullOrEmpty(dat[i]))
 					continue;
@@ -817,7 +817,7 @@ namespace QuadeNo.Managers
                 {
                     fv.localName = Util.DataPath + file.Trim();
                 }
-                fv.srcName = webUrl + file.Trim();
+                fv.srcName = streamingDir + file.Trim();
                 files.Add (file, fv);
 			}
 			return files;
