@@ -48,14 +48,10 @@ namespace QuadeNo
                 data.soundId = ParseInt(node, "soundId");
                 data.prfabName = ParseString(node, "prfabName");
 
-                string arriveHitTimesStr = ParseString(node, "arriveHitTimes");
-                data.arriveHitTimes = StringUtils.AnalysisToArray(arriveHitTimesStr);
-                string arriveEffetsStr = ParseString(node, "arriveEffets");
-                data.arriveEffets = StringUtils.AnalysisToArray(arriveEffetsStr);
-                string arriveEffetsStr2 = ParseString(node, "arriveEffets2");
-                data.arriveEffets2 = StringUtils.AnalysisToArray(arriveEffetsStr2);
-                string arriveShakeStr = ParseString(node, "arriveShake");
-                data.arriveShakes = StringUtils.AnalysisToArray(arriveShakeStr);
+                data.arriveHitTimes = StringUtils.AnalysisToArray(ParseString(node, "arriveHitTimes"));
+                data.arriveEffets = StringUtils.AnalysisToArray(ParseString(node, "arriveEffets"));
+                data.arriveEffets2 = StringUtils.AnalysisToArray(ParseString(node, "arriveEffets2"));
+                data.arriveShakes = StringUtils.AnalysisToArray(ParseString(node, "arriveShake"));
 
                 // A duplicate id keeps the last row, where Add alone would throw.
                 itemDic.Remove(data.id);

@@ -33,8 +33,7 @@ namespace QuadeNo
             {
                 SkillCfgInfo data = new SkillCfgInfo();
                 data.id = ParseInt(node, "id");
-                string hitTimesStr = ParseString(node, "hitTimes");
-                data.hitTimes = StringUtils.AnalysisToArray(hitTimesStr);
+                data.hitTimes = StringUtils.AnalysisToArray(ParseString(node, "hitTimes"));
                 // Total time stays a raw integer and is not converted to seconds here.
                 data.totalTime = ParseInt(node, "totalTime");
                 data.bindTarget = ParseInt(node, "bindTarget");
