@@ -39,19 +39,19 @@ public class AvatarTest : MonoBehaviour {
 		{
 			// An empty prefab field passes null rather than instantiating, so the part slot is set
 			// with no model.
-			AvatarAgent.SetPart(AvatarPartEnum.Body,null == body?null:GameObject.Instantiate(body) as GameObject,string.Empty);
+			AvatarAgent.SetPart(AvatarPartEnum.Body,null == body?null:GameObject.Instantiate(body),string.Empty);
 		}
 		if(GUILayout.Button("改变武器",GUILayout.Width(100),GUILayout.Height(50)))
 		{
-			AvatarAgent.SetPart(AvatarPartEnum.Weapon,null == weapon?null:GameObject.Instantiate(weapon) as GameObject,string.Empty);
+			AvatarAgent.SetPart(AvatarPartEnum.Weapon,null == weapon?null:GameObject.Instantiate(weapon),string.Empty);
 		}
 		if(GUILayout.Button("改变坐骑",GUILayout.Width(100),GUILayout.Height(50)))
 		{
-			AvatarAgent.SetPart(AvatarPartEnum.Mount,null == mount?null:GameObject.Instantiate(mount) as GameObject,string.Empty);
+			AvatarAgent.SetPart(AvatarPartEnum.Mount,null == mount?null:GameObject.Instantiate(mount),string.Empty);
 		}
 		if(GUILayout.Button("改变翅膀",GUILayout.Width(100),GUILayout.Height(50)))
 		{
-			AvatarAgent.SetPart(AvatarPartEnum.Wing,null == wing?null:GameObject.Instantiate(wing) as GameObject,string.Empty);
+			AvatarAgent.SetPart(AvatarPartEnum.Wing,null == wing?null:GameObject.Instantiate(wing),string.Empty);
 		}
 	}
 }
