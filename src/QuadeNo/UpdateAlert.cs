@@ -37,7 +37,7 @@ namespace QuadeNo
                 {
                     // The field first holds the loaded prefab. The instance then takes its place,
                     // so the prefab is not kept.
-                    m_alrtUI = Resources.Load<GameObject>("Loading/Prefabs/AlertTip") as GameObject;
+                    m_alrtUI = Resources.Load<GameObject>("Loading/Prefabs/AlertTip");
                 }
                 m_alrtUI = GameObject.Instantiate(m_alrtUI);
                 LuaBehaviour lua = m_alrtUI.GetComponent<LuaBehaviour>();
