@@ -141,7 +141,7 @@ namespace QuadeNo.Managers
                     pool.pushTime = Time.time;
                     pool.lifeTime = destoryTime <= 0f ? m_lifeTime : destoryTime;
                     pool.gobj = go;
-                    Transform trans = (go as GameObject).transform;
+                    Transform trans = go.transform;
                     go.SetActive(false);
                     Vector3 scaleTemp = trans.localScale;
                     trans.SetParent(m_transform);
