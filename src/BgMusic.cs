@@ -167,7 +167,7 @@ public class BgMusic : BaseMusic
                     bgAuido.volume = volume;
                     if (onComplete != null)
                     {
-                        onComplete((UnityEngine.Object)bgAuido);
+                        onComplete(bgAuido);
                     }
                 }
 
