@@ -42,7 +42,7 @@ namespace QuadeNo
                     SkillCameraConfig info = new SkillCameraConfig();
 
                     int un32ID = ParseInt(item1, "un32ID");
-                    info.id =System.Convert.ToInt32(un32ID);
+                    info.id =un32ID;
                     // Fields are read from child elements. Unrecognised tags are ignored, and
                     // absent ones keep their defaults (0 or null).
                     foreach (System.Security.SecurityElement item2 in item1.Children)
@@ -51,7 +51,7 @@ namespace QuadeNo
                         {
                             
                             case "szName":
-                                info.name = System.Convert.ToString(item2.Text);
+                                info.name = item2.Text;
                                 break;
                             case "mPeriod":
                                 // Parsed as written with no scaling. Convert.ToSingle reads the
