@@ -34,47 +34,47 @@ namespace QuadeNo
         protected override void OnAnalysis(System.Security.SecurityElement xmlDoc)
         {
             itemDic = new Dictionary<int, SkillCameraConfig>();
-            foreach (System.Security.SecurityElement item1 in xmlDoc.Children)
+            foreach (System.Security.SecurityElement node in xmlDoc.Children)
             {
                 // Elements that are not "info" are skipped.
-                if (item1.Tag == "info")
+                if (node.Tag == "info")
                 {
                     SkillCameraConfig info = new SkillCameraConfig();
 
-                    int un32ID = ParseInt(item1, "un32ID");
+                    int un32ID = ParseInt(node, "un32ID");
                     info.id =un32ID;
                     // Fields are read from child elements. Unrecognised tags are ignored, and
                     // absent ones keep their defaults (0 or null).
-                    foreach (System.Security.SecurityElement item2 in item1.Children)
+                    foreach (System.Security.SecurityElement fieldNode in node.Children)
                     {
-                        switch (item2.Tag)
+                        switch (fieldNode.Tag)
                         {
                             
                             case "szName":
-                                info.name = item2.Text;
+                                info.name = fieldNode.Text;
                                 break;
                             case "mPeriod":
                                 // Parsed as written with no scaling. Convert.ToSingle reads the
                                 // text using the current culture's decimal separator.
-                                info.mPeriod = System.Convert.ToSingle(item2.Text);
+                                info.mPeriod = System.Convert.ToSingle(fieldNode.Text);
                                 break;
                             case "mOffPeriod":
-                                info.mOffPeriod = System.Convert.ToSingle(item2.Text);
+                                info.mOffPeriod = System.Convert.ToSingle(fieldNode.Text);
                                 break;
                             case "mShakeOrient":
                                 // Shake orientation is kept as a raw integer.
-                                info.mShakeOrient = System.Convert.ToInt32(item2.Text);
+                                info.mShakeOrient = System.Convert.ToInt32(fieldNode.Text);
                                 break;
                             case "mShakeTime":
                                 // Milliseconds become seconds, so 300 becomes 0.3. Only this
                                 // timing field is scaled; mPeriod and mOffPeriod are not.
-                                info.mShakeTime = System.Convert.ToInt32(item2.Text)/1000f;
+                                info.mShakeTime = System.Convert.ToInt32(fieldNode.Text)/1000f;
                                 break;
                             case "mMaxWave":
-                                info.mMaxWave= System.Convert.ToSingle(item2.Text);
+                                info.mMaxWave= System.Convert.ToSingle(fieldNode.Text);
                                 break;
                             case "mMinWave":
-                                info.mMinWave = System.Convert.ToSingle(item2.Text);
+                                info.mMinWave = System.Convert.ToSingle(fieldNode.Text);
                                 break;
                         }
                     }
