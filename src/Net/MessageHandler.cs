@@ -31,8 +31,8 @@ namespace Net{
 				if(!MQMessageType.TryGetValue(typeId, out msgType) || msgType == null){
 					UnityEngine.Debug.Log("无协议号"+typeId);
 				}else{
-					Net.Interface.IMessageBase bid = (Net.Interface.IMessageBase)Activator.CreateInstance(msgType);
-					bid.read(data);
+					Net.Interface.IMessageBase message = (Net.Interface.IMessageBase)Activator.CreateInstance(msgType);
+					message.read(data);
 				}
 				headLen += 1;
 			}
