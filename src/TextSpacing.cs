@@ -12,12 +12,12 @@ public class TextSpacing : BaseMeshEffect {
 		}
         List<UIVertex> _vertexs = new List<UIVertex>();
         vh.GetUIVertexStream(_vertexs);
-        int num = vh.currentIndexCount;
+        int indexCount = vh.currentIndexCount;
 
         UIVertex vertex;
         // Each glyph has six stream vertices, two triangles. Glyph n shifts right by n times the
         // spacing, and starting at 6 leaves the first glyph in place.
-        for (int i = 6; i < num;i++)
+        for (int i = 6; i < indexCount;i++)
         {
             vertex = _vertexs[i];
             vertex.position += new Vector3(_textSpacing * (i / 6), 0.0f);
