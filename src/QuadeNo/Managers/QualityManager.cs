@@ -41,7 +41,7 @@ namespace QuadeNo.Managers
             m_oldLevel = m_curLevel;
             m_curLevel = level;
             
-            for (int i = m_setMap.mList.Count, step = 0; step < i; step++)
+            for (int count = m_setMap.mList.Count, step = 0; step < count; step++)
             {
                 m_setMap.GetValue(step).QualityChange(level);
             }
