@@ -174,8 +174,8 @@ public class UploadPhoto : MonoBehaviour
             compressed.Compress(true);
             Destroy(compressed);
             Texture2D tex = www.texture;
-            byte[] ss = tex.EncodeToJPG();
-            Debug.Log(ss.Length);
+            byte[] jpgBytes = tex.EncodeToJPG();
+            Debug.Log(jpgBytes.Length);
 
             // A failed load only logs the error; neither loadComplete nor the exception handler is
             // called.
