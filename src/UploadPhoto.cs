@@ -40,13 +40,13 @@ public class UploadPhoto : MonoBehaviour
             loadComplete = func;
             using (AndroidJavaClass cls = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
             {
-                AndroidJavaObject obj = cls.GetStatic<AndroidJavaObject>("currentActivity");
+                AndroidJavaObject activity = cls.GetStatic<AndroidJavaObject>("currentActivity");
                 using (AndroidJavaClass jo = new AndroidJavaClass("com.hml.sxj.PhotoManager"))
                 {
-                    if (jo != null && obj != null)
+                    if (jo != null && activity != null)
                     {
                         AndroidJavaObject pm = jo.CallStatic<AndroidJavaObject>("GetInstance");
-                        pm.Call("OpenCamera", obj);
+                        pm.Call("OpenCamera", activity);
                         Debug.Log("————调用了安卓打开相机方法————");
                     }
                 }
