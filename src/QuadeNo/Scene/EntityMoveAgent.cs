@@ -33,7 +33,7 @@ namespace QuadeNo.Scene
         private Vector3  m_faceTarget = Vector3.zero;
         private Vector3 m_moveDirction = Vector3.zero;
 
-        private Vector3 NvOPos = Vector3.zero;
+        private Vector3 m_navOffset = Vector3.zero;
         //是否更新转身
         public bool UpdateRotation { get { return m_updateRotation; } set { m_updateRotation = value; } }
 
@@ -62,10 +62,10 @@ namespace QuadeNo.Scene
 
         private Vector3 LastPos = Vector3.zero;
 
-        private Vector3 SPMPos = Vector3.zero;
-        private Vector3 SPMDir = Vector3.zero;
-        private Vector3 FNMPos = Vector3.zero;
-        private Vector3 nafMoPos = Vector3.zero;
+        private Vector3 m_syncPointPos = Vector3.zero;
+        private Vector3 m_syncPointDir = Vector3.zero;
+        private Vector3 m_fightNavPos = Vector3.zero;
+        private Vector3 m_navFindPos = Vector3.zero;
         
         #region UPDATE
         protected void Update()
@@ -427,11 +427,11 @@ namespace QuadeNo.Scene
         #region NAVMESH
         public void NavMoveOffset(float x, float y, float z)
         {
-            NvOPos.x = x;
-            NvOPos.y = y;
-            NvOPos.z = z;
+            m_navOffset.x = x;
+            m_navOffset.y = y;
+            m_navOffset.z = z;
 
-            NavMoveOffset(NvOPos);
+            NavMoveOffset(m_navOffset);
         }
 
         //导航偏移
@@ -862,24 +862,24 @@ namespace QuadeNo.Scene
             // Any queued or predicted points are dropped, so the character heads only for this
             // newest server point.
             Clear();
-            SPMPos.x = x;SPMPos.y = y;SPMPos.z = z;
-            SPMDir.x = dx; SPMDir.y = dy; SPMDir.z = dz;
-            SyncPointMove(SPMPos, SPMDir, true);
+            m_syncPointPos.x = x;m_syncPointPos.y = y;m_syncPointPos.z = z;
+            m_syncPointDir.x = dx; m_syncPointDir.y = dy; m_syncPointDir.z = dz;
+            SyncPointMove(m_syncPointPos, m_syncPointDir, true);
         }
 
         public void SyncPlayerPointMoveFainel(float x, float y, float z, float dx, float dy, float dz)
         {
             Clear();
-            SPMPos.x = x; SPMPos.y = y; SPMPos.z = z;
-            SPMDir.x = dx; SPMDir.y = dy; SPMDir.z = dz;
-            SyncPointMove(SPMPos, SPMDir, true, true);
+            m_syncPointPos.x = x; m_syncPointPos.y = y; m_syncPointPos.z = z;
+            m_syncPointDir.x = dx; m_syncPointDir.y = dy; m_syncPointDir.z = dz;
+            SyncPointMove(m_syncPointPos, m_syncPointDir, true, true);
         }
 
 
         public void OtherPointMove(float x, float y, float z)
         {
-            SPMPos.x = x; SPMPos.y = y; SPMPos.z = z;
-            SyncPointMove(SPMPos, Vector3.zero);
+            m_syncPointPos.x = x; m_syncPointPos.y = y; m_syncPointPos.z = z;
+            SyncPointMove(m_syncPointPos, Vector3.zero);
         }
 
         /// <summary>
@@ -905,10 +905,10 @@ namespace QuadeNo.Scene
         #region 寻路 边上
         public bool FightNavMove(float x, float y, float z)
         {
-            FNMPos.x = x;
-            FNMPos.y = y;
-            FNMPos.z = z;
-            return FightNavMove(FNMPos);
+            m_fightNavPos.x = x;
+            m_fightNavPos.y = y;
+            m_fightNavPos.z = z;
+            return FightNavMove(m_fightNavPos);
         }
 
         public bool FightNavMove(Vector3 tarPos)
@@ -972,11 +972,11 @@ namespace QuadeNo.Scene
         //---------寻路------------
         public void NavFindMove(float x, float y, float z)
         {
-            nafMoPos.x = x;
-            nafMoPos.y = y;
-            nafMoPos.z = z;
+            m_navFindPos.x = x;
+            m_navFindPos.y = y;
+            m_navFindPos.z = z;
 
-            NavFindMove(nafMoPos);
+            NavFindMove(m_navFindPos);
         }
 
         public void NavFindMove(Vector3 pos)
