@@ -40,13 +40,13 @@ public class UploadPhoto : MonoBehaviour
             loadComplete = func;
             using (AndroidJavaClass cls = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
             {
-                AndroidJavaObject obj = cls.GetStatic<AndroidJavaObject>("currentActivity");
+                AndroidJavaObject activity = cls.GetStatic<AndroidJavaObject>("currentActivity");
                 using (AndroidJavaClass jo = new AndroidJavaClass("com.hml.sxj.PhotoManager"))
                 {
-                    if (jo != null && obj != null)
+                    if (jo != null && activity != null)
                     {
                         AndroidJavaObject pm = jo.CallStatic<AndroidJavaObject>("GetInstance");
-                        pm.Call("OpenCamera", obj);
+                        pm.Call("OpenCamera", activity);
                         Debug.Log("————调用了安卓打开相机方法————");
                     }
                 }
@@ -174,8 +174,8 @@ public class UploadPhoto : MonoBehaviour
             compressed.Compress(true);
             Destroy(compressed);
             Texture2D tex = www.texture;
-            byte[] ss = tex.EncodeToJPG();
-            Debug.Log(ss.Length);
+            byte[] jpgBytes = tex.EncodeToJPG();
+            Debug.Log(jpgBytes.Length);
 
             // A failed load only logs the error; neither loadComplete nor the exception handler is
             // called.
