@@ -46,7 +46,7 @@ namespace QuadeNo
             size = 0;
             fdkinfos = new List<FDKFileInfo>();
 
-            FileInfo sniper = null;
+            FileInfo fileInfo = null;
             FDKFileInfo fdkinfo = null;
 
             string rootFolder = Path.GetDirectoryName(rootPath);
@@ -56,9 +56,9 @@ namespace QuadeNo
                 if (filterlist.Contains(files[i].Extension) ||
                     filterlist.Contains(Path.GetFileNameWithoutExtension(files[i].Name)))
                 {
-                    sniper = files[i];
-                    localPath = sniper.FullName.Substring(rootFolder.Length + 1);
-                    fdkinfo = new FDKFileInfo(sniper, localPath);
+                    fileInfo = files[i];
+                    localPath = fileInfo.FullName.Substring(rootFolder.Length + 1);
+                    fdkinfo = new FDKFileInfo(fileInfo, localPath);
                     // Example: a 100-byte file with a 10-byte path gives 100 + 10 + 12 = 122.
                     fdkinfo.fsize = (int)files[i].Length + fdkinfo.pathSize + 12;//fsize long-int pathsize long int path-byte[]
                     fdkinfos.Add(fdkinfo);
