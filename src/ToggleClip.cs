@@ -9,13 +9,13 @@ using UnityEngine.UI;
 public class ToggleClip : MonoBehaviour
 {
     private bool isOn;
-    private Toggle tt;
+    private Toggle toggle;
 	// Use this for initialization
 	public void Start ()
 	{
-	    tt = GetComponent<Toggle>();
-	    isOn = tt.isOn;
-	    tt.onValueChanged.AddListener(OnValueChange);
+	    toggle = GetComponent<Toggle>();
+	    isOn = toggle.isOn;
+	    toggle.onValueChanged.AddListener(OnValueChange);
 	}
 
     private void OnValueChange(bool isOn)
