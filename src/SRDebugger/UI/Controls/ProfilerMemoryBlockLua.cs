@@ -59,19 +59,19 @@ namespace SRDebugger.UI.Controls
                 if (Mem > _mmax)
                     _mmax = Mem;
 
-                float v = _mmax;
-                float m = Mem;
+                float maxKb = _mmax;
+                float usedKb = Mem;
 
-                Slider.maxValue = v;
-                Slider.value = m;
+                Slider.maxValue = maxKb;
+                Slider.value = usedKb;
 
                 // Lua's collectgarbage("count") reports kilobytes, so dividing by 1024 gives MB;
                 // 3072 KB shows as 3.00MB.
-                var t = (v / 1024f);
-                var u = (m / 1024f);
+                var maxMb = (maxKb / 1024f);
+                var usedMb = (usedKb / 1024f);
 
-                TotalAllocatedText.text = "Reserved: <color=#FFFFFF>{0:f2}</color>MB".Fmt(t);
-                CurrentUsedText.text = "<color=#FFFFFF>{0:f2}</color>MB".Fmt(u);
+                TotalAllocatedText.text = "Reserved: <color=#FFFFFF>{0:f2}</color>MB".Fmt(maxMb);
+                CurrentUsedText.text = "<color=#FFFFFF>{0:f2}</color>MB".Fmt(usedMb);
             }
         }
 
