@@ -112,9 +112,9 @@ public class FollowTarget : FXBehaviour
             // With auto off the camera is moved elsewhere, and height and flat distance are read
             // back from its pose so a later switch to auto starts from where it stands.
             m_height = CacheTransform.localPosition.y - target.position.y + m_offset.y;
-            Vector3 vec_a = new Vector3(target.position.x, 0, target.position.z);
-            Vector3 vec_for = new Vector3(CacheTransform.localPosition.x, 0, CacheTransform.localPosition.z);
-            m_distance = Vector3.Distance(vec_a, vec_for);
+            Vector3 flatTarget = new Vector3(target.position.x, 0, target.position.z);
+            Vector3 flatCamera = new Vector3(CacheTransform.localPosition.x, 0, CacheTransform.localPosition.z);
+            m_distance = Vector3.Distance(flatTarget, flatCamera);
         }
 
         // m_offset_dif lifts the look point one unit above target plus the current offset, so the
@@ -152,11 +152,11 @@ public class FollowTarget : FXBehaviour
         if (null != ocamera)
         {
             Transform ctrans = ocamera.transform;
-            var b = ctrans.position;
-            m_distance = Vector3.Distance(new Vector3(b.x, 0, b.z), new Vector3(target.position.x, 0, target.position.z));
+            var cameraPos = ctrans.position;
+            m_distance = Vector3.Distance(new Vector3(cameraPos.x, 0, cameraPos.z), new Vector3(target.position.x, 0, target.position.z));
             // Vertical gap between camera and target, always non-negative since it is a distance,
             // so a camera below target still yields a positive height.
-            m_height = Vector3.Distance(new Vector3(0, b.y, 0), new Vector3(0, target.position.y, 0));
+            m_height = Vector3.Distance(new Vector3(0, cameraPos.y, 0), new Vector3(0, target.position.y, 0));
             CacheTransform.localRotation = ctrans.rotation;
             m_camera.fieldOfView = ocamera.fieldOfView;
         }
