@@ -173,13 +173,13 @@ public class FollowTarget : FXBehaviour
     /// </summary>
     public void CameraToCamera(Camera formCam,Camera toCam,float duration)
     {
-        Vector3 formCampos =toCam==null? CacheTransform.position:toCam.transform.position;
-        Vector3 formCameuler = toCam == null ? CacheTransform.eulerAngles : toCam.transform.eulerAngles;
-        float formCamfov = toCam == null ? m_camera.fieldOfView : toCam.fieldOfView;
+        Vector3 endPos =toCam==null? CacheTransform.position:toCam.transform.position;
+        Vector3 endEuler = toCam == null ? CacheTransform.eulerAngles : toCam.transform.eulerAngles;
+        float endFov = toCam == null ? m_camera.fieldOfView : toCam.fieldOfView;
 
-        formCam.transform.DOMove(formCampos, duration).SetEase(Ease.Linear);
-        formCam.transform.DORotate(formCameuler, duration);
-        formCam.DOFieldOfView(formCamfov, duration).SetEase(Ease.Linear);
+        formCam.transform.DOMove(endPos, duration).SetEase(Ease.Linear);
+        formCam.transform.DORotate(endEuler, duration);
+        formCam.DOFieldOfView(endFov, duration).SetEase(Ease.Linear);
     }
 
     public void CameraFarTween(float value, float duration, bool isRestore = false)
