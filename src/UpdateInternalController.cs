@@ -455,13 +455,13 @@ public class UpdateInternalController : MonoBehaviour
 			{
 				continue;
 			}
-			string url = (destPath + kvp.Value.name).Trim();
+			string localPath = (destPath + kvp.Value.name).Trim();
 
-			string item = System.IO.Path.GetDirectoryName(url);
-			if (!Directory.Exists(item)) Directory.CreateDirectory(item);
+			string folder = System.IO.Path.GetDirectoryName(localPath);
+			if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
 
-			bool exist = File.Exists(url);
-			bool downNew = !File.Exists(url);
+			bool exist = File.Exists(localPath);
+			bool downNew = !File.Exists(localPath);
 
 			if (exist)
 			{
@@ -471,7 +471,7 @@ public class UpdateInternalController : MonoBehaviour
 					downNew = !(kvp.Value.hash.Equals(localVersion.hash));
 					if (downNew)
 					{
-						File.Delete(url);
+						File.Delete(localPath);
 					}
 				}
 				else
