@@ -519,12 +519,12 @@ namespace QuadeNo.Managers
 
         public string[] GetDependencies(string name)
         {
-            string[] dic = m_manifest.GetAllDependencies(name);
+            string[] dependencies = m_manifest.GetAllDependencies(name);
             // The name is added to the end of the list, so synchronous loading handles every
             // dependency before the bundle itself.
-            Array.Resize(ref dic, dic.Length + 1);
-            dic[dic.Length - 1] = name;
-            return dic;
+            Array.Resize(ref dependencies, dependencies.Length + 1);
+            dependencies[dependencies.Length - 1] = name;
+            return dependencies;
         }
 
         public void UnloadAssetBundle(string name, bool unloadAllLoadedObjects = false, bool isRemoveDependencies = true)
