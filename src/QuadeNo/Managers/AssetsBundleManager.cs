@@ -67,7 +67,6 @@ namespace QuadeNo.Managers
                 return null;
             }
             LoadedAssetBundle loaded;
-            float startTime = Time.realtimeSinceStartup;
             loaded = LoadAssetBundle(path);
             if (loaded != null)
             {
@@ -96,8 +95,6 @@ namespace QuadeNo.Managers
             string httpPackURL = string.Empty;
             for (int i = 0; i < Max; i++)
             {
-                float startTime = Time.realtimeSinceStartup;
-
                 string assetBundleName = dependcies[i];
                 // The list ends with the requested bundle itself, so dependencies load first.
                 // Bundles that are already loaded are skipped and get no extra reference.
@@ -536,7 +533,7 @@ namespace QuadeNo.Managers
         {
             // Does nothing while any background load is running.
             if (m_LoadFromFileAsyncs.Count > 0) return;
-            bool ok = LoadAssetBundleInternal(assetsBundleName);
+            LoadAssetBundleInternal(assetsBundleName);
             LoadDependencies(assetsBundleName);
         }
 
