@@ -62,15 +62,13 @@ public class PlayDoTween : MonoBehaviour
             {
                 Type t = animation[j].GetType();
 
-                object o = (object)animation[j];
-
                 // GetMethod finds the method by name only; a name with more than one overload
                 // makes it throw.
                 MethodInfo method = t.GetMethod(methodName);
 
                 // args must match the method's parameters; DORestart passes fromHere as its only
                 // argument.
-                method.Invoke(o, args);
+                method.Invoke(animation[j], args);
             }
         }
     }
