@@ -167,8 +167,8 @@ public class ButtonScaleTween : MonoBehaviour, IPointerDownHandler, IPointerUpHa
         {
             // Random.Range with int arguments leaves out the upper bound, so every index of the
             // list can be picked.
-            int tem = UnityEngine.Random.Range(0, normalMusicList.Count);
-            PlayMusic(normalMusicList[tem]);
+            int index = UnityEngine.Random.Range(0, normalMusicList.Count);
+            PlayMusic(normalMusicList[index]);
         }
         if (tp == MusicType.Close)
         {
