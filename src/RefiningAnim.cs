@@ -48,7 +48,6 @@ public class RefiningAnim : MonoBehaviour
         CancelInvoke("PlayCompleted");
         //获取动画状态机的动画片段
         AnimationClip[] clips = animator.runtimeAnimatorController.animationClips;
-        AnimationEvent evt = new AnimationEvent();
         for (int i = 0; i < clips.Length; i++)
         {
             // One Invoke is queued per matching clip, so a controller with two matching clips
