@@ -48,10 +48,10 @@ namespace QuadeNo
             {
                 linkText.fontSize = 18;
                 linkText.color = Color.gray;
-                var ts = parent.Find("Text").gameObject;
-                if (ts)
+                var textObject = parent.Find("Text").gameObject;
+                if (textObject)
                 {
-                    linkText.font = ts.GetComponent<Text>().font;
+                    linkText.font = textObject.GetComponent<Text>().font;
                 }
                 //设置text组件文字
                 linkText.text = "游戏修复";
