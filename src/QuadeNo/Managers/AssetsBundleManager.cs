@@ -426,8 +426,8 @@ namespace QuadeNo.Managers
                     // Reached when there is no error, or when the retries above do not apply or
                     // are used up. A null bundle becomes a recorded error, so waiting callers get
                     // null instead of hanging.
-                    AssetBundle temp = value.assetBundle;
-                    if (temp == null)
+                    AssetBundle bundle = value.assetBundle;
+                    if (bundle == null)
                     {
                         if (!m_DownloadingErrors.ContainsKey(key))
                         {
