@@ -67,7 +67,6 @@ namespace QuadeNo.Managers
                 return null;
             }
             LoadedAssetBundle loaded;
-            float startTime = Time.realtimeSinceStartup;
             loaded = LoadAssetBundle(path);
             if (loaded != null)
             {
@@ -96,8 +95,6 @@ namespace QuadeNo.Managers
             string httpPackURL = string.Empty;
             for (int i = 0; i < Max; i++)
             {
-                float startTime = Time.realtimeSinceStartup;
-
                 string assetBundleName = dependcies[i];
                 // The list ends with the requested bundle itself, so dependencies load first.
                 // Bundles that are already loaded are skipped and get no extra reference.
@@ -429,8 +426,8 @@ namespace QuadeNo.Managers
                     // Reached when there is no error, or when the retries above do not apply or
                     // are used up. A null bundle becomes a recorded error, so waiting callers get
                     // null instead of hanging.
-                    AssetBundle temp = value.assetBundle;
-                    if (temp == null)
+                    AssetBundle bundle = value.assetBundle;
+                    if (bundle == null)
                     {
                         if (!m_DownloadingErrors.ContainsKey(key))
                         {
@@ -519,12 +516,12 @@ namespace QuadeNo.Managers
 
         public string[] GetDependencies(string name)
         {
-            string[] dic = m_manifest.GetAllDependencies(name);
+            string[] dependencies = m_manifest.GetAllDependencies(name);
             // The name is added to the end of the list, so synchronous loading handles every
             // dependency before the bundle itself.
-            Array.Resize(ref dic, dic.Length + 1);
-            dic[dic.Length - 1] = name;
-            return dic;
+            Array.Resize(ref dependencies, dependencies.Length + 1);
+            dependencies[dependencies.Length - 1] = name;
+            return dependencies;
         }
 
         public void UnloadAssetBundle(string name, bool unloadAllLoadedObjects = false, bool isRemoveDependencies = true)
@@ -536,7 +533,7 @@ namespace QuadeNo.Managers
         {
             // Does nothing while any background load is running.
             if (m_LoadFromFileAsyncs.Count > 0) return;
-            bool ok = LoadAssetBundleInternal(assetsBundleName);
+            LoadAssetBundleInternal(assetsBundleName);
             LoadDependencies(assetsBundleName);
         }
 
