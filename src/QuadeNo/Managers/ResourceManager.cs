@@ -467,11 +467,11 @@ namespace QuadeNo.Managers
                         objDic.Remove(res);
                     }
                 }
-                loadAsyncId = LoadFtAsyncQueue(res, typeof(GameObject), (UnityEngine.Object ooob) =>
+                loadAsyncId = LoadFtAsyncQueue(res, typeof(GameObject), (UnityEngine.Object loaded) =>
                 {
                     if (OnComplete != null)
                     {
-                        Manager<LuaManager>.Instance.CallFunction(OnComplete, ooob);
+                        Manager<LuaManager>.Instance.CallFunction(OnComplete, loaded);
                         OnComplete.Dispose();
                     }
                 });
