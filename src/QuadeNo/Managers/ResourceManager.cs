@@ -412,7 +412,7 @@ namespace QuadeNo.Managers
                 muben = Load(res, type); 
                 if (null != muben)
                 {
-                    muben = UnityEngine.Object.Instantiate(muben) as UnityEngine.Object;
+                    muben = UnityEngine.Object.Instantiate(muben);
                 }
                 else
                 {
