@@ -370,8 +370,7 @@ namespace QuadeNo.Managers
 
         public GameObject LoadInstantiate<T>(string path)
         {
-            GameObject ins = LoadInstantiate(path, typeof(T));
-            return ins;
+            return LoadInstantiate(path, typeof(T));
         }
 
         public GameObject LoadInstantiate(string path, System.Type type)
@@ -513,8 +512,7 @@ namespace QuadeNo.Managers
             {
                 spriteName += ".png";
             }
-            Sprite sp = (Sprite) Load(atlasName + "/" + spriteName, typeof(Sprite));
-            return sp;
+            return (Sprite) Load(atlasName + "/" + spriteName, typeof(Sprite));
         }
 
         public void GetSpriteByName(string atlasName, string spriteName, UnityAction<Sprite> onComplete)
