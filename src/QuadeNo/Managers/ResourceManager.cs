@@ -665,9 +665,9 @@ namespace QuadeNo.Managers
                 otherPrefabTempPath = Path.GetDirectoryName(otherPrefabTempPath) + "/" + Path.GetFileNameWithoutExtension(otherPrefabTempPath) + ".png";
                 List<string> otherPrefabDependPaths = new List<string>(Manager<AssetsBundleManager>.Instance.GetDependencies(otherPrefabTempPath));
 
-                foreach (string temp in otherPrefabDependPaths)
+                foreach (string dependPath in otherPrefabDependPaths)
                 {
-                    if (delPrefabDependPaths.Contains(temp))
+                    if (delPrefabDependPaths.Contains(dependPath))
                     {
                         return true;
                     }
