@@ -33,15 +33,15 @@ namespace QuadeNo.Managers
         public override bool IsDone()
         {
             string error;
-            LoadedAssetBundle amount = Manager<AssetsBundleManager>.Instance.GetLoadedAssetBundle(m_AssetBundleName, out error);
+            LoadedAssetBundle loaded = Manager<AssetsBundleManager>.Instance.GetLoadedAssetBundle(m_AssetBundleName, out error);
             // While the bundle is neither loaded nor failed, each poll asks the manager to
             // validate it again.
-            if (amount == null && string.IsNullOrEmpty(error))
+            if (loaded == null && string.IsNullOrEmpty(error))
             {
                 Manager<AssetsBundleManager>.Instance.Validation(m_AssetBundleName);
             }
             // An error also ends the task, so being done does not mean the bundle exists.
-            return amount != null || !string.IsNullOrEmpty(error);
+            return loaded != null || !string.IsNullOrEmpty(error);
         }
     }
 
