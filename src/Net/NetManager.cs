@@ -187,12 +187,12 @@ namespace Net{
 		/// 5,7,9,5,7,9 and so on.
 		/// </summary>
 		private byte[] maskData(Serializestream os, Serializestream msgBodyHead){
-			byte number1 = (byte)getMaskRandom();
-			byte number2 = (byte)getMaskRandom();
-			byte number3 = (byte)getMaskRandom();
-			os.WriteByte(number1);
-			os.WriteByte(number2);
-			os.WriteByte(number3);
+			byte mask1 = (byte)getMaskRandom();
+			byte mask2 = (byte)getMaskRandom();
+			byte mask3 = (byte)getMaskRandom();
+			os.WriteByte(mask1);
+			os.WriteByte(mask2);
+			os.WriteByte(mask3);
 			os.WriteSize(msgBodyHead.Length);
 			os.WriteByteArray(msgBodyHead);
 			int _len = os.Length - 3;
@@ -202,11 +202,11 @@ namespace Net{
 				index = i % 3;
 				osIndex = i + 3;
 				if(index==0){
-					os.BYTES[osIndex] ^= number1;
+					os.BYTES[osIndex] ^= mask1;
 				}else if(index == 1){
-					os.BYTES[osIndex] ^= number2;
+					os.BYTES[osIndex] ^= mask2;
 				}else{
-					os.BYTES[osIndex] ^= number3;
+					os.BYTES[osIndex] ^= mask3;
 				}
 			}
 			return os.BYTES; 
