@@ -107,10 +107,10 @@ public class Ft_ExpShow : MonoBehaviour {
 			 if (i > 0)
 		     {
 				 Vector3 l_position = texts[i - 1].mTransfrom.localPosition;    
-			     float b = l_position.y - texts[i].mTransfrom.localPosition.y; 
-			     if (b < gap)
+			     float spacing = l_position.y - texts[i].mTransfrom.localPosition.y; 
+			     if (spacing < gap)
 			     {
-			           texts[i - 1].mTransfrom.localPosition = (l_position + new Vector3(0,(gap - b),0));          
+			           texts[i - 1].mTransfrom.localPosition = (l_position + new Vector3(0,(gap - spacing),0));          
 				 }
 		     }
 			 
