@@ -98,7 +98,7 @@ public class Ft_ExpShow : MonoBehaviour {
 		}
 		
 		float PixelOffset = speed * Time.deltaTime; 
-		float trueAlphaSpeed = ((float)alphaSpeed / 100) * Time.deltaTime;
+		float trueAlphaSpeed = (alphaSpeed / 100) * Time.deltaTime;
 		
 		// Walks backwards so removal at i leaves lower indices valid; each newer text pushes the
 		// one before it up until they are gap apart.
