@@ -19,9 +19,8 @@ public class TipMusic : BaseMusic
     /// </summary>
     public void PlayMusicAsync(string name, bool isLoop, float volume, int level, int isAround, UnityAction<AudioSource> onComplete)
     {
-        PlayMusicAsync(name, isLoop, volume, isAround, (source) =>
+        PlayMusicAsync(name, isLoop, volume, isAround, (current) =>
         {
-            AudioSource current = (AudioSource)source;
             if (current == null) return;
             MusicInfo info = new MusicInfo();
 
