@@ -100,8 +100,8 @@ public class OpenPhotoAlbum : MonoBehaviour
             // Compress(false) uses the lower-quality compression mode; the JPG encode after it
             // only logs a byte count.
             www.texture.Compress(false);
-            byte[] ss = www.texture.EncodeToJPG();
-            Debug.Log(ss.Length);
+            byte[] jpgBytes = www.texture.EncodeToJPG();
+            Debug.Log(jpgBytes.Length);
 
             StartCoroutine("UpdataImage", www.texture);
         }
