@@ -38,14 +38,14 @@ public class BuryDecayMotion : MonoBehaviour {
         marktime = Time.unscaledTime + buryTime;
         eEnable = true;
         CapsuleCollider cc = gameObject.GetComponent<CapsuleCollider> ();
-        float value = 2.0f;
+        float depth = 2.0f;
         if(cc != null)
         {
             // Depth is six capsule radii: radius 0.5 sinks 3 units; with no capsule it sinks 2.
-            value = cc.radius * 6f;
+            depth = cc.radius * 6f;
         }
         targetPos.x = mTransform.position.x;
-        targetPos.y = mTransform.position.y - value;
+        targetPos.y = mTransform.position.y - depth;
         targetPos.z = mTransform.position.z;
     }
 	public void Clean()
