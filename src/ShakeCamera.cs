@@ -61,8 +61,8 @@ public class ShakeCamera : MonoBehaviour
             return;
         }
         float wave = Mathf.Lerp(m_maxWave, m_minWave, m_time / m_shakeTime);
-        float value = wave * Mathf.Sin((m_time / Mathf.Max(m_period, 0.001f) + m_offPeriod) * 2f * Mathf.PI);
-        m_lastOffset = m_orient == 0 ? new Vector3(value, 0f, 0f) : m_orient == 1 ? new Vector3(0f, value, 0f) : m_orient == 2 ? new Vector3(0f, 0f, value) : Vector3.one * value;
+        float offset = wave * Mathf.Sin((m_time / Mathf.Max(m_period, 0.001f) + m_offPeriod) * 2f * Mathf.PI);
+        m_lastOffset = m_orient == 0 ? new Vector3(offset, 0f, 0f) : m_orient == 1 ? new Vector3(0f, offset, 0f) : m_orient == 2 ? new Vector3(0f, 0f, offset) : Vector3.one * offset;
         transform.localPosition += m_lastOffset;
     }
 
