@@ -254,9 +254,7 @@ public class Ft_HUDText : MonoBehaviour {
 		
         // Screen depth from the world camera is passed on as the distance in front of the UI
         // camera.
-        Vector3 pos2 = UiCamera.ScreenToWorldPoint(pos);
-		
-        return pos2;
+        return UiCamera.ScreenToWorldPoint(pos);
     }
 	
 	
