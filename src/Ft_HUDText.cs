@@ -391,10 +391,10 @@ public class Ft_HUDText : MonoBehaviour {
             }
             else
             {
-				object cO = Manager<ResourceManager>.Instance.GetCacheObject(path); 
-				if (cO != null)
+				object cachedPrefab = Manager<ResourceManager>.Instance.GetCacheObject(path); 
+				if (cachedPrefab != null)
 				{
-					_go = Object.Instantiate(cO as GameObject);
+					_go = Object.Instantiate(cachedPrefab as GameObject);
 				}
 				else
 				{
