@@ -98,7 +98,7 @@ public class Ft_ExpShow : MonoBehaviour {
 		}
 		
 		float PixelOffset = speed * Time.deltaTime; 
-		float trueAlphaSpeed = ((float)alphaSpeed / 100) * Time.deltaTime;
+		float trueAlphaSpeed = (alphaSpeed / 100) * Time.deltaTime;
 		
 		// Walks backwards so removal at i leaves lower indices valid; each newer text pushes the
 		// one before it up until they are gap apart.
@@ -107,10 +107,10 @@ public class Ft_ExpShow : MonoBehaviour {
 			 if (i > 0)
 		     {
 				 Vector3 l_position = texts[i - 1].mTransfrom.localPosition;    
-			     float b = l_position.y - texts[i].mTransfrom.localPosition.y; 
-			     if (b < gap)
+			     float spacing = l_position.y - texts[i].mTransfrom.localPosition.y; 
+			     if (spacing < gap)
 			     {
-			           texts[i - 1].mTransfrom.localPosition = (l_position + new Vector3(0,(gap - b),0));          
+			           texts[i - 1].mTransfrom.localPosition = (l_position + new Vector3(0,(gap - spacing),0));          
 				 }
 		     }
 			 

@@ -254,9 +254,7 @@ public class Ft_HUDText : MonoBehaviour {
 		
         // Screen depth from the world camera is passed on as the distance in front of the UI
         // camera.
-        Vector3 pos2 = UiCamera.ScreenToWorldPoint(pos);
-		
-        return pos2;
+        return UiCamera.ScreenToWorldPoint(pos);
     }
 	
 	
@@ -393,10 +391,10 @@ public class Ft_HUDText : MonoBehaviour {
             }
             else
             {
-				object cO = Manager<ResourceManager>.Instance.GetCacheObject(path); 
-				if (cO != null)
+				object cachedPrefab = Manager<ResourceManager>.Instance.GetCacheObject(path); 
+				if (cachedPrefab != null)
 				{
-					_go = Object.Instantiate(cO as GameObject);
+					_go = Object.Instantiate(cachedPrefab as GameObject);
 				}
 				else
 				{

@@ -370,8 +370,7 @@ namespace QuadeNo.Managers
 
         public GameObject LoadInstantiate<T>(string path)
         {
-            GameObject ins = LoadInstantiate(path, typeof(T));
-            return ins;
+            return LoadInstantiate(path, typeof(T));
         }
 
         public GameObject LoadInstantiate(string path, System.Type type)
@@ -412,7 +411,7 @@ namespace QuadeNo.Managers
                 muben = Load(res, type); 
                 if (null != muben)
                 {
-                    muben = UnityEngine.Object.Instantiate(muben) as UnityEngine.Object;
+                    muben = UnityEngine.Object.Instantiate(muben);
                 }
                 else
                 {
@@ -467,11 +466,11 @@ namespace QuadeNo.Managers
                         objDic.Remove(res);
                     }
                 }
-                loadAsyncId = LoadFtAsyncQueue(res, typeof(GameObject), (UnityEngine.Object ooob) =>
+                loadAsyncId = LoadFtAsyncQueue(res, typeof(GameObject), (UnityEngine.Object loaded) =>
                 {
                     if (OnComplete != null)
                     {
-                        Manager<LuaManager>.Instance.CallFunction(OnComplete, ooob);
+                        Manager<LuaManager>.Instance.CallFunction(OnComplete, loaded);
                         OnComplete.Dispose();
                     }
                 });
@@ -513,8 +512,7 @@ namespace QuadeNo.Managers
             {
                 spriteName += ".png";
             }
-            Sprite sp = (Sprite) Load(atlasName + "/" + spriteName, typeof(Sprite));
-            return sp;
+            return (Sprite) Load(atlasName + "/" + spriteName, typeof(Sprite));
         }
 
         public void GetSpriteByName(string atlasName, string spriteName, UnityAction<Sprite> onComplete)
@@ -667,9 +665,9 @@ namespace QuadeNo.Managers
                 otherPrefabTempPath = Path.GetDirectoryName(otherPrefabTempPath) + "/" + Path.GetFileNameWithoutExtension(otherPrefabTempPath) + ".png";
                 List<string> otherPrefabDependPaths = new List<string>(Manager<AssetsBundleManager>.Instance.GetDependencies(otherPrefabTempPath));
 
-                foreach (string temp in otherPrefabDependPaths)
+                foreach (string dependPath in otherPrefabDependPaths)
                 {
-                    if (delPrefabDependPaths.Contains(temp))
+                    if (delPrefabDependPaths.Contains(dependPath))
                     {
                         return true;
                     }
