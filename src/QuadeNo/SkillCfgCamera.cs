@@ -41,40 +41,39 @@ namespace QuadeNo
                 {
                     SkillCameraConfig info = new SkillCameraConfig();
 
-                    int un32ID = ParseInt(node, "un32ID");
-                    info.id =un32ID;
+                    info.id = ParseInt(node, "un32ID");
                     // Fields are read from child elements. Unrecognised tags are ignored, and
                     // absent ones keep their defaults (0 or null).
-                    foreach (System.Security.SecurityElement fieldNode in node.Children)
+                    foreach (System.Security.SecurityElement child in node.Children)
                     {
-                        switch (fieldNode.Tag)
+                        switch (child.Tag)
                         {
                             
                             case "szName":
-                                info.name = fieldNode.Text;
+                                info.name = child.Text;
                                 break;
                             case "mPeriod":
                                 // Parsed as written with no scaling. Convert.ToSingle reads the
                                 // text using the current culture's decimal separator.
-                                info.mPeriod = System.Convert.ToSingle(fieldNode.Text);
+                                info.mPeriod = System.Convert.ToSingle(child.Text);
                                 break;
                             case "mOffPeriod":
-                                info.mOffPeriod = System.Convert.ToSingle(fieldNode.Text);
+                                info.mOffPeriod = System.Convert.ToSingle(child.Text);
                                 break;
                             case "mShakeOrient":
                                 // Shake orientation is kept as a raw integer.
-                                info.mShakeOrient = System.Convert.ToInt32(fieldNode.Text);
+                                info.mShakeOrient = System.Convert.ToInt32(child.Text);
                                 break;
                             case "mShakeTime":
                                 // Milliseconds become seconds, so 300 becomes 0.3. Only this
                                 // timing field is scaled; mPeriod and mOffPeriod are not.
-                                info.mShakeTime = System.Convert.ToInt32(fieldNode.Text)/1000f;
+                                info.mShakeTime = System.Convert.ToInt32(child.Text)/1000f;
                                 break;
                             case "mMaxWave":
-                                info.mMaxWave= System.Convert.ToSingle(fieldNode.Text);
+                                info.mMaxWave= System.Convert.ToSingle(child.Text);
                                 break;
                             case "mMinWave":
-                                info.mMinWave = System.Convert.ToSingle(fieldNode.Text);
+                                info.mMinWave = System.Convert.ToSingle(child.Text);
                                 break;
                         }
                     }
