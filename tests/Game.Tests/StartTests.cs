@@ -132,12 +132,14 @@ public class StartTests : SceneTest
     static string Installed { get { return Path.Combine(AssetsPath, "StreamingAssets", "Android"); } }
 
     /// <summary>A CDN folder on the installed version: the install package's version bundle and files.</summary>
-    static string InstalledCdn()
+    static string InstalledCdn() { return CopyOf(Installed, "cdn-installed"); }
+
+    static string CopyOf(string folder, string name)
     {
-        string dir = NewDir("cdn-installed");
-        foreach (string f in Directory.GetFiles(Installed, "*", SearchOption.AllDirectories))
+        string dir = NewDir(name);
+        foreach (string f in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
         {
-            string to = Path.Combine(dir, Path.GetRelativePath(Installed, f));
+            string to = Path.Combine(dir, Path.GetRelativePath(folder, f));
             Directory.CreateDirectory(Path.GetDirectoryName(to));
             File.Copy(f, to);
         }
@@ -263,16 +265,11 @@ public class StartTests : SceneTest
     public void PcLauncherAsksToRetryAFailedDownloadAndWritesTheNewVersionOnlyOnceAllArrived()
     {
         workDir = Directory.GetCurrentDirectory();
-        string game = NewDir("pc-game"), cdn = NewDir("cdn-pc"), install = Path.Combine(AssetsPath, "StreamingAssets", "Win");
+        string game = NewDir("pc-game"), cdn = CopyOf(Cdn, "cdn-pc"), install = Path.Combine(AssetsPath, "StreamingAssets", "Win");
         Directory.CreateDirectory(game + "/.run/pc");
         File.Copy(install + "/version.txt", game + "/.run/pc/version.txt");
         File.Copy(install + "/files.txt", game + "/.run/pc/files.txt");
-        foreach (string f in Directory.GetFiles(Cdn + "/Win", "*", SearchOption.AllDirectories))
-        {
-            string to = Path.Combine(cdn, "Win", Path.GetRelativePath(Cdn + "/Win", f));
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            if (!f.EndsWith("start.lua")) File.Copy(f, to);
-        }
+        File.Delete(cdn + "/Win/lua/game/start.lua");
         Directory.SetCurrentDirectory(game);
         Serve(cdn);
         Application.platform = RuntimePlatform.WindowsPlayer;
