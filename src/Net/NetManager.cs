@@ -155,20 +155,23 @@ namespace Net{
 		/// </summary>
 		public void invokeAsync(Serializestream os, string identity, string operation, RMICallBack rmiCallBack = null)
 		{
-			Serializestream body = Protocal.makeMessageBodyhead(identity, operation);
-			body.WriteByteArray(os);
-			Serializestream mrb = Protocal.GetMessageBody();
-			maskData(mrb, body);
-			int len = mrb.Length;
-			Serializestream msgHead = Protocal.makeMessageHead(len);
-			msgHead.WriteByteArray(mrb);
-			if (rmiCallBack != null)
-			{
-				currentConneciton.Send(msgHead,rmiCallBack);
+			// The heartbeat calls in from its timer thread: one message is framed and sent at a time.
+			lock(this){
+				Serializestream body = Protocal.makeMessageBodyhead(identity, operation);
+				body.WriteByteArray(os);
+				Serializestream mrb = Protocal.GetMessageBody();
+				maskData(mrb, body);
+				int len = mrb.Length;
+				Serializestream msgHead = Protocal.makeMessageHead(len);
+				msgHead.WriteByteArray(mrb);
+				if (rmiCallBack != null)
+				{
+					currentConneciton.Send(msgHead,rmiCallBack);
+				}
+				Protocal.PushBody(body);
+				Protocal.PushBody(mrb);
+				Protocal.PushBody(msgHead);
 			}
-			Protocal.PushBody(body);
-			Protocal.PushBody(mrb);
-			Protocal.PushBody(msgHead);
 		}
 		private System.Random rd;
 		private int getMaskRandom(){
@@ -282,34 +285,39 @@ namespace Net{
 		bool qQuitState;
 		/// <summary>
 		/// Each stage fires once per pause, checked from the longest down: past 120 s disconnect,
-		/// past 600 s onReturn, past 3600 s quit.
+		/// past 600 s onReturn, past 3600 s quit. The timer runs on a worker thread, so each stage
+		/// is queued to the main thread.
 		/// </summary>
 		private void LostTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
 			 currentLostTime ++;
 			 if(!qQuitState&&currentLostTime>quitTime){
 				 UnityEngine.Debug.Log("游戏暂停后退出应用");
-				Application.Quit();
+				ThreadManager.Instance.QueueOnMainThread(Application.Quit);
 				qQuitState =true ;
 				return;
 			}
 			else if(!qReturnState&&currentLostTime>returnTime){
 				UnityEngine.Debug.Log(string.Format("游戏暂停后返回登陆 -->{0}  {1}",onReturn==null,onReturn));
 				if(onReturn!=null){
-					onReturn();
+					ThreadManager.Instance.QueueOnMainThread(onReturn);
 				}
 				qReturnState = true;
 				return;
 			}
 			else if(!qLostState&&currentLostTime>lostTime){
 				UnityEngine.Debug.Log("游戏暂停断开连接");
-				connectLostHandler();
+				ThreadManager.Instance.QueueOnMainThread(connectLostHandler);
 				qLostState = true;
 			}
 			
 		}
 
 		public void OnApplicationQuit(){
+			if(timer!=null){
+				timer.Dispose();
+				timer = null;
+			}
 			if(currentConneciton !=null){
 				currentConneciton.Disconnect();
 			}

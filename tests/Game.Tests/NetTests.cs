@@ -220,13 +220,15 @@ public class NetTests : SceneTest
         Assert.True(net.loginConnection.IsConnected);
         Engine.Broadcast("OnApplicationQuit");
         Assert.False(net.loginConnection.IsConnected);
+        // the heartbeat goes with the quit
+        Assert.Null(Field("timer").GetValue(net));
     }
 
     [Fact]
     public void PauseDisconnectsThenReturnsToLoginThenQuits()
     {
-        int returned = 0;
-        net.onReturn = () => returned++;
+        int returned = 0, returnThread = 0;
+        net.onReturn = () => { returned++; returnThread = Environment.CurrentManagedThreadId; };
         Connect(net.connectGate, server.Port);
         Engine.Frame();
         Field("lostTime").SetValue(net, 2);
@@ -241,6 +243,7 @@ public class NetTests : SceneTest
         Assert.Equal(0, returned);
         Assert.False(Engine.QuitRequested);
         Assert.True(Until(() => returned == 1));
+        Assert.Equal(Environment.CurrentManagedThreadId, returnThread);
         Assert.False(Engine.QuitRequested);
         Assert.True(Until(() => Engine.QuitRequested));
         Assert.Equal(1, lost);
