@@ -85,6 +85,18 @@ public class AssetTests : SceneTest
         Assert.False(Bundles.m_LoadedAssetBundles.ContainsKey(ProbeBundle));
         Assert.False(Bundles.m_LoadedAssetBundles.ContainsKey(IconBundle));
         Assert.True(bundle == null);
+
+        // two loads asked at once on the UI queue, and a take through the compatibility getter once the bundle is in: each holds it
+        Res.LoadAsyncAvatar(Probe, typeof(GameObject), o => calls++, true);
+        Res.LoadAsyncAvatar(Probe2, typeof(GameObject), o => calls++, true);
+        Assert.True(Engine.RunUntil(() => calls == 4));
+        Bundles.GetAssetBundleAsync(ProbeBundle, ab => calls++);
+        Assert.Equal(5, calls);
+        Bundles.UnloadAssetBundle(ProbeBundle, false, true);
+        Res.Unload(Probe, true, false);
+        Assert.True(Bundles.m_LoadedAssetBundles.ContainsKey(ProbeBundle));
+        Res.Unload(Probe2, true, false);
+        Assert.False(Bundles.m_LoadedAssetBundles.ContainsKey(ProbeBundle));
     }
 
     [Fact]

@@ -27,6 +27,10 @@ namespace QuadeNo.Managers
         /// </summary>
         public DictionaryExt<string, string> m_DownloadingErrors = new DictionaryExt<string, string>();
         public List<string> keysToRemove = new List<string>();
+        /// <summary>
+        /// Requests for a bundle still loading in the background beyond the one that started it.
+        /// </summary>
+        private Dictionary<string, int> m_WaitingRefCounts = new Dictionary<string, int>();
         private GameAssetsManifest m_manifest;
         private Dictionary<string, FileVersion> m_localFilesMap;
         public TaskQueueManager.TaskQueue m_AssetBundleTaskQueue;
@@ -241,10 +245,15 @@ namespace QuadeNo.Managers
             }
 
             AssetBundleLoader loader;
-            // A bundle already in flight is not started twice, and it gets no reference count
-            // until Update stores it.
+            // A bundle already in flight is not started twice. Each further request is counted
+            // in m_WaitingRefCounts, and Update adds those references when it stores the bundle.
             if (m_LoadFromFileAsyncs.ContainsKey(assetBundleName))
+            {
+                int waiting;
+                m_WaitingRefCounts.TryGetValue(assetBundleName, out waiting);
+                m_WaitingRefCounts[assetBundleName] = waiting + 1;
                 return true;
+            }
             loader = AssetBundleLoader.LoadOrDownLoadAssetBundle(assetBundleName);
             m_LoadFromFileAsyncs.Add(assetBundleName, loader);
 
@@ -449,6 +458,9 @@ namespace QuadeNo.Managers
                         if (!m_LoadedAssetBundles.ContainsKey(key))
                         {
                             m_LoadedAssetBundles.Add(key, new LoadedAssetBundle(value.assetBundle));
+                            int waiting;
+                            if (m_WaitingRefCounts.TryGetValue(key, out waiting))
+                                m_LoadedAssetBundles[key].refCount += waiting;
                         }
                         keysToRemove.Add(key);
                     }
@@ -458,8 +470,10 @@ namespace QuadeNo.Managers
             //在m_LoadFromFileAsyncs  移除 清空内存
             for (int i = 0; i < keysToRemove.Count; i++)
             {
-                m_LoadFromFileAsyncs[keysToRemove[i]].Dispose();
+                if (m_LoadFromFileAsyncs[keysToRemove[i]] != null)
+                    m_LoadFromFileAsyncs[keysToRemove[i]].Dispose();
                 m_LoadFromFileAsyncs.Remove(keysToRemove[i]);
+                m_WaitingRefCounts.Remove(keysToRemove[i]);
             }
 
         }
@@ -499,12 +513,15 @@ namespace QuadeNo.Managers
         {
             LoadedAssetBundle bundle;
 
-            // A bundle that is already loaded goes straight to the callback without a reference
-            // count increase, unlike LoadAssetBundleAsync.
+            // A bundle that is already loaded goes straight to the callback, which holds one
+            // reference, as with LoadAssetBundleAsync.
             if (m_LoadedAssetBundles.TryGetValue(path, out bundle))
             {
                 if (bundle != null)
+                {
+                    bundle.refCount++;
                     func(bundle.ab);
+                }
                 else
                     func(null);
             }
@@ -743,6 +760,7 @@ namespace QuadeNo.Managers
             m_Dependencies.Clear();
             m_DownloadingErrors.Clear();
             keysToRemove.Clear();
+            m_WaitingRefCounts.Clear();
         }
         #endregion
     }
