@@ -229,6 +229,12 @@ public class PlatformTests : SceneTest
             using (var s = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) text = new StreamReader(s).ReadToEnd();
         }
         Assert.Matches(@"^\[QuadeNo::DEBUG [^\]]* \] Fight hit 12 .*\r\n", text);
+
+        // a null argument, and the lines still buffered when the logger goes, are written at its end
+        logger.Log("Fight", "miss", null, 3);
+        UnityEngine.Object.DestroyImmediate(logger);
+        using (var s = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) text = new StreamReader(s).ReadToEnd();
+        Assert.Contains(" Fight miss  3 ", text);
     }
 
     [Fact]

@@ -62,15 +62,18 @@ namespace QuadeNo.Managers
 
         /// <summary>
         /// Runs off the main thread while Log keeps appending to the same StringBuilder on the main
-        /// thread.
+        /// thread; both take the buffer's lock.
         /// </summary>
         private void WriteLog()
         {
             try
             {
-                m_WriterStream.Write(m_BufferStr.ToString());
-                m_BufferStr.Remove(0, m_BufferStr.Length);
-                m_WriterStream.Flush();
+                lock (m_BufferStr)
+                {
+                    m_WriterStream.Write(m_BufferStr.ToString());
+                    m_BufferStr.Remove(0, m_BufferStr.Length);
+                    m_WriterStream.Flush();
+                }
             }
             catch (Exception e)
             {
@@ -86,19 +89,22 @@ namespace QuadeNo.Managers
         {
             if(WriteFileModel)
             {
-                m_BufferStr.Append(GetHead());
-                m_BufferStr.Append(Tag);
-                m_BufferStr.Append(" ");
-
-                UnityEngine.SceneManagement.Scene currentScene = SceneManager.GetActiveScene();
-                for (int i = 0; i < message.Length; i++)
+                lock (m_BufferStr)
                 {
-                    // A null message element throws here.
-                    m_BufferStr.Append(message[i].ToString() + " ");
-                }
-                m_BufferStr.Append(currentScene.name);
+                    m_BufferStr.Append(GetHead());
+                    m_BufferStr.Append(Tag);
+                    m_BufferStr.Append(" ");
 
-                m_BufferStr.Append("\r\n");
+                    UnityEngine.SceneManagement.Scene currentScene = SceneManager.GetActiveScene();
+                    for (int i = 0; i < message.Length; i++)
+                    {
+                        // A null message element adds an empty one.
+                        m_BufferStr.Append(message[i] + " ");
+                    }
+                    m_BufferStr.Append(currentScene.name);
+
+                    m_BufferStr.Append("\r\n");
+                }
             }
         }
 
@@ -106,8 +112,8 @@ namespace QuadeNo.Managers
         {
             if (m_WriterStream != null)
             {
-                // Only what was already written reaches the file; text still in the buffer at this
-                // point is not flushed.
+                // Text still in the buffer is written before the file is closed.
+                WriteLog();
                 m_WriterStream.Close();
                 m_WriterStream.Dispose();
             }
