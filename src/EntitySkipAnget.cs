@@ -123,13 +123,13 @@ public class EntitySkipAnget : MonoBehaviour
         moveAgent.CacheNavMeshAgent.enabled = false;
 
         // Only the end point's height is replaced with our own, so LookAt turns about the vertical
-        // axis without tilting.
+        // axis without tilting. A back jump faces away from the end point.
         Vector3 tempEndPos = endPos;
         tempEndPos.y = m_transfrom.position.y;
         if (fly == 1)
             m_transfrom.LookAt(tempEndPos);
         else if (fly == 2)
-            m_transfrom.LookAt(-tempEndPos);
+            m_transfrom.LookAt(2 * m_transfrom.position - tempEndPos);
 
         if (LaunghJump != null)
         {

@@ -307,9 +307,10 @@ public class MMOCamera : MonoBehaviour {
             float minDistance = float.PositiveInfinity;
             foreach (var hit in m_Hits)
             {
-                // Triggers, colliders on rigidbodies and objects tagged m_IgnoreTag never pull the
+                // Triggers, colliders on rigidbodies, objects tagged m_IgnoreTag and colliders the
+                // sphere already overlaps at the pivot (distance 0, no hit point) never pull the
                 // camera in.
-                if (hit.collider != null && hit.distance < minDistance && !hit.collider.isTrigger && hit.collider.attachedRigidbody == null && !hit.collider.CompareTag(m_IgnoreTag))
+                if (hit.collider != null && hit.distance > 0 && hit.distance < minDistance && !hit.collider.isTrigger && hit.collider.attachedRigidbody == null && !hit.collider.CompareTag(m_IgnoreTag))
                 {
                     minDistance = hit.distance;
                     Vector3 point = m_Pivot.InverseTransformPoint(hit.point);

@@ -66,6 +66,10 @@ public class WorldTests : SceneTest
     {
         var target = new GameObject("LocalPlayer").transform;
         target.position = new Vector3(10f, 0f, 5f);
+        // the ground the target stands on holds the pivot's probe sphere: it does not pull the camera in
+        var ground = new GameObject("ground").AddComponent<BoxCollider>();
+        ground.size = new Vector3(100f, 1f, 100f);
+        ground.transform.position = new Vector3(0f, -0.5f, 0f);
         var rig = MMOCamera.CreateCamera();
         rig.Target = target;
         rig.SetControllValues(0f, 30f, 6f);
@@ -256,7 +260,7 @@ public class WorldTests : SceneTest
         var trigger = entity.CacheTriggerAnent;
         EntitySkipAnget skip = entity.GetSkipAgent((LuaFunction)lua.CallFunction("jumpFn")[0]);
         Pad(new Vector3(4f, 0.5f, 0f), new Vector3(8f, 2f, 0f), "101", "102");
-        Pad(new Vector3(-5f, 0.5f, 0f), new Vector3(6f, 0f, 0f), "201", "202");
+        Pad(new Vector3(-5f, 0.5f, 0f), new Vector3(6f, 0f, 3f), "201", "202");
 
         entity.CacheMoveAgent.NavFindMove(8f, 0f, 0f);
         Assert.True(Engine.RunUntil(() => (string)lua.CallFunction("log")[0] != "", 300));
@@ -270,6 +274,9 @@ public class WorldTests : SceneTest
         entity.CacheMoveAgent.NavFindMove(-8f, 0f, 0f);
         Assert.True(Engine.RunUntil(() => ((string)lua.CallFunction("log")[0]).Contains(","), 300));
         Assert.Equal("101,202", lua.CallFunction("log")[0]);
+        // a back jump faces away from its end point
+        Vector3 away = go.transform.position - new Vector3(6f, go.transform.position.y, 3f);
+        Assert.Equal(0f, Vector3.Angle(go.transform.forward, away), 1);
     }
 
     [Fact]

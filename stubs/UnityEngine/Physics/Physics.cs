@@ -172,8 +172,10 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>Sweeps a sphere of radius (0 for a ray) along the ray against the collider's bounds.</summary>
-        internal static bool Cast(Collider c, Ray ray, float radius, float maxDistance, out RaycastHit hit)
+        /// <summary>Sweeps a sphere of radius (0 for a ray) along the ray against the collider's bounds. A collider
+        /// that holds the start is no hit, or with overlaps (SphereCastNonAlloc) a hit at distance 0 with a zero point,
+        /// as Unity reports it.</summary>
+        internal static bool Cast(Collider c, Ray ray, float radius, float maxDistance, out RaycastHit hit, bool overlaps = false)
         {
             hit = default(RaycastHit);
             var b = c.bounds;
@@ -196,7 +198,13 @@ namespace UnityEngine
                 if (t2 < tmax) tmax = t2;
                 if (tmin > tmax) return false;
             }
-            if (axis < 0) return false; // starts inside: Unity reports no hit
+            if (axis < 0)
+            {
+                if (!overlaps) return false;
+                hit.normal = -ray.direction;
+                hit.collider = c;
+                return true;
+            }
             Vector3 normal = Vector3.zero;
             normal[axis] = sign;
             Vector3 centre = ray.GetPoint(tmin);
@@ -207,13 +215,13 @@ namespace UnityEngine
             return true;
         }
 
-        static RaycastHit[] CastAll(Ray ray, float radius, float maxDistance, int layerMask, QueryTriggerInteraction q)
+        static RaycastHit[] CastAll(Ray ray, float radius, float maxDistance, int layerMask, QueryTriggerInteraction q, bool overlaps = false)
         {
             var hits = new List<RaycastHit>();
             foreach (var c in Colliders())
             {
                 RaycastHit h;
-                if (Accepts(c, layerMask, q) && Cast(c, ray, radius, maxDistance, out h)) hits.Add(h);
+                if (Accepts(c, layerMask, q) && Cast(c, ray, radius, maxDistance, out h, overlaps)) hits.Add(h);
             }
             hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits.ToArray();
@@ -257,7 +265,7 @@ namespace UnityEngine
         }
         public static int SphereCastNonAlloc(Ray ray, float radius, RaycastHit[] results, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal)
         {
-            var hits = CastAll(ray, radius, maxDistance, layerMask, q);
+            var hits = CastAll(ray, radius, maxDistance, layerMask, q, true);
             int n = Math.Min(hits.Length, results.Length);
             Array.Copy(hits, results, n);
             return n;
