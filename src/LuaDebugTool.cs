@@ -50,13 +50,13 @@ public class LuaDebugTool
             int i = 0;
             foreach(object o in arr)
             {
-                string valStr = o.ToString();
+                string valStr = o == null ? "Null" : o.ToString();
                 infolist.Add(new LuaValueInfo()
                 {
                     name = "[" + i + "]",
                     valueStr = valStr,
-                    valueType = o.GetType().ToString(),
-                    isValue = checkIsValue(o.GetType())
+                    valueType = o == null ? " " : o.GetType().ToString(),
+                    isValue = o != null && checkIsValue(o.GetType())
                 });
                 ++i;
             }
@@ -69,14 +69,14 @@ public class LuaDebugTool
             int count = Convert.ToInt32(tp.GetProperty("Count").GetValue(obj, null));
             for(int i=0;i<count;++i)
             {
-                // A null element throws on ToString, which aborts the whole listing.
+                // A null element is listed as "Null", as a null field is.
                 object val = tp.GetProperty("Item").GetValue(obj, new object[] {i});
                 infolist.Add(new LuaValueInfo()
                 {
                     name = "[" + i + "]",
-                    valueStr = val.ToString(),
-                    valueType = val.GetType().ToString(),
-                    isValue = checkIsValue(val.GetType())
+                    valueStr = val == null ? "Null" : val.ToString(),
+                    valueType = val == null ? " " : val.GetType().ToString(),
+                    isValue = val != null && checkIsValue(val.GetType())
                 });
             }
             return infolist;

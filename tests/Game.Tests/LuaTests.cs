@@ -70,6 +70,13 @@ public class LuaTests : SceneTest
                 return table.concat(out, ',')
             end");
         Assert.Equal("second=2.5,content=hi,fid=Null", lua.CallFunction("inspect")[0]);
+        // a null element of an array or a list is listed as Null too
+        foreach (object list in new object[] { new object[] { 3, null }, new System.Collections.Generic.List<string> { "a", null } })
+        {
+            var infos = LuaDebugTool.getUserDataInfo(list);
+            Assert.Equal(2, infos.Count);
+            Assert.Equal("Null", infos[1].valueStr);
+        }
     }
 
     [Fact]
