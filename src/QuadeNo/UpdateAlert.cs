@@ -62,7 +62,8 @@ namespace QuadeNo
         {
             Load();
             m_sureBtn.gameObject.SetActive(!string.IsNullOrEmpty(okLab));
-            // The close button appears only when a cancel label is given.
+            // The cancel and close buttons appear only when a cancel label is given.
+            m_cancelBtn.gameObject.SetActive(!string.IsNullOrEmpty(cancelLab));
             m_closeBtn.gameObject.SetActive(!string.IsNullOrEmpty(cancelLab));
             m_contentlTxt.text = contentStr;
             // Invalidate the cached layout text so the preferred size is worked out again for the
@@ -73,6 +74,10 @@ namespace QuadeNo
             {
                 // The label is written only when the button is visible.
                 m_sureText.text = okLab;
+            }
+            if (m_cancelBtn.gameObject.activeSelf)
+            {
+                m_cancelText.text = cancelLab;
             }
             m_alrtUI.SetActive(true);
         }

@@ -336,6 +336,17 @@ public class UiTests : SceneTest
         alert.GetGameObject("sure_btn").GetComponent<Button>().onClick.Invoke();
         Assert.True(alert.gameObject.activeSelf);
         Assert.Equal("second", alert.GetGameObject("content_txt").GetComponent<Text>().text);
+
+        // a cancel label shows the cancel button with that label; without one it is hidden
+        bool cancelled = false;
+        UpdateAlert.ShowAlert("repair?", "确定", "稍後", null, () => cancelled = true);
+        GameObject cancel = alert.GetGameObject("cancel_btn");
+        Assert.True(cancel.activeSelf);
+        Assert.Equal("稍後", cancel.transform.Find("Text").GetComponent<Text>().text);
+        cancel.GetComponent<Button>().onClick.Invoke();
+        Assert.True(cancelled);
+        UpdateAlert.ShowAlert("retry?", "ok", () => { });
+        Assert.False(cancel.activeSelf);
     }
 
     [Fact]
