@@ -231,9 +231,10 @@ namespace QuadeNo.Managers
             for (int i = 0; i < len; i++)
             {
                 FileVersion fv = files[i];
-                if (!filemd5_Dict.TryGetValue(fv.name, out fmd5)) continue;
+                // A file with no MD5 name is skipped, but the last one still flushes what is pending.
+                bool hasMd5 = filemd5_Dict.TryGetValue(fv.name, out fmd5);
                 infile = resPath + fmd5;
-                if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
+                if (hasMd5 && (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer))
                 {
                     WWW www = new WWW(infile);
                     moveList.Add(www);
