@@ -103,7 +103,7 @@ namespace QuadeNo
         /// <param name="okAction">确定回调方法</param>
         public static void ShowAlert(string content, string ok, UnityAction okAction)
         {
-            // The empty cancel label hides the close button.
+            // The empty cancel label hides the cancel and close buttons.
             ShowAlert(content, ok, string.Empty, okAction);
         }
 
